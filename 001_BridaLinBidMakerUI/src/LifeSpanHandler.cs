@@ -1,0 +1,45 @@
+using CefSharp;
+using System.Diagnostics;
+
+namespace BridaLin.BidMaker.UI
+{
+    public class LifeSpanHandler : ILifeSpanHandler
+    {
+        /// <summary>
+        /// Popups whose target exactly matches an entry in GlobalVariableEx.ListURL
+        /// (case-sensitive) open in the system browser instead; all others get the default popup.
+        /// </summary>
+        bool ILifeSpanHandler.OnBeforePopup(IWebBrowser browser, string sourceUrl, string targetUrl, ref int x, ref int y, ref int width, ref int height)
+        {
+            bool bFind = false;
+            foreach (string Url in GlobalVariableEx.ListURL)
+            {
+                if (targetUrl.Equals(Url))
+                {
+                    bFind = true;
+                    break;
+                }
+            }
+            if (bFind)
+            {
+                Process.Start(targetUrl);
+                return true;//Cancels popup creation.
+            }
+            else
+            {
+                return false;
+            }
+
+        }
+
+        void ILifeSpanHandler.OnBeforeClose(IWebBrowser browser)
+        {
+            // This shuts down CEF itself, not only this browser.
+            Cef.Shutdown();
+            browser.Dispose();
+        }
+
+
+
+    }
+}

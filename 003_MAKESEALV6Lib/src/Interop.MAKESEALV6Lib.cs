@@ -1,0 +1,53 @@
+namespace MAKESEALV6Lib
+{
+    using System;
+    using System.Security.Permissions;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Collections;
+
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _DMakeSealV6Events_SinkHelper : _DMakeSealV6Events
+    {
+        public int m_dwCookie;
+        internal _DMakeSealV6Events_SinkHelper()
+        {
+            m_dwCookie = 0;
+        }
+    }
+
+    internal sealed partial class _DMakeSealV6Events_EventProvider : _DMakeSealV6Events_Event, IDisposable
+    {
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        private ArrayList m_aEventSinkHelpers;
+        private IConnectionPoint m_ConnectionPoint;
+
+        private void Init()
+        {
+            IConnectionPoint tmp = null;
+            Guid g = new Guid("4E0C520F-AECA-41CA-BC04-2C7EC77A1F7C");
+            // A failing HRESULT, such as no connection point for this GUID, surfaces as a
+            // COMException.
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
+            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_aEventSinkHelpers = new ArrayList();
+        }
+
+        public _DMakeSealV6Events_EventProvider(Object obj)
+        {
+            // The cast throws InvalidCastException if obj does not implement
+            // IConnectionPointContainer. The connection point stays unresolved until Init runs.
+            m_ConnectionPointContainer = (IConnectionPointContainer)obj;
+        }
+
+        partial void Finalize();
+
+        public void Dispose()
+        {
+            Finalize();
+            // Keeps the cleanup from running again during finalization.
+            GC.SuppressFinalize(this);
+        }
+    }
+}
