@@ -1,0 +1,15 @@
+namespace BridaLin.Base.Utility
+{
+    /// <summary>
+    /// 提示框按钮类型
+    /// </summary>
+    public enum ConfirmButtonType
+    {
+        OK = 0,
+        双按钮 = 1,
+        单按钮_涉及打包 = 2,
+        单按钮_涉及保存 = 3,
+        修改 = 4,
+        确定 = 5
+    }
+}

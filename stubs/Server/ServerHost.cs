@@ -1,0 +1,151 @@
+// Stand-in for the bidding platform's server: a small HTTP server on 127.0.0.1.
+// It answers the program's service calls (POST /api/{Interface}/{Method}, the JSON array of the
+// arguments as body) from real classes over an in-memory store seeded from data/, echoes the
+// caller's address (GET /ip), serves UpdateList.xml and keeps the remote logs it is sent.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using BridaLin.ViewModel;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace BidMaker.Server
+{
+    public class ServerHost : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        private readonly Dictionary<string, object> services = new Dictionary<string, object>();
+        private Thread thread;
+
+        public ServerHost(int port, string dataDir)
+        {
+            Port = port;
+            Store = new Store(dataDir);
+            Register(new CommonBLL());
+            listener.Prefixes.Add(BaseAddress + "/");
+        }
+
+        public int Port { get; private set; }
+
+        public Store Store { get; private set; }
+
+        public string BaseAddress
+        {
+            get { return "http://127.0.0.1:" + Port; }
+        }
+
+        /// <summary>
+        /// Serves every IBLL interface that the object implements, under the interface's name.
+        /// </summary>
+        public void Register(object service)
+        {
+            foreach (Type contract in service.GetType().GetInterfaces())
+            {
+                services[contract.Name] = service;
+            }
+        }
+
+        public void Start()
+        {
+            listener.Start();
+            thread = new Thread(Listen) { IsBackground = true };
+            thread.Start();
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+
+        private void Listen()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                ThreadPool.QueueUserWorkItem(_ => Handle(context));
+            }
+        }
+
+        private void Handle(HttpListenerContext context)
+        {
+            HttpListenerResponse response = context.Response;
+            try
+            {
+                string path = context.Request.Url.AbsolutePath.Trim('/');
+                string body;
+                using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                {
+                    body = reader.ReadToEnd();
+                }
+                string[] parts = path.Split('/');
+                if (path == "ip")
+                {
+                    Write(response, context.Request.RemoteEndPoint.Address.ToString(), Encoding.UTF8);
+                }
+                else if (path.Equals("UpdateList.xml", StringComparison.OrdinalIgnoreCase))
+                {
+                    Write(response, File.ReadAllText(Store.DataFile("UpdateList.xml"), Encoding.UTF8), Encoding.GetEncoding("gb2312"));
+                }
+                else if (path == "api/Log/RemoteLogs")
+                {
+                    Store.Logs.Add(JsonConvert.DeserializeObject<LogVM>(body));
+                    Write(response, "true", Encoding.UTF8);
+                }
+                else if (parts.Length == 3 && parts[0] == "api" && services.ContainsKey(parts[1]))
+                {
+                    Write(response, Invoke(services[parts[1]], parts[1], parts[2], body), Encoding.UTF8);
+                }
+                else
+                {
+                    response.StatusCode = 404;
+                }
+            }
+            catch (Exception ex)
+            {
+                response.StatusCode = 500;
+                Write(response, (ex.InnerException ?? ex).Message, Encoding.UTF8);
+            }
+            finally
+            {
+                response.Close();
+            }
+        }
+
+        private static string Invoke(object service, string contractName, string methodName, string body)
+        {
+            JArray args = string.IsNullOrEmpty(body) ? new JArray() : JArray.Parse(body);
+            Type contract = service.GetType().GetInterfaces().First(i => i.Name == contractName);
+            MethodInfo method = contract.GetMethods().First(m => m.Name == methodName && m.GetParameters().Length == args.Count);
+            object[] values = method.GetParameters().Select((p, i) => args[i].ToObject(p.ParameterType)).ToArray();
+            try
+            {
+                return JsonConvert.SerializeObject(method.Invoke(service, values));
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        private static void Write(HttpListenerResponse response, string text, Encoding encoding)
+        {
+            byte[] bytes = encoding.GetBytes(text);
+            response.ContentEncoding = encoding;
+            response.ContentLength64 = bytes.Length;
+            response.OutputStream.Write(bytes, 0, bytes.Length);
+        }
+    }
+}
