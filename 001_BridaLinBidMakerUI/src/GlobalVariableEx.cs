@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using BridaLin.Model;
+using BridaLin.Model.BLL;
+using BridaLin.ViewModel;
+using VELTATEC.Model.Synchronous;
 
 namespace BridaLin.BidMaker.UI
 {
@@ -14,6 +17,51 @@ namespace BridaLin.BidMaker.UI
         /// 当前登录用户
         /// </summary>
         public static UserInfoModel CurrentUser { get; set; }
+
+        /// <summary>
+        /// 当前项目
+        /// </summary>
+        public static TenderViewModel CurrentProject { get; set; }
+
+        /// <summary>
+        /// 当前标段
+        /// </summary>
+        public static ToolBidSectionInfoDto CurrentBidsection { get; set; }
+
+        /// <summary>
+        /// 投标文件递交截止时间
+        /// </summary>
+        public static DateTime? SubmitEndDate { get; set; }
+
+        /// <summary>
+        /// 开标时间
+        /// </summary>
+        public static DateTime bidOpenDate { get; set; }
+
+        /// <summary>
+        /// 投标流程节点
+        /// </summary>
+        public static List<SystemNodeVM> lstSystemNode { get; set; } = new List<SystemNodeVM>();
+
+        /// <summary>
+        /// 投标文件章节
+        /// </summary>
+        public static List<FileChapterVM> lstFileChapters { get; set; } = new List<FileChapterVM>();
+
+        /// <summary>
+        /// 投标文件版本
+        /// </summary>
+        public static string FileVersion { get; set; }
+
+        /// <summary>
+        /// 投标文件生成时间
+        /// </summary>
+        public static DateTime BidFileTimeStamp { get; set; }
+
+        /// <summary>
+        /// 收到的消息（回复消息的对象）
+        /// </summary>
+        public static MessageNoticeModel ReceiveModel { get; set; }
 
         /// <summary>
         /// 在系统浏览器中打开的网址
@@ -39,6 +87,11 @@ namespace BridaLin.BidMaker.UI
         /// 投标文件目录
         /// </summary>
         public static string Document { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Document");
+
+        /// <summary>
+        /// 招标文件下载目录
+        /// </summary>
+        public static string DownLoadFilePath { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DownLoad");
 
         /// <summary>
         /// 加密文件目录

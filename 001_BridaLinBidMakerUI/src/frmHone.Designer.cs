@@ -33,8 +33,10 @@ namespace BridaLin.BidMaker.UI
             this.lblUser = new System.Windows.Forms.Label();
             this.lblTitle = new System.Windows.Forms.Label();
             this.pnlContent = new System.Windows.Forms.Panel();
+            this.ucTenderProject1 = new BridaLin.BidMaker.UI.ucTenderProject();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.pnlTop.SuspendLayout();
+            this.pnlContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlTop
@@ -74,11 +76,21 @@ namespace BridaLin.BidMaker.UI
             // pnlContent
             // 
             this.pnlContent.BackColor = System.Drawing.Color.White;
+            this.pnlContent.Controls.Add(this.ucTenderProject1);
             this.pnlContent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlContent.Location = new System.Drawing.Point(0, 50);
             this.pnlContent.Name = "pnlContent";
             this.pnlContent.Size = new System.Drawing.Size(1024, 630);
             this.pnlContent.TabIndex = 1;
+            // 
+            // ucTenderProject1
+            // 
+            this.ucTenderProject1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ucTenderProject1.Location = new System.Drawing.Point(0, 0);
+            this.ucTenderProject1.Name = "ucTenderProject1";
+            this.ucTenderProject1.Size = new System.Drawing.Size(1024, 630);
+            this.ucTenderProject1.TabIndex = 0;
+            this.ucTenderProject1.AfterChoseProject += new System.Action<object, System.EventArgs>(this.ucTenderProject1_AfterChoseProject);
             // 
             // timer1
             // 
@@ -99,6 +111,7 @@ namespace BridaLin.BidMaker.UI
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmHone_FormClosing);
             this.Load += new System.EventHandler(this.frmHone_Load);
             this.pnlTop.ResumeLayout(false);
+            this.pnlContent.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -109,6 +122,7 @@ namespace BridaLin.BidMaker.UI
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Label lblUser;
         private System.Windows.Forms.Panel pnlContent;
+        private BridaLin.BidMaker.UI.ucTenderProject ucTenderProject1;
         private System.Windows.Forms.Timer timer1;
     }
 }

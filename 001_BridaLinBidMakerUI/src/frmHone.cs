@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using BridaLin.Base.Utility;
 using BridaLin.BidMaker.UI.NewStyleBidTool;
-using BridaLin.Common.Utility;
-using BridaLin.IBLL;
-using BridaLin.Proxy.Utility;
 
 namespace BridaLin.BidMaker.UI
 {
@@ -23,23 +20,20 @@ namespace BridaLin.BidMaker.UI
                 this.lblUser.Text = GlobalVariableEx.CurrentUser.UserCompany;
             }
             this.pnlContent.Controls.Add(loading);
+            loading.BringToFront();
         }
 
         private void frmHone_Load(object sender, EventArgs e)
         {
-            try
-            {
-                var proxy = ContractMrg.CreateProxy<ICommonBLL>(EnumConnectMode.Server);
-                GlobalVariableEx.CurrentDateTime = DateTime.Parse(proxy.GetServerDate(null));
-            }
-            catch (Exception ex)
-            {
-                GlobalVariableEx.CurrentDateTime = DateTime.Now;
-                LogHelper.WriteException(ex);
-            }
-            GlobalVariableEx.DurationSeconds = 0;
+            CommonHelperEx.GetNetTime();
             timer1.Start();
             this.pnlContent.Controls.Remove(loading);
+            this.ucTenderProject1.LoadProject();
+        }
+
+        private void ucTenderProject1_AfterChoseProject(object sender, EventArgs e)
+        {
+            this.Text = "优质采投标工具   " + GlobalVariableEx.CurrentBidsection.tenderProjectName + "（" + GlobalVariableEx.CurrentBidsection.tenderProjectCode + "）";
         }
 
         private void timer1_Tick(object sender, EventArgs e)

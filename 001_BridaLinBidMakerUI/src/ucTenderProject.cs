@@ -747,7 +747,7 @@ namespace BridaLin.BidMaker.UI
         }
 
 
-        private void ShowErrorMsg(Control control, string msg)
+        private void ShowErrorMsg(System.Windows.Forms.Control control, string msg)
         {
             // Shown through SafeInvoke so it may be called from a worker thread.
             control.SafeInvoke(() =>

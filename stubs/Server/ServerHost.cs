@@ -1,7 +1,8 @@
 // Stand-in for the bidding platform's server: a small HTTP server on 127.0.0.1.
 // It answers the program's service calls (POST /api/{Interface}/{Method}, the JSON array of the
 // arguments as body) from real classes over an in-memory store seeded from data/, echoes the
-// caller's address (GET /ip), serves UpdateList.xml and keeps the remote logs it is sent.
+// caller's address (GET /ip), serves UpdateList.xml and the tender packages (GET /files/tender/{id})
+// and keeps the remote logs it is sent.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,6 +11,7 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using BridaLin.Model;
 using BridaLin.ViewModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -26,13 +28,22 @@ namespace BidMaker.Server
         {
             Port = port;
             Store = new Store(dataDir);
+            Synchronous = new SynchronousService(Store);
+            TenderFiles = new TenderFileBLL(Store, Synchronous);
             Register(new CommonBLL());
+            Register(new SystemConfigBLL(Store, BaseAddress + "/files"));
+            Register(TenderFiles);
+            services["Synchronous"] = Synchronous;
             listener.Prefixes.Add(BaseAddress + "/");
         }
 
         public int Port { get; private set; }
 
         public Store Store { get; private set; }
+
+        public SynchronousService Synchronous { get; private set; }
+
+        public TenderFileBLL TenderFiles { get; private set; }
 
         public string BaseAddress
         {
@@ -106,7 +117,26 @@ namespace BidMaker.Server
                 }
                 else if (parts.Length == 3 && parts[0] == "api" && services.ContainsKey(parts[1]))
                 {
-                    Write(response, Invoke(services[parts[1]], parts[1], parts[2], body), Encoding.UTF8);
+                    Write(response, Invoke(services[parts[1]], parts[2], body), Encoding.UTF8);
+                }
+                else if (parts.Length == 3 && parts[0] == "files" && parts[1] == "tender")
+                {
+                    byte[] package = TenderFiles.Package(parts[2]);
+                    if (package == null)
+                    {
+                        response.StatusCode = 404;
+                    }
+                    else
+                    {
+                        response.ContentLength64 = package.Length;
+                        response.OutputStream.Write(package, 0, package.Length);
+                    }
+                }
+                else if (path == "test/PlatformFeePaid")
+                {
+                    // Only a test (or a try by hand) marks a fee paid; the program never calls this.
+                    Store.PaidFees.Add(JsonConvert.DeserializeObject<PlatformFeeModel>(body));
+                    Write(response, "true", Encoding.UTF8);
                 }
                 else
                 {
@@ -124,11 +154,10 @@ namespace BidMaker.Server
             }
         }
 
-        private static string Invoke(object service, string contractName, string methodName, string body)
+        private static string Invoke(object service, string methodName, string body)
         {
             JArray args = string.IsNullOrEmpty(body) ? new JArray() : JArray.Parse(body);
-            Type contract = service.GetType().GetInterfaces().First(i => i.Name == contractName);
-            MethodInfo method = contract.GetMethods().First(m => m.Name == methodName && m.GetParameters().Length == args.Count);
+            MethodInfo method = service.GetType().GetMethods().First(m => m.Name == methodName && m.GetParameters().Length == args.Count);
             object[] values = method.GetParameters().Select((p, i) => args[i].ToObject(p.ParameterType)).ToArray();
             try
             {

@@ -1,9 +1,11 @@
 // Stand-in for the platform's database: the seed data of data/ held in memory, with what the
-// program sends kept for later calls.
+// program sends kept for later calls. Times in the seed are minutes from the server's start.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using BridaLin.Model;
+using BridaLin.QueryDTO;
 using BridaLin.ViewModel;
 using Newtonsoft.Json;
 
@@ -16,23 +18,77 @@ namespace BidMaker.Server
         public Store(string dataDir)
         {
             this.dataDir = dataDir;
+            Started = DateTime.Now;
             Users = Load<List<UserInfoModel>>("users.json");
+            Sections = Load<List<Section>>("sections.json");
+            Configs = Load<List<SystemConfig>>("systemconfig.json");
             Logs = new SynchronizedList<LogVM>();
+            PaidFees = new SynchronizedList<PlatformFeeModel>();
         }
+
+        public DateTime Started { get; private set; }
 
         public List<UserInfoModel> Users { get; private set; }
 
+        public List<Section> Sections { get; private set; }
+
+        public List<SystemConfig> Configs { get; private set; }
+
         public SynchronizedList<LogVM> Logs { get; private set; }
+
+        public SynchronizedList<PlatformFeeModel> PaidFees { get; private set; }
 
         public string DataFile(string name)
         {
             return Path.Combine(dataDir, name);
         }
 
+        public Section Section(string bidSectionID)
+        {
+            return Sections.FirstOrDefault(s => s.BidSectionID == bidSectionID);
+        }
+
+        public DateTime At(int minutes)
+        {
+            return Started.AddMinutes(minutes);
+        }
+
         private T Load<T>(string name)
         {
             return JsonConvert.DeserializeObject<T>(File.ReadAllText(DataFile(name)));
         }
+    }
+
+    /// <summary>
+    /// A bid section of a tender project, with the companies that applied for it.
+    /// </summary>
+    public class Section
+    {
+        public string BidSectionID { get; set; }
+        public string BidSectionNum { get; set; }
+        public string BidSectionName { get; set; }
+        public string TendProjectId { get; set; }
+        public string TendProjectNo { get; set; }
+        public string TendProjectName { get; set; }
+        public string AgencyId { get; set; }
+        public string TenderName { get; set; }
+        public string OpenAddress { get; set; }
+        public int OpenMinutes { get; set; }
+        public int SubmitEndMinutes { get; set; }
+        public string IsPrePart { get; set; }
+        public int IsSecondBid { get; set; }
+        public int IsUseCA { get; set; }
+        public string NewTenderFileChangeId { get; set; }
+        public string TenderKey { get; set; }
+        public string TenderGuid { get; set; }
+        public string VersionNum { get; set; }
+        public bool HasPackage { get; set; }
+        public List<string> Companies { get; set; }
+    }
+
+    public class SystemConfig : SystemConfigDto
+    {
+        public string Parameter { get; set; }
     }
 
     public class SynchronizedList<T> : List<T>

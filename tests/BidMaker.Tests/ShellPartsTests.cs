@@ -19,13 +19,16 @@ namespace BidMaker.Tests
         [InlineData(ConfirmButtonType.确定, "确定", "取消", false)]
         public void QuitFormButtonsFollowButtonType(ConfirmButtonType type, string first, string second, bool secondShown)
         {
-            using (QuitForm form = new QuitForm("系统提示", "确定退出系统？", type))
+            Ui.Run(() =>
             {
-                Assert.Equal(first, Ui.Find<Button>(form, "Certain").Text);
-                Assert.Equal(second, Ui.Find<Button>(form, "btnCancel").Text);
-                form.Show();
-                Assert.Equal(secondShown, Ui.Find<Button>(form, "btnCancel").Visible);
-            }
+                using (QuitForm form = new QuitForm("系统提示", "确定退出系统？", type))
+                {
+                    Assert.Equal(first, Ui.Find<Button>(form, "Certain").Text);
+                    Assert.Equal(second, Ui.Find<Button>(form, "btnCancel").Text);
+                    form.Show();
+                    Assert.Equal(secondShown, Ui.Find<Button>(form, "btnCancel").Visible);
+                }
+            });
         }
 
         [Fact]

@@ -25,7 +25,7 @@ namespace BidMaker.Tests
             Ui.Run(() =>
             {
                 AnswerMessages(messages);
-                Ui.When(f => f is frmHone, hone =>
+                Ui.When(Ui.IsIdleMainWindow, hone =>
                 {
                     messages.Add("frmHone");
                     onMainWindow?.Invoke((frmHone)hone);
@@ -35,6 +35,21 @@ namespace BidMaker.Tests
                 typeof(frmHone).Assembly.GetType("BridaLin.BidMaker.UI.Program")
                     .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
                     .Invoke(null, new object[] { args });
+                // Main ends with Application.Exit, which leaves a quit message for this thread,
+                // and keeps its single-instance mutex until the process ends.
+                Application.DoEvents();
+                Mutex running;
+                if (Mutex.TryOpenExisting(Application.ProductName, out running))
+                {
+                    try
+                    {
+                        running.ReleaseMutex();
+                    }
+                    catch (ApplicationException)
+                    {
+                    }
+                    running.Dispose();
+                }
             });
             return messages;
         }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -11,10 +13,34 @@ namespace BidMaker.Tests
     /// </summary>
     public static class Ui
     {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        private static Thread uiThread;
+
+        /// <summary>
+        /// Runs the body on the one UI thread of the tests (Mono's WinForms marshals
+        /// BackgroundWorker and Invoke calls to the first thread that made a control) and waits.
+        /// </summary>
         public static void Run(Action body)
         {
+            lock (work)
+            {
+                if (uiThread == null)
+                {
+                    uiThread = new Thread(() =>
+                    {
+                        foreach (Action next in work.GetConsumingEnumerable())
+                        {
+                            next();
+                        }
+                    });
+                    uiThread.IsBackground = true;
+                    uiThread.SetApartmentState(ApartmentState.STA);
+                    uiThread.Start();
+                }
+            }
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            work.Add(() =>
             {
                 try
                 {
@@ -24,10 +50,17 @@ namespace BidMaker.Tests
                 {
                     error = ex;
                 }
+                finally
+                {
+                    foreach (System.Windows.Forms.Timer timer in timers)
+                    {
+                        timer.Dispose();
+                    }
+                    timers.Clear();
+                    done.Set();
+                }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromSeconds(60)))
+            if (!done.Wait(TimeSpan.FromSeconds(60)))
             {
                 throw new TimeoutException("UI did not finish");
             }
@@ -40,12 +73,15 @@ namespace BidMaker.Tests
             }
         }
 
+        private static readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
+
         /// <summary>
         /// Once a visible form that matches appears on this thread, acts on it (once).
         /// </summary>
         public static void When(Func<Form, bool> match, Action<Form> act)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
@@ -71,6 +107,14 @@ namespace BidMaker.Tests
         public static bool IsMessageBox(Form form)
         {
             return MessageOf(form) != null;
+        }
+
+        /// <summary>
+        /// The main window, once nothing else (such as a waiting form) is open over it.
+        /// </summary>
+        public static bool IsIdleMainWindow(Form form)
+        {
+            return form is BridaLin.BidMaker.UI.frmHone && Application.OpenForms.Cast<Form>().All(f => f == form || !f.Visible);
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

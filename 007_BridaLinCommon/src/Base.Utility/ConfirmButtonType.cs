@@ -6,6 +6,9 @@ namespace BridaLin.Base.Utility
     public enum ConfirmButtonType
     {
         OK = 0,
+        Ok = 0,
+        OKOnly = 0,
+        Tip = 0,
         双按钮 = 1,
         单按钮_涉及打包 = 2,
         单按钮_涉及保存 = 3,

@@ -16,5 +16,13 @@ namespace BridaLin.Base.Utility
         {
             MessageBox.Show(owner, msg, Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
+
+        /// <summary>
+        /// 显示提示信息
+        /// </summary>
+        public static void Show(string msg)
+        {
+            ShowTip(msg, ConfirmButtonType.OK);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace BridaLin.Common.Utility
 {
@@ -8,12 +9,58 @@ namespace BridaLin.Common.Utility
     /// </summary>
     public static class ExtensionMethod
     {
+        public delegate void InvokeHandler();
+
+        /// <summary>
+        /// 在控件所在线程上执行
+        /// </summary>
+        public static void SafeInvoke(this System.Windows.Forms.Control control, InvokeHandler handler)
+        {
+            if (control.InvokeRequired)
+            {
+                control.Invoke(handler);
+            }
+            else
+            {
+                handler();
+            }
+        }
+
         /// <summary>
         /// Base64解码为UTF-8字符串
         /// </summary>
         public static string FromBase64String(this string value)
         {
             return Encoding.UTF8.GetString(Convert.FromBase64String(value));
+        }
+
+        /// <summary>
+        /// 数据库时间格式 yyyy-MM-dd HH:mm:ss
+        /// </summary>
+        public static string ToDbString(this DateTime value)
+        {
+            return value.ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// 是否全为数字
+        /// </summary>
+        public static bool IsNumber(this string value)
+        {
+            return !string.IsNullOrEmpty(value) && Regex.IsMatch(value, @"^\d+$");
+        }
+
+        public static bool IsNullOrWhiteSpace(this string value)
+        {
+            return string.IsNullOrWhiteSpace(value);
+        }
+
+        /// <summary>
+        /// 枚举值的数字字符串，如 AuditType.prebid → "1"
+        /// </summary>
+        public static string ToNumericString(this Enum value)
+        {
+            return Convert.ToInt32(value).ToString();
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Text.RegularExpressions;
 
 namespace BridaLin.Common.Utility
@@ -46,6 +48,47 @@ namespace BridaLin.Common.Utility
                     Match match = Regex.Match(reader.ReadToEnd(), @"\d{1,3}(\.\d{1,3}){3}");
                     return match.Success ? match.Value : "";
                 }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteException(ex);
+                return "";
+            }
+        }
+    
+        /// <summary>
+        /// 网卡MAC地址（第一块已启用的非回环网卡）
+        /// </summary>
+        public static string GetNetCardMAC()
+        {
+            try
+            {
+                NetworkInterface nic = NetworkInterface.GetAllNetworkInterfaces()
+                    .FirstOrDefault(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback && n.OperationalStatus == OperationalStatus.Up);
+                return nic == null ? "" : string.Join("-", nic.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString("X2")));
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteException(ex);
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// 硬盘（系统卷）标识
+        /// </summary>
+        public static string GetHardDiskID()
+        {
+            try
+            {
+                foreach (string file in new[] { "/etc/machine-id", "/var/lib/dbus/machine-id" })
+                {
+                    if (File.Exists(file))
+                    {
+                        return File.ReadAllText(file).Trim();
+                    }
+                }
+                return Environment.MachineName;
             }
             catch (Exception ex)
             {

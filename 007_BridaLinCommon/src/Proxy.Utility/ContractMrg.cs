@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
@@ -37,6 +36,30 @@ namespace BridaLin.Proxy.Utility
     }
 
     /// <summary>
+    /// 平台服务调用：POST {ToolAzureAddr}/api/{服务}/{方法}，参数数组的JSON为请求体，应答为返回值的JSON
+    /// </summary>
+    public static class ServiceClient
+    {
+        public static T Post<T>(string service, string method, params object[] args)
+        {
+            return (T)Post(service, method, typeof(T), args);
+        }
+
+        public static object Post(string service, string method, Type resultType, object[] args)
+        {
+            string url = ServiceConfig.ToolAzureAddr.TrimEnd('/') + "/api/" + service + "/" + method;
+            string response;
+            using (WebClient client = new WebClient())
+            {
+                client.Encoding = Encoding.UTF8;
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                response = client.UploadString(url, JsonConvert.SerializeObject(args));
+            }
+            return resultType == typeof(void) ? null : JsonConvert.DeserializeObject(response, resultType);
+        }
+    }
+
+    /// <summary>
     /// 把接口调用以JSON提交到 {ToolAzureAddr}/api/{接口}/{方法}，参数数组为请求体，返回值为应答体
     /// </summary>
     public class HttpServiceProxy : RealProxy
@@ -59,15 +82,7 @@ namespace BridaLin.Proxy.Utility
             MethodInfo method = (MethodInfo)call.MethodBase;
             try
             {
-                string url = ServiceConfig.ToolAzureAddr.TrimEnd('/') + "/api/" + contract.Name + "/" + method.Name;
-                string response;
-                using (WebClient client = new WebClient())
-                {
-                    client.Encoding = Encoding.UTF8;
-                    client.Headers[HttpRequestHeader.ContentType] = "application/json";
-                    response = client.UploadString(url, JsonConvert.SerializeObject(call.Args));
-                }
-                object result = method.ReturnType == typeof(void) ? null : JsonConvert.DeserializeObject(response, method.ReturnType);
+                object result = ServiceClient.Post(contract.Name, method.Name, method.ReturnType, call.Args);
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
             }
             catch (Exception ex)

@@ -1,0 +1,8 @@
+using DevExpress.XtraEditors.Repository;
+
+namespace BridaLin.BidMaker.UI
+{
+    public class RepositoryItemMyHyperLinkEdit : RepositoryItemHyperLinkEdit
+    {
+    }
+}

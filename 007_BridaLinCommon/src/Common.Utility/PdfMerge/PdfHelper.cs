@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.util;
+using BridaLin.ViewModel;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+
+namespace BridaLin.Common.Utility.PdfMerge
+{
+    /// <summary>
+    /// pdf文件合并
+    /// </summary>
+    public static class PdfHelper
+    {
+        /// <summary>
+        /// 按章节顺序合并章节pdf文件（iTextSharp），每个章节生成一个书签
+        /// </summary>
+        /// <param name="chapters">章节</param>
+        /// <param name="outPdfPath">合并后的pdf文件路径</param>
+        public static void MergePDFFilesByiTextSharp(List<FileChapterVM> chapters, string outPdfPath)
+        {
+            MergeChapters(chapters, outPdfPath);
+        }
+
+        /// <summary>
+        /// 按章节顺序合并章节pdf文件，每个章节生成一个书签
+        /// </summary>
+        /// <param name="chapters">章节</param>
+        /// <param name="outPdfPath">合并后的pdf文件路径</param>
+        public static void MergePDFFiles(List<FileChapterVM> chapters, string outPdfPath)
+        {
+            MergeChapters(chapters, outPdfPath);
+        }
+
+        /// <summary>
+        /// 章节的pdf文件：Word章节取同目录下转换好的同名pdf
+        /// </summary>
+        private static string GetChapterPdf(FileChapterVM chapter)
+        {
+            if (chapter == null || string.IsNullOrEmpty(chapter.FilePath))
+            {
+                return null;
+            }
+            string pdfPath = Path.ChangeExtension(chapter.FilePath, ".pdf");
+            return File.Exists(pdfPath) ? pdfPath : null;
+        }
+
+        private static void MergeChapters(List<FileChapterVM> chapters, string outPdfPath)
+        {
+            List<string> lstPdf = (chapters ?? new List<FileChapterVM>()).OrderBy(c => c == null ? 0 : c.SortNum)
+                .Select(GetChapterPdf).Where(p => p != null).ToList();
+            if (lstPdf.Count == 0)
+            {
+                return;
+            }
+            try
+            {
+                Document document = new Document();
+                using (FileStream fs = new FileStream(outPdfPath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
+                {
+                    PdfCopy copy = new PdfCopy(document, fs);
+                    document.Open();
+                    List<INullValueDictionary<string, object>> outlines = new List<INullValueDictionary<string, object>>();
+                    int pageIndex = 1;
+                    foreach (string file in lstPdf)
+                    {
+                        PdfReader reader = new PdfReader(file);
+                        int pageCount = reader.NumberOfPages;
+                        for (int i = 1; i <= pageCount; i++)
+                        {
+                            copy.AddPage(copy.GetImportedPage(reader, i));
+                        }
+
+                        INullValueDictionary<string, object> outline = new NullValueDictionary<string, object>();
+                        outline["Title"] = Path.GetFileNameWithoutExtension(file);
+                        outline["Action"] = "GoTo";
+                        outline["Page"] = pageIndex + " Fit";
+                        IList<INullValueDictionary<string, object>> kids = SimpleBookmark.GetBookmark(reader);
+                        if (kids != null && kids.Count > 0)
+                        {
+                            SimpleBookmark.ShiftPageNumbers(kids, pageIndex - 1, null);
+                            outline["Kids"] = kids;
+                        }
+                        outlines.Add(outline);
+
+                        copy.FreeReader(reader);
+                        reader.Close();
+                        pageIndex += pageCount;
+                    }
+                    copy.Outlines = outlines;
+                    copy.ViewerPreferences = PdfWriter.PageModeUseOutlines;
+                    document.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteException(ex);
+                if (File.Exists(outPdfPath))
+                {
+                    File.Delete(outPdfPath);
+                }
+            }
+        }
+    }
+}

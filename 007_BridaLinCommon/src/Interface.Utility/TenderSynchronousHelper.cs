@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using BridaLin.Model;
+using BridaLin.Proxy.Utility;
+using BridaLin.ViewModel;
+using VELTATEC.Model.Synchronous;
+
+namespace BridaLin.Interface.Utility
+{
+    /// <summary>
+    /// 与平台同步招标项目数据
+    /// </summary>
+    public static class TenderSynchronousHelper
+    {
+        public const string Service = "Synchronous";
+
+        /// <summary>
+        /// 投标人已报名项目的一页（pageIndex从1开始），totalNum为总数
+        /// </summary>
+        public static List<TenderViewModel> GetApplyTendProjectList(string companyId, string queryType, string content, int pageSize, int pageIndex, ref int totalNum, string departmentId)
+        {
+            PageResult<TenderViewModel> page = ServiceClient.Post<PageResult<TenderViewModel>>(Service, "GetApplyTendProjectList", companyId, queryType, content, pageSize, pageIndex, departmentId);
+            totalNum = page.TotalNum;
+            return page.Data;
+        }
+
+        /// <summary>
+        /// 标段信息
+        /// </summary>
+        public static ToolBidSectionInfoDto GetBidSectionInfo(TenderViewModel project)
+        {
+            return ServiceClient.Post<ToolBidSectionInfoDto>(Service, "GetBidSectionInfo", project.BidSectionID);
+        }
+    }
+
+    /// <summary>
+    /// 分页结果
+    /// </summary>
+    public class PageResult<T>
+    {
+        public List<T> Data { get; set; }
+
+        public int TotalNum { get; set; }
+    }
+
+    /// <summary>
+    /// 平台服务费
+    /// </summary>
+    public class SynchronousHelper
+    {
+        private static readonly SynchronousHelper instance = new SynchronousHelper();
+
+        public static SynchronousHelper Instace
+        {
+            get { return instance; }
+        }
+
+        /// <summary>
+        /// 平台服务费是否已支付
+        /// </summary>
+        public bool QueryPlatformFeePayStatus(PlatformFeeModel model)
+        {
+            return ServiceClient.Post<bool>(TenderSynchronousHelper.Service, "QueryPlatformFeePayStatus", model);
+        }
+    }
+}

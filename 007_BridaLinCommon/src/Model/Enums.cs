@@ -1,0 +1,59 @@
+using System.ComponentModel;
+
+namespace BridaLin.Model
+{
+    /// <summary>
+    /// 项目列表查询类型
+    /// </summary>
+    public enum EntryType
+    {
+        [Description("全部")]
+        All = 0,
+        [Description("未开标")]
+        NotOpen = 1,
+        [Description("今日开标")]
+        TodayOpen = 2,
+        [Description("根据当前部门查询")]
+        IsDepartment = 3,
+        [Description("已开标")]
+        Opened = 4
+    }
+
+    /// <summary>
+    /// 审查方式
+    /// </summary>
+    public enum AuditType
+    {
+        [Description("资格预审")]
+        prebid = 1
+    }
+
+    /// <summary>
+    /// 投标人文件类型
+    /// </summary>
+    public enum TendFileType
+    {
+        [Description("投标文件")]
+        BidderBid = 3,
+        [Description("资格预审申请文件")]
+        BidderPreBid = 4
+    }
+
+    /// <summary>
+    /// 招标附件类型
+    /// </summary>
+    public enum AttFileType
+    {
+        [Description("招标文件")]
+        TendFile = 1,
+        [Description("资格预审文件")]
+        QualificationTenFile = 2
+    }
+
+    /// <summary>
+    /// 项目类型
+    /// </summary>
+    public enum ProjectType
+    {
+    }
+}

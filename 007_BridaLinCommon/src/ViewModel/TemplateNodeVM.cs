@@ -1,0 +1,11 @@
+namespace BridaLin.ViewModel
+{
+    /// <summary>
+    /// 书签节点（BookMark.xml）
+    /// </summary>
+    public class TemplateNodeVM
+    {
+        public string ID { get; set; }
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for Aspose.Words (a paid library not available here); the work is done through
+// DocumentFormat.OpenXml. These are the enums the callers use, with Aspose's own values.
+namespace Aspose.Words
+{
+    public enum SaveFormat
+    {
+        Doc = 10,
+        Docx = 20,
+        Pdf = 40
+    }
+
+    public enum ImportFormatMode
+    {
+        KeepSourceFormatting = 1
+    }
+
+    public enum ProtectionType
+    {
+        NoProtection = -1,
+        AllowOnlyRevisions = 0,
+        AllowOnlyComments = 1,
+        AllowOnlyFormFields = 2,
+        ReadOnly = 3
+    }
+}

@@ -1,0 +1,336 @@
+// Stand-in for the DevExpress WinForms controls (a paid library not available here): the editors,
+// repository items and editor buttons, built on Windows Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public enum ImageLocation
+    {
+        Default,
+        MiddleCenter
+    }
+
+    public class TextEdit : TextBox
+    {
+        private readonly RepositoryItemTextEdit properties = new RepositoryItemTextEdit();
+
+        public TextEdit()
+        {
+            properties.OwnerEdit = this;
+        }
+
+        public RepositoryItemTextEdit Properties
+        {
+            get { return properties; }
+        }
+    }
+
+    public class LookUpEdit : ComboBox
+    {
+        private readonly RepositoryItemLookUpEdit properties = new RepositoryItemLookUpEdit();
+        private readonly List<object> values = new List<object>();
+        private object editValue;
+
+        public LookUpEdit()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+            properties.OwnerEdit = this;
+        }
+
+        public RepositoryItemLookUpEdit Properties
+        {
+            get { return properties; }
+        }
+
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                editValue = value;
+                SelectedIndex = values.IndexOf(value);
+            }
+        }
+
+        internal void FillItems()
+        {
+            BeginUpdate();
+            Items.Clear();
+            values.Clear();
+            IEnumerable source = properties.DataSource as IEnumerable;
+            if (source != null)
+            {
+                foreach (object item in source)
+                {
+                    object display = GetMember(item, properties.DisplayMember);
+                    Items.Add(display == null ? string.Empty : display.ToString());
+                    values.Add(GetMember(item, properties.ValueMember));
+                }
+            }
+            EndUpdate();
+            SelectedIndex = values.IndexOf(editValue);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (SelectedIndex >= 0 && SelectedIndex < values.Count)
+                editValue = values[SelectedIndex];
+            base.OnSelectedIndexChanged(e);
+        }
+
+        private static object GetMember(object item, string member)
+        {
+            if (item == null || string.IsNullOrEmpty(member))
+                return item;
+            PropertyDescriptor property = TypeDescriptor.GetProperties(item).Find(member, true);
+            return property != null ? property.GetValue(item) : item;
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ButtonPredefines
+    {
+        Ellipsis,
+        Combo,
+        Glyph
+    }
+
+    public enum BorderStyles
+    {
+        Default,
+        NoBorder
+    }
+
+    public enum TextEditStyles
+    {
+        Standard,
+        DisableTextEditor
+    }
+
+    public class EditorButton
+    {
+        public EditorButton()
+            : this(ButtonPredefines.Ellipsis)
+        {
+        }
+
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+            Width = -1;
+            Enabled = true;
+            Visible = true;
+        }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip,
+            object tag, object superTip, bool enableImageTransparency)
+        {
+            Kind = kind;
+            Caption = caption;
+            Width = width;
+            Enabled = enabled;
+            Visible = visible;
+            IsLeft = isLeft;
+            ImageLocation = imageLocation;
+            Image = image;
+            Shortcut = shortcut;
+            Appearance = appearance;
+            ToolTip = toolTip;
+            Tag = tag;
+        }
+
+        public ButtonPredefines Kind { get; private set; }
+
+        public string Caption { get; private set; }
+
+        public int Width { get; private set; }
+
+        public bool Enabled { get; private set; }
+
+        public bool Visible { get; private set; }
+
+        public bool IsLeft { get; private set; }
+
+        public ImageLocation ImageLocation { get; private set; }
+
+        public Image Image { get; private set; }
+
+        public KeyShortcut Shortcut { get; private set; }
+
+        public AppearanceObject Appearance { get; private set; }
+
+        public string ToolTip { get; private set; }
+
+        public object Tag { get; private set; }
+    }
+
+    public class LookUpColumnInfo
+    {
+        public LookUpColumnInfo(string fieldName, string caption)
+        {
+            FieldName = fieldName;
+            Caption = caption;
+        }
+
+        public string FieldName { get; private set; }
+
+        public string Caption { get; private set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : ISupportInitialize
+    {
+        private bool autoHeight = true;
+
+        public RepositoryItem()
+        {
+            Appearance = new AppearanceObject();
+        }
+
+        public string Name { get; set; }
+
+        public AppearanceObject Appearance { get; private set; }
+
+        public bool ReadOnly { get; set; }
+
+        public BorderStyles BorderStyle { get; set; }
+
+        public bool AutoHeight
+        {
+            get { return autoHeight; }
+            set
+            {
+                autoHeight = value;
+                if (OwnerEdit != null)
+                    OwnerEdit.AutoSize = value;
+            }
+        }
+
+        internal Control OwnerEdit { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        public string NullText { get; set; }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+    }
+
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        public RepositoryItemButtonEdit()
+        {
+            Buttons = new List<EditorButton>();
+        }
+
+        public List<EditorButton> Buttons { get; private set; }
+
+        public BorderStyles ButtonsStyle { get; set; }
+
+        public TextEditStyles TextEditStyle { get; set; }
+    }
+
+    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
+    {
+        public string Caption { get; set; }
+
+        public Color LinkColor { get; set; }
+
+        public event EventHandler Click;
+
+        internal void RaiseClick(EventArgs e)
+        {
+            EventHandler handler = Click;
+            if (handler != null)
+                handler(this, e);
+        }
+    }
+
+    public class RepositoryItemImageEdit : RepositoryItemButtonEdit
+    {
+    }
+
+    public class RepositoryItemImageComboBox : RepositoryItemButtonEdit
+    {
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+    }
+
+    public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
+    {
+        private object dataSource;
+        private string displayMember;
+        private string valueMember;
+
+        public RepositoryItemLookUpEdit()
+        {
+            Columns = new List<LookUpColumnInfo>();
+        }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                Refill();
+            }
+        }
+
+        public string DisplayMember
+        {
+            get { return displayMember; }
+            set
+            {
+                displayMember = value;
+                Refill();
+            }
+        }
+
+        public string ValueMember
+        {
+            get { return valueMember; }
+            set
+            {
+                valueMember = value;
+                Refill();
+            }
+        }
+
+        public bool ShowHeader { get; set; }
+
+        public List<LookUpColumnInfo> Columns { get; private set; }
+
+        private void Refill()
+        {
+            LookUpEdit edit = OwnerEdit as LookUpEdit;
+            if (edit != null)
+                edit.FillItems();
+        }
+    }
+}

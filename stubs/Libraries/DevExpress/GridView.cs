@@ -1,0 +1,658 @@
+// Stand-in for the DevExpress WinForms controls (a paid library not available here): the grid
+// view that lays out, paints and hit-tests the rows of a GridControl, with its options and events.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Drawing;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridViewAppearances
+    {
+        public GridViewAppearances()
+        {
+            FocusedRow = new AppearanceObject();
+            GroupPanel = new AppearanceObject();
+            HeaderPanel = new AppearanceObject();
+            Row = new AppearanceObject();
+        }
+
+        public AppearanceObject FocusedRow { get; private set; }
+
+        public AppearanceObject GroupPanel { get; private set; }
+
+        public AppearanceObject HeaderPanel { get; private set; }
+
+        public AppearanceObject Row { get; private set; }
+    }
+
+    public class GridOptionsView
+    {
+        public GridOptionsView()
+        {
+            ShowDetailButtons = true;
+            ShowGroupPanel = true;
+        }
+
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
+
+        public bool RowAutoHeight { get; set; }
+
+        public bool ShowDetailButtons { get; set; }
+
+        public bool ShowGroupPanel { get; set; }
+
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+    }
+
+    public class GridOptionsCustomization
+    {
+        public GridOptionsCustomization()
+        {
+            AllowSort = true;
+        }
+
+        public bool AllowSort { get; set; }
+    }
+
+    public class GridOptionsMenu
+    {
+        public GridOptionsMenu()
+        {
+            EnableGroupPanelMenu = true;
+        }
+
+        public bool EnableGroupPanelMenu { get; set; }
+    }
+
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        internal RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Appearance = appearance;
+        }
+
+        public int RowHandle { get; private set; }
+
+        public GridColumn Column { get; private set; }
+
+        public AppearanceObject Appearance { get; private set; }
+    }
+
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        internal CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem repositoryItem)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            RepositoryItem = repositoryItem;
+        }
+
+        public int RowHandle { get; private set; }
+
+        public GridColumn Column { get; private set; }
+
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+
+    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    {
+        internal RowIndicatorCustomDrawEventArgs(int rowHandle, IndicatorObjectInfoArgs info)
+        {
+            RowHandle = rowHandle;
+            Info = info;
+        }
+
+        public int RowHandle { get; private set; }
+
+        public IndicatorObjectInfoArgs Info { get; private set; }
+    }
+
+    public class GridView : BaseView
+    {
+        private static readonly Color LineColor = Color.FromArgb(221, 221, 221);
+        private static readonly Color PanelColor = Color.FromArgb(245, 246, 248);
+        private int focusedRowHandle = -1;
+
+        public GridView()
+        {
+            Columns = new GridColumnCollection(this);
+            Appearance = new GridViewAppearances();
+            OptionsView = new GridOptionsView();
+            OptionsCustomization = new GridOptionsCustomization();
+            OptionsMenu = new GridOptionsMenu();
+            ColumnPanelRowHeight = -1;
+            IndicatorWidth = -1;
+            RowHeight = -1;
+        }
+
+        public GridColumnCollection Columns { get; private set; }
+
+        public GridViewAppearances Appearance { get; private set; }
+
+        public GridOptionsView OptionsView { get; private set; }
+
+        public GridOptionsCustomization OptionsCustomization { get; private set; }
+
+        public GridOptionsMenu OptionsMenu { get; private set; }
+
+        public int ColumnPanelRowHeight { get; set; }
+
+        public int FixedLineWidth { get; set; }
+
+        public string GroupPanelText { get; set; }
+
+        public int GroupRowHeight { get; set; }
+
+        public int IndicatorWidth { get; set; }
+
+        public int RowHeight { get; set; }
+
+        public int ViewCaptionHeight { get; set; }
+
+        public event EventHandler<RowCellStyleEventArgs> RowCellStyle;
+
+        public event EventHandler<CustomRowCellEditEventArgs> CustomRowCellEdit;
+
+        public event EventHandler<RowCellCustomDrawEventArgs> CustomDrawCell;
+
+        public event EventHandler<RowIndicatorCustomDrawEventArgs> CustomDrawRowIndicator;
+
+        public event MouseEventHandler MouseMove;
+
+        public int RowCount
+        {
+            get
+            {
+                IList list = List;
+                return list != null ? list.Count : 0;
+            }
+        }
+
+        public int FocusedRowHandle
+        {
+            get { return focusedRowHandle; }
+            set
+            {
+                int count = RowCount;
+                int handle = count == 0 ? -1 : Math.Max(0, Math.Min(value, count - 1));
+                if (handle == focusedRowHandle)
+                    return;
+                focusedRowHandle = handle;
+                MakeRowVisible(handle);
+                if (GridControl != null)
+                    GridControl.Invalidate();
+            }
+        }
+
+        public void MoveFirst()
+        {
+            FocusedRowHandle = 0;
+        }
+
+        public void MovePrev()
+        {
+            if (focusedRowHandle > 0)
+                FocusedRowHandle = focusedRowHandle - 1;
+        }
+
+        public void MoveNext()
+        {
+            FocusedRowHandle = focusedRowHandle + 1;
+        }
+
+        public void MoveLast()
+        {
+            FocusedRowHandle = RowCount - 1;
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            IList list = List;
+            if (list == null || column == null || rowHandle < 0 || rowHandle >= list.Count)
+                return null;
+            object row = list[rowHandle];
+            if (row == null || string.IsNullOrEmpty(column.FieldName))
+                return null;
+            PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(column.FieldName, false);
+            return property != null ? property.GetValue(row) : null;
+        }
+
+        public GridHitInfo CalcHitInfo(Point pt)
+        {
+            GridHitInfo info = new GridHitInfo();
+            if (GridControl == null || pt.X < 0 || pt.Y < 0 || pt.X >= GridControl.ViewWidth || pt.Y >= GridControl.ClientSize.Height)
+                return info;
+            GridColumn column = ColumnAt(pt.X);
+            if (pt.Y < HeaderHeight)
+            {
+                if (column != null)
+                {
+                    info.HitTest = GridHitTest.Column;
+                    info.Column = column;
+                }
+                return info;
+            }
+            int row = (pt.Y - HeaderHeight + GridControl.ScrollOffset) / RowHeightPixels;
+            if (row >= RowCount)
+            {
+                info.HitTest = GridHitTest.EmptyRow;
+                return info;
+            }
+            info.RowHandle = row;
+            if (pt.X < IndicatorWidthPixels)
+            {
+                info.HitTest = GridHitTest.RowIndicator;
+            }
+            else if (column != null)
+            {
+                info.HitTest = GridHitTest.RowCell;
+                info.Column = column;
+            }
+            else
+            {
+                info.HitTest = GridHitTest.Row;
+            }
+            return info;
+        }
+
+        public void RefreshRowCell(int rowHandle, GridColumn column)
+        {
+            Rectangle bounds = CellBounds(rowHandle, column);
+            if (!bounds.IsEmpty)
+                GridControl.Invalidate(bounds);
+        }
+
+        internal Rectangle CellBounds(int rowHandle, GridColumn column)
+        {
+            if (GridControl == null || column == null || rowHandle < 0 || rowHandle >= RowCount)
+                return Rectangle.Empty;
+            int x = IndicatorWidthPixels;
+            foreach (GridColumn visible in VisibleColumns)
+            {
+                if (visible == column)
+                    return new Rectangle(x, RowTop(rowHandle), visible.Width, RowHeightPixels);
+                x += visible.Width;
+            }
+            return Rectangle.Empty;
+        }
+
+        private IList List
+        {
+            get { return GridControl != null ? GridControl.List : null; }
+        }
+
+        private List<GridColumn> VisibleColumns
+        {
+            get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); }
+        }
+
+        private Font BaseFont
+        {
+            get { return GridControl != null ? GridControl.Font : Control.DefaultFont; }
+        }
+
+        private Font HeaderFont
+        {
+            get { return Appearance.HeaderPanel.Options.UseFont && Appearance.HeaderPanel.Font != null ? Appearance.HeaderPanel.Font : BaseFont; }
+        }
+
+        private Font RowFont
+        {
+            get { return Appearance.Row.Options.UseFont && Appearance.Row.Font != null ? Appearance.Row.Font : BaseFont; }
+        }
+
+        internal int HeaderHeight
+        {
+            get { return Math.Max(ColumnPanelRowHeight, HeaderFont.Height + 8); }
+        }
+
+        internal int RowHeightPixels
+        {
+            get
+            {
+                int line = RowFont.Height;
+                int height = RowHeight > 0 ? RowHeight : line + 8;
+                if (OptionsView.RowAutoHeight)
+                    height = Math.Max(height, 2 * line + 8);
+                return height;
+            }
+        }
+
+        private int IndicatorWidthPixels
+        {
+            get { return IndicatorWidth >= 0 ? IndicatorWidth : 20; }
+        }
+
+        private int RowTop(int rowHandle)
+        {
+            return HeaderHeight + rowHandle * RowHeightPixels - GridControl.ScrollOffset;
+        }
+
+        private GridColumn ColumnAt(int x)
+        {
+            int left = IndicatorWidthPixels;
+            if (x < left)
+                return null;
+            foreach (GridColumn column in VisibleColumns)
+            {
+                if (x < left + column.Width)
+                    return column;
+                left += column.Width;
+            }
+            return null;
+        }
+
+        private void MakeRowVisible(int rowHandle)
+        {
+            if (GridControl == null || rowHandle < 0)
+                return;
+            int top = rowHandle * RowHeightPixels;
+            int area = GridControl.ClientSize.Height - HeaderHeight;
+            if (top < GridControl.ScrollOffset)
+                GridControl.ScrollOffset = top;
+            else if (top + RowHeightPixels > GridControl.ScrollOffset + area)
+                GridControl.ScrollOffset = top + RowHeightPixels - area;
+        }
+
+        internal void DataChanged()
+        {
+            focusedRowHandle = RowCount > 0 ? 0 : -1;
+        }
+
+        private AppearanceObject GetCellAppearance(int rowHandle, GridColumn column)
+        {
+            AppearanceObject appearance = rowHandle == focusedRowHandle
+                ? AppearanceObject.Combine(Appearance.FocusedRow, column.AppearanceCell, Appearance.Row)
+                : AppearanceObject.Combine(column.AppearanceCell, Appearance.Row);
+            if (appearance.Font == null)
+                appearance.Font = BaseFont;
+            return appearance;
+        }
+
+        private RepositoryItem GetRowCellEdit(int rowHandle, GridColumn column)
+        {
+            CustomRowCellEditEventArgs args = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
+            EventHandler<CustomRowCellEditEventArgs> handler = CustomRowCellEdit;
+            if (handler != null)
+                handler(this, args);
+            return args.RepositoryItem;
+        }
+
+        private static string GetLinkText(RepositoryItemHyperLinkEdit link, object value, string displayText)
+        {
+            if (!string.IsNullOrEmpty(link.Caption))
+                return link.Caption;
+            return value == null ? link.NullText ?? string.Empty : displayText;
+        }
+
+        internal int CalcBestWidth(GridColumn column)
+        {
+            float width = 0;
+            using (Bitmap bitmap = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                width = graphics.MeasureString(column.Caption ?? string.Empty, HeaderFont).Width;
+                for (int row = 0; row < RowCount; row++)
+                {
+                    object value = GetRowCellValue(row, column);
+                    string text = column.DisplayFormat.GetDisplayText(value);
+                    RepositoryItemHyperLinkEdit link = GetRowCellEdit(row, column) as RepositoryItemHyperLinkEdit;
+                    if (link != null)
+                        text = GetLinkText(link, value, text);
+                    Font font = GetCellAppearance(row, column).Font;
+                    foreach (string line in text.Split('\n'))
+                        width = Math.Max(width, graphics.MeasureString(line.TrimEnd('\r'), font).Width);
+                }
+            }
+            return (int)Math.Ceiling(width) + 10;
+        }
+
+        internal void Paint(Graphics graphics, Rectangle clip)
+        {
+            GraphicsCache cache = new GraphicsCache(graphics);
+            List<GridColumn> columns = VisibleColumns;
+            int header = HeaderHeight;
+            int rowHeight = RowHeightPixels;
+            int indicator = IndicatorWidthPixels;
+            int width = GridControl.ViewWidth;
+            int height = GridControl.ClientSize.Height;
+
+            graphics.SetClip(Rectangle.Intersect(clip, new Rectangle(0, header, width, Math.Max(0, height - header))));
+            for (int row = GridControl.ScrollOffset / rowHeight; row < RowCount; row++)
+            {
+                int top = RowTop(row);
+                if (top >= height)
+                    break;
+                Rectangle indicatorBounds = new Rectangle(0, top, indicator, rowHeight);
+                if (indicator > 0 && indicatorBounds.IntersectsWith(clip))
+                    DrawRowIndicator(graphics, row, indicatorBounds);
+                int x = indicator;
+                foreach (GridColumn column in columns)
+                {
+                    Rectangle bounds = new Rectangle(x, top, column.Width, rowHeight);
+                    if (bounds.IntersectsWith(clip))
+                        DrawCell(cache, row, column, bounds);
+                    x += column.Width;
+                }
+            }
+            graphics.ResetClip();
+
+            graphics.SetClip(Rectangle.Intersect(clip, new Rectangle(0, 0, width, header)));
+            DrawHeader(graphics, columns, header, indicator, width);
+            graphics.ResetClip();
+        }
+
+        private void DrawHeader(Graphics graphics, List<GridColumn> columns, int header, int indicator, int width)
+        {
+            using (Brush back = new SolidBrush(PanelColor))
+            using (Pen line = new Pen(LineColor))
+            {
+                graphics.FillRectangle(back, 0, 0, width, header);
+                AppearanceObject appearance = AppearanceObject.Combine(Appearance.HeaderPanel);
+                Color foreColor = appearance.Options.UseForeColor ? appearance.ForeColor : SystemColors.ControlText;
+                bool wrap = OptionsView.ColumnHeaderAutoHeight == DefaultBoolean.True;
+                using (Brush fore = new SolidBrush(foreColor))
+                using (StringFormat format = appearance.TextOptions.CreateStringFormat(wrap))
+                {
+                    int x = indicator;
+                    if (indicator > 0)
+                        graphics.DrawRectangle(line, 0, 0, indicator - 1, header - 1);
+                    foreach (GridColumn column in columns)
+                    {
+                        Rectangle bounds = new Rectangle(x, 0, column.Width, header);
+                        graphics.DrawRectangle(line, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
+                        Rectangle text = Rectangle.Inflate(bounds, -3, -2);
+                        graphics.DrawString(column.Caption ?? string.Empty, HeaderFont, fore, text, format);
+                        x += column.Width;
+                    }
+                }
+            }
+        }
+
+        private void DrawRowIndicator(Graphics graphics, int rowHandle, Rectangle bounds)
+        {
+            RowIndicatorCustomDrawEventArgs args = new RowIndicatorCustomDrawEventArgs(rowHandle, new IndicatorObjectInfoArgs(true));
+            EventHandler<RowIndicatorCustomDrawEventArgs> handler = CustomDrawRowIndicator;
+            if (handler != null)
+                handler(this, args);
+            using (Brush back = new SolidBrush(PanelColor))
+            using (Pen line = new Pen(LineColor))
+            using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+            {
+                graphics.FillRectangle(back, bounds);
+                graphics.DrawRectangle(line, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
+                if (!string.IsNullOrEmpty(args.Info.DisplayText))
+                    graphics.DrawString(args.Info.DisplayText, BaseFont, SystemBrushes.ControlText, bounds, format);
+            }
+        }
+
+        private void DrawCell(GraphicsCache cache, int rowHandle, GridColumn column, Rectangle bounds)
+        {
+            Graphics graphics = cache.Graphics;
+            AppearanceObject appearance = GetCellAppearance(rowHandle, column);
+            EventHandler<RowCellStyleEventArgs> styleHandler = RowCellStyle;
+            if (styleHandler != null)
+                styleHandler(this, new RowCellStyleEventArgs(rowHandle, column, appearance));
+            RepositoryItem item = GetRowCellEdit(rowHandle, column);
+            object value = GetRowCellValue(rowHandle, column);
+            RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(cache, rowHandle, column, bounds, appearance,
+                value, column.DisplayFormat.GetDisplayText(value));
+
+            Color backColor = appearance.Options.UseBackColor ? appearance.BackColor : GridControl.BackColor;
+            using (Brush back = new SolidBrush(backColor))
+                graphics.FillRectangle(back, bounds);
+            EventHandler<RowCellCustomDrawEventArgs> drawHandler = CustomDrawCell;
+            if (drawHandler != null)
+                drawHandler(this, args);
+            if (!args.Handled)
+                DrawCellContent(graphics, args, item);
+
+            using (Pen line = new Pen(LineColor))
+            {
+                graphics.DrawLine(line, bounds.Right - 1, bounds.Top, bounds.Right - 1, bounds.Bottom - 1);
+                if (OptionsView.ShowHorizontalLines != DefaultBoolean.False)
+                    graphics.DrawLine(line, bounds.Left, bounds.Bottom - 1, bounds.Right - 1, bounds.Bottom - 1);
+            }
+        }
+
+        private void DrawCellContent(Graphics graphics, RowCellCustomDrawEventArgs args, RepositoryItem item)
+        {
+            AppearanceObject appearance = args.Appearance;
+            Rectangle text = Rectangle.Inflate(args.Bounds, -3, -2);
+            RepositoryItemHyperLinkEdit link = item as RepositoryItemHyperLinkEdit;
+            if (link != null)
+            {
+                TextOptions options = new TextOptions();
+                options.HAlignment = link.Appearance.Options.UseTextOptions && link.Appearance.TextOptions.HAlignment != HorzAlignment.Default
+                    ? link.Appearance.TextOptions.HAlignment : HorzAlignment.Center;
+                options.VAlignment = VertAlignment.Center;
+                Color linkColor = link.LinkColor.IsEmpty ? Color.Blue : link.LinkColor;
+                using (Font font = new Font(appearance.Font, appearance.Font.Style | FontStyle.Underline))
+                using (Brush brush = new SolidBrush(linkColor))
+                using (StringFormat format = options.CreateStringFormat(false))
+                    graphics.DrawString(GetLinkText(link, args.CellValue, args.DisplayText), font, brush, text, format);
+                return;
+            }
+            bool wrap = item is RepositoryItemMemoEdit || OptionsView.RowAutoHeight || appearance.TextOptions.WordWrap == WordWrap.Wrap;
+            Color foreColor = appearance.Options.UseForeColor ? appearance.ForeColor : SystemColors.ControlText;
+            using (Brush brush = new SolidBrush(foreColor))
+            using (StringFormat format = appearance.TextOptions.CreateStringFormat(wrap))
+                graphics.DrawString(args.DisplayText ?? string.Empty, appearance.Font, brush, text, format);
+        }
+
+        internal void HandleMouseMove(MouseEventArgs e)
+        {
+            MouseEventHandler handler = MouseMove;
+            if (handler != null)
+                handler(this, e);
+        }
+
+        internal void HandleMouseDown(MouseEventArgs e)
+        {
+            GridHitInfo hit = CalcHitInfo(e.Location);
+            if (hit.HitTest == GridHitTest.RowCell || hit.HitTest == GridHitTest.RowIndicator || hit.HitTest == GridHitTest.Row)
+                FocusedRowHandle = hit.RowHandle;
+        }
+
+        internal void HandleMouseClick(MouseEventArgs e)
+        {
+            GridHitInfo hit = CalcHitInfo(e.Location);
+            if (hit.HitTest != GridHitTest.RowCell || !hit.Column.OptionsColumn.AllowEdit)
+                return;
+            RepositoryItemHyperLinkEdit link = GetRowCellEdit(hit.RowHandle, hit.Column) as RepositoryItemHyperLinkEdit;
+            if (link == null)
+                return;
+            FocusedRowHandle = hit.RowHandle;
+            link.RaiseClick(EventArgs.Empty);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class RowCellCustomDrawEventArgs : EventArgs
+    {
+        internal RowCellCustomDrawEventArgs(GraphicsCache cache, int rowHandle, GridColumn column, Rectangle bounds,
+            AppearanceObject appearance, object cellValue, string displayText)
+        {
+            Cache = cache;
+            RowHandle = rowHandle;
+            Column = column;
+            Bounds = bounds;
+            Appearance = appearance;
+            CellValue = cellValue;
+            DisplayText = displayText;
+        }
+
+        public GraphicsCache Cache { get; private set; }
+
+        public int RowHandle { get; private set; }
+
+        public GridColumn Column { get; private set; }
+
+        public Rectangle Bounds { get; private set; }
+
+        public AppearanceObject Appearance { get; private set; }
+
+        public object CellValue { get; private set; }
+
+        public string DisplayText { get; set; }
+
+        public bool Handled { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest
+    {
+        None,
+        Column,
+        RowIndicator,
+        RowCell,
+        Row,
+        EmptyRow
+    }
+
+    public class GridHitInfo
+    {
+        internal GridHitInfo()
+        {
+            RowHandle = -1;
+        }
+
+        public GridHitTest HitTest { get; internal set; }
+
+        public int RowHandle { get; internal set; }
+
+        public GridColumn Column { get; internal set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Drawing
+{
+    public class IndicatorObjectInfoArgs
+    {
+        internal IndicatorObjectInfoArgs(bool isRowIndicator)
+        {
+            IsRowIndicator = isRowIndicator;
+        }
+
+        public bool IsRowIndicator { get; private set; }
+
+        public string DisplayText { get; set; }
+    }
+}

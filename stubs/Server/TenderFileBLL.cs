@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Xml.Serialization;
+using BridaLin.IBLL;
+using BridaLin.Model;
+using BridaLin.QueryDTO;
+using BridaLin.ViewModel;
+using VELTATEC.Model.Synchronous;
+
+namespace BidMaker.Server
+{
+    /// <summary>
+    /// Tender packages (INoEvalBLL) and the bidders' uploaded files (IBidFileKeysBLL).
+    /// </summary>
+    public class TenderFileBLL : INoEvalBLL, IBidFileKeysBLL
+    {
+        private readonly Store store;
+        private readonly SynchronousService synchronous;
+
+        public TenderFileBLL(Store store, SynchronousService synchronous)
+        {
+            this.store = store;
+            this.synchronous = synchronous;
+        }
+
+        public List<AttachmentVM> GetTemplateAttachmentList(AttachDto dto)
+        {
+            List<AttachmentVM> list = new List<AttachmentVM>();
+            Section s = store.Section(dto.SectionSourceID);
+            bool prePart = s != null && s.IsPrePart == "1";
+            if (s != null && s.HasPackage && dto.AttFileType == (int)(prePart ? AttFileType.QualificationTenFile : AttFileType.TendFile))
+            {
+                list.Add(new AttachmentVM
+                {
+                    TendProjectid = s.TendProjectId,
+                    AttViewName = s.TendProjectNo + (prePart ? "资格预审文件" : "招标文件") + ".tzc",
+                    AttPath = "tender/" + s.BidSectionID
+                });
+            }
+            return list;
+        }
+
+        public List<BidderAttachmentRelationVM> GetBidderFileList(AttachmentDto dto)
+        {
+            return new List<BidderAttachmentRelationVM>();
+        }
+
+        /// <summary>
+        /// The tender package of a section: one top-level folder named after the section, holding
+        /// its ProjectInfo.xml and the files of data/packages/common.
+        /// </summary>
+        public byte[] Package(string bidSectionID)
+        {
+            Section s = store.Section(bidSectionID);
+            if (s == null || !s.HasPackage)
+            {
+                return null;
+            }
+            using (MemoryStream output = new MemoryStream())
+            {
+                using (ZipArchive zip = new ZipArchive(output, ZipArchiveMode.Create))
+                {
+                    using (Stream entry = zip.CreateEntry(s.BidSectionID + "/ProjectInfo.xml").Open())
+                    {
+                        new XmlSerializer(typeof(ToolBidSectionInfoDto)).Serialize(entry, synchronous.ToBidSectionInfo(s));
+                    }
+                    string common = store.DataFile(Path.Combine("packages", "common"));
+                    foreach (string file in Directory.GetFiles(common, "*", SearchOption.AllDirectories))
+                    {
+                        zip.CreateEntryFromFile(file, s.BidSectionID + "/" + file.Substring(common.Length + 1).Replace('\\', '/'));
+                    }
+                }
+                return output.ToArray();
+            }
+        }
+    }
+}
