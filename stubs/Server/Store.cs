@@ -48,9 +48,17 @@ namespace BidMaker.Server
             return Sections.FirstOrDefault(s => s.BidSectionID == bidSectionID);
         }
 
-        public DateTime At(int minutes)
+        /// <summary>
+        /// The time a seed gives in minutes from the server's start; null where the seed sets none.
+        /// </summary>
+        public DateTime? At(int? minutes)
         {
-            return Started.AddMinutes(minutes);
+            return minutes.HasValue ? Started.AddMinutes(minutes.Value) : (DateTime?)null;
+        }
+
+        public string Text(int? minutes, string format)
+        {
+            return minutes.HasValue ? At(minutes).Value.ToString(format) : null;
         }
 
         private T Load<T>(string name)
@@ -73,8 +81,8 @@ namespace BidMaker.Server
         public string AgencyId { get; set; }
         public string TenderName { get; set; }
         public string OpenAddress { get; set; }
-        public int OpenMinutes { get; set; }
-        public int SubmitEndMinutes { get; set; }
+        public int? OpenMinutes { get; set; }
+        public int? SubmitEndMinutes { get; set; }
         public string IsPrePart { get; set; }
         public int IsSecondBid { get; set; }
         public int IsUseCA { get; set; }

@@ -26,7 +26,7 @@ namespace BidMaker.Server
             switch ((EntryType)int.Parse(queryType))
             {
                 case EntryType.TodayOpen:
-                    query = query.Where(s => store.At(s.OpenMinutes).Date == now.Date);
+                    query = query.Where(s => store.At(s.OpenMinutes)?.Date == now.Date);
                     break;
                 case EntryType.Opened:
                     query = query.Where(s => store.At(s.OpenMinutes) <= now);
@@ -84,8 +84,8 @@ namespace BidMaker.Server
                 projectName = s.TendProjectName,
                 TenderName = s.TenderName,
                 bidOpeningAddress = s.OpenAddress,
-                bidOpeningTime = store.At(s.OpenMinutes).ToString("yyyy-MM-dd HH:mm:ss"),
-                bidDocReferEndTime = store.At(s.SubmitEndMinutes).ToString("yyyy-MM-dd HH:mm:ss"),
+                bidOpeningTime = store.Text(s.OpenMinutes, "yyyy-MM-dd HH:mm:ss"),
+                bidDocReferEndTime = store.Text(s.SubmitEndMinutes, "yyyy-MM-dd HH:mm:ss"),
                 IsPrePart = s.IsPrePart,
                 IsSecondBid = s.IsSecondBid,
                 IsUseCA = s.IsUseCA,
@@ -98,7 +98,7 @@ namespace BidMaker.Server
 
         private TenderViewModel ToViewModel(Section s, string companyId, DateTime now)
         {
-            DateTime open = store.At(s.OpenMinutes);
+            DateTime? open = store.At(s.OpenMinutes);
             return new TenderViewModel
             {
                 BidSectionID = s.BidSectionID,
@@ -111,8 +111,8 @@ namespace BidMaker.Server
                 AgencyId = s.AgencyId,
                 TenderName = s.TenderName,
                 OpenAddress = s.OpenAddress,
-                OpenDate = open.ToString("yyyy-MM-dd HH:mm"),
-                SubmitEndDate = store.At(s.SubmitEndMinutes).ToString("yyyy-MM-dd HH:mm"),
+                OpenDate = store.Text(s.OpenMinutes, "yyyy-MM-dd HH:mm"),
+                SubmitEndDate = store.Text(s.SubmitEndMinutes, "yyyy-MM-dd HH:mm"),
                 IsPreQual = s.IsPrePart,
                 strBidStatus = open <= now ? "已开标" : "编制中",
                 _ToolBidSectionDto = new ToolBidSectionInfoDto { TenderName = s.TenderName, IsPrePart = s.IsPrePart }

@@ -90,6 +90,12 @@ namespace BidMaker.Tests
             Call(grid, typeof(Control), "OnMouseClick", click);
         }
 
+        private static void Search(ucTenderProject list, string text)
+        {
+            Field<DevExpress.XtraEditors.TextEdit>(list, "txtSearch").Text = text;
+            Call(list, typeof(ucTenderProject), "btnQuery_Click", null, EventArgs.Empty);
+        }
+
         private static string SectionFolder(string bidSectionID)
         {
             return Path.Combine(GlobalVariableEx.DocumentTemp, bidSectionID);
@@ -131,8 +137,8 @@ namespace BidMaker.Tests
             Assert.Equal(server.Store.Sections.Count(s => s.Companies.Contains("C0001")), total);
             Assert.Equal(total - 15, secondPage);
             Assert.Equal(1, searched);
-            Assert.Equal(4, notOpen);
-            Assert.Equal("S002", firstSection);
+            Assert.Equal(5, notOpen);
+            Assert.Equal("S006", firstSection);
         }
 
         [Fact]
@@ -186,9 +192,10 @@ namespace BidMaker.Tests
         public void EnteringGatesStopWithTheirMessage()
         {
             IOHelperReset();
-            MarkFeePaid("S004", "C0001");
-            MarkFeePaid("S005", "C0001");
-            MarkFeePaid("S003", "C0001");
+            foreach (string id in new[] { "S003", "S004", "S005", "S006", "S007" })
+            {
+                MarkFeePaid(id, "C0001");
+            }
             Section prequal = server.Store.Section("S003");
             prequal.TenderKey = "";
             bool openedPastDeadline = false;
@@ -196,9 +203,16 @@ namespace BidMaker.Tests
             {
                 WithProjectList("bidder01", (hone, list) =>
                 {
+                    Search(list, "ZB2026");
+                    var user = GlobalVariableEx.CurrentUser;
+                    GlobalVariableEx.CurrentUser = null;
+                    ClickEnter(list, "S001");
+                    GlobalVariableEx.CurrentUser = user;
+
+                    ClickEnter(list, "S007");
                     ClickEnter(list, "S005");
                     Assert.Null(GlobalVariableEx.CurrentBidsection);
-
+                    ClickEnter(list, "S006");
                     ClickEnter(list, "S003");
 
                     hone.Text = "";
@@ -210,7 +224,11 @@ namespace BidMaker.Tests
             {
                 prequal.TenderKey = "KEY-S003";
             }
-            Assert.Equal(new[] { "此项目不是电子全流程项目，请重新选择！", "招标文件缺失项目负责人CA密文！", "文件下载出错" }, messages);
+            Assert.Equal(new[]
+            {
+                "您尚未登录，请进行登录！", "未获取到文件递交截止时间！", "此项目不是电子全流程项目，请重新选择！",
+                "当前项目未设置开标时间！", "招标文件缺失项目负责人CA密文！", "文件下载出错"
+            }, messages);
             Assert.True(openedPastDeadline);
             Assert.False(Directory.Exists(SectionFolder("S004")));
         }
