@@ -48,5 +48,21 @@ namespace BridaLin.BidMaker.UI.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+    
+        
+        internal static System.Drawing.Bitmap NotStart {
+            get {
+                object obj = ResourceManager.GetObject("NotStart", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+    
+        
+        internal static System.Drawing.Bitmap processing {
+            get {
+                object obj = ResourceManager.GetObject("processing", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -24,6 +24,11 @@ namespace BridaLin.Common.Utility
             this.timeOut = timeOut;
         }
 
+        public void SetProgressText(string text)
+        {
+            ucWaitingUI1.SetText(text);
+        }
+
         private void frmWaiting_Shown(object sender, EventArgs e)
         {
             if (timeOut > 0)

@@ -19,9 +19,13 @@ namespace BridaLin.BidMaker.UI
             InitializeComponent();
         }
 
-        public void HeadText(string title)
+        public Image TitleIcpn { get; set; }
+
+        public void HeadText(string title, bool IsShowIcon = true)
         {
             labTitle.Text = title;
+            labTitle.Image = IsShowIcon ? TitleIcpn : null;
+            labTitle.ImageAlign = ContentAlignment.MiddleLeft;
         }
 
         /// <summary>

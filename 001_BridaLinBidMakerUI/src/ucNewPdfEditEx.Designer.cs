@@ -31,7 +31,7 @@ namespace BridaLin.BidMaker.UI
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucNewPdfEditEx));
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.myucLeft1 = new myucLeft();
+            this.myucLeft1 = new ucLeft();
             this.pnlMain = new System.Windows.Forms.Panel();
             this.axHWPostil1 = new AxHWPOSTILLib.AxHWPostil();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
@@ -123,7 +123,7 @@ namespace BridaLin.BidMaker.UI
 
         public AxHWPOSTILLib.AxHWPostil axHWPostil1;
         private System.Windows.Forms.SplitContainer splitContainer1;
-        private myucLeft myucLeft1;
+        private ucLeft myucLeft1;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel pnlMain;
     }

@@ -921,7 +921,7 @@ namespace BridaLin.BidMaker.UI
                     dic.Value = item;
                     aryList2.Add(dic);
                 }
-                myucLeft ucLeftBusiness = new myucLeft();
+                ucLeft ucLeftBusiness = new ucLeft();
                 ucLeftBusiness.MinimumSize = new System.Drawing.Size(200, 30);
                 panel1.Controls.Add(ucLeftBusiness);
                 ucLeftBusiness.ClickAction -= DoAction;

@@ -34,7 +34,7 @@ namespace BridaLin.BidMaker.UI
             this.tpProjectInfo = new System.Windows.Forms.TabPage();
             this.tpEvalMethod = new System.Windows.Forms.TabPage();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.ucLeftMenu = new ucLeftEx();
+            this.ucLeftMenu = new ucLeft();
             this.tpAttachment = new System.Windows.Forms.TabPage();
             this.panel3 = new System.Windows.Forms.Panel();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
@@ -391,7 +391,7 @@ namespace BridaLin.BidMaker.UI
         private System.Windows.Forms.TabPage tpProjectInfo;
         private System.Windows.Forms.TabPage tpEvalMethod;
         private System.Windows.Forms.SplitContainer splitContainer1;
-        private ucLeftEx ucLeftMenu;
+        private ucLeft ucLeftMenu;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.TabPage tpAttachment;

@@ -14,6 +14,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static BidMaker.Tests.ProjectList;
 
 namespace BidMaker.Tests
 {
@@ -22,89 +23,9 @@ namespace BidMaker.Tests
         private readonly ServerHost server = TestEnvironment.Server;
         private readonly List<string> messages = new List<string>();
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static void Call(object target, Type type, string method, params object[] args)
-        {
-            type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        /// <summary>
-        /// Opens the main window as the program does for the seeded user (null: nobody logged in)
-        /// and acts on its project list once it has loaded; message boxes are recorded and closed.
-        /// </summary>
         private void WithProjectList(string loginId, Action<frmHone, ucTenderProject> act)
         {
-            GlobalVariableEx.CurrentUser = server.Store.Users.FirstOrDefault(u => u.LoginId == loginId);
-            GlobalVariableEx.CurrentProject = null;
-            GlobalVariableEx.CurrentBidsection = null;
-            Ui.Run(() =>
-            {
-                AnswerMessages();
-                Ui.When(Ui.IsIdleMainWindow, hone =>
-                {
-                    try
-                    {
-                        act((frmHone)hone, Field<ucTenderProject>(hone, "ucTenderProject1"));
-                    }
-                    finally
-                    {
-                        Ui.When(f => f is QuitForm, quit => Ui.Find<Button>(quit, "Certain").PerformClick());
-                        hone.Close();
-                    }
-                });
-                Application.Run(new frmHone());
-            });
-        }
-
-        private void AnswerMessages()
-        {
-            Ui.When(Ui.IsMessageBox, box =>
-            {
-                messages.Add(Ui.MessageOf(box));
-                AnswerMessages();
-                box.Close();
-            });
-        }
-
-        private static List<TenderViewModel> Rows(ucTenderProject list)
-        {
-            return Field<GridControl>(list, "gridControl1").DataSource as List<TenderViewModel>;
-        }
-
-        /// <summary>
-        /// Clicks the "进入项目" link of a section's row, as the mouse does.
-        /// </summary>
-        private static void ClickEnter(ucTenderProject list, string bidSectionID)
-        {
-            GridControl grid = Field<GridControl>(list, "gridControl1");
-            GridView view = Field<GridView>(list, "gridView2");
-            int row = Rows(list).FindIndex(r => r.BidSectionID == bidSectionID);
-            Rectangle cell = (Rectangle)typeof(GridView).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(view, new object[] { row, Field<GridColumn>(list, "bgcSelect") });
-            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-            Call(grid, typeof(Control), "OnMouseDown", click);
-            Call(grid, typeof(Control), "OnMouseClick", click);
-        }
-
-        private static void Search(ucTenderProject list, string text)
-        {
-            Field<DevExpress.XtraEditors.TextEdit>(list, "txtSearch").Text = text;
-            Call(list, typeof(ucTenderProject), "btnQuery_Click", null, EventArgs.Empty);
-        }
-
-        private static string SectionFolder(string bidSectionID)
-        {
-            return Path.Combine(GlobalVariableEx.DocumentTemp, bidSectionID);
-        }
-
-        private void MarkFeePaid(string bidSectionID, string companyId)
-        {
-            Section s = server.Store.Section(bidSectionID);
-            server.Store.PaidFees.Add(new PlatformFeeModel { BidSectionID = bidSectionID, CompanyId = companyId, IndentType = int.Parse(s.IsPrePart) });
+            Open(loginId, messages, act);
         }
 
         [Fact]

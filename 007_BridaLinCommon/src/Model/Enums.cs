@@ -56,4 +56,26 @@ namespace BridaLin.Model
     public enum ProjectType
     {
     }
+
+    /// <summary>
+    /// 左侧菜单类型
+    /// </summary>
+    public enum OperationMenuType
+    {
+        [Description("文件目录")]
+        FileInfo = 1,
+        [Description("评标办法")]
+        EvalContentMenu = 2
+    }
+
+    /// <summary>
+    /// 评标步骤类型
+    /// </summary>
+    public enum StepType
+    {
+        [Description("初步评审")]
+        FirValReview = 1,
+        [Description("详细评审")]
+        BidLevelScore = 2
+    }
 }

@@ -6,6 +6,9 @@ namespace BridaLin.ViewModel
     public class TemplateNodeVM
     {
         public string ID { get; set; }
+        public string Name { get; set; }
         public string Value { get; set; }
+        public string Group { get; set; }
+        public string Field { get; set; }
     }
 }

@@ -18,5 +18,15 @@ namespace BridaLin.Word.Utility
         /// 临时目录
         /// </summary>
         public static string Temp { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Temp");
+
+        /// <summary>
+        /// 项目信息字段对照（每行 书签ID=属性名）
+        /// </summary>
+        public static string TenderProject { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TenderProject.txt");
+
+        /// <summary>
+        /// 当前文档
+        /// </summary>
+        public static string Documentfile { get; set; }
     }
 }

@@ -18,6 +18,14 @@ namespace DevExpress.XtraEditors
         MiddleCenter
     }
 
+    public class XtraScrollableControl : ScrollableControl
+    {
+        public XtraScrollableControl()
+        {
+            AutoScroll = true;
+        }
+    }
+
     public class TextEdit : TextBox
     {
         private readonly RepositoryItemTextEdit properties = new RepositoryItemTextEdit();
@@ -267,6 +275,10 @@ namespace DevExpress.XtraEditors.Repository
             if (handler != null)
                 handler(this, e);
         }
+    }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
     }
 
     public class RepositoryItemImageEdit : RepositoryItemButtonEdit

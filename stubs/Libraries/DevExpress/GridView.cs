@@ -40,9 +40,14 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public GridOptionsView()
         {
+            ShowColumnHeaders = true;
             ShowDetailButtons = true;
             ShowGroupPanel = true;
         }
+
+        public bool AllowCellMerge { get; set; }
+
+        public bool ShowColumnHeaders { get; set; }
 
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
 
@@ -53,6 +58,28 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; }
 
         public DefaultBoolean ShowHorizontalLines { get; set; }
+    }
+
+    public class GridOptionsBehavior
+    {
+        public GridOptionsBehavior()
+        {
+            Editable = true;
+        }
+
+        public bool Editable { get; set; }
+    }
+
+    public class GridOptionsSelection
+    {
+        public GridOptionsSelection()
+        {
+            EnableAppearanceFocusedRow = true;
+        }
+
+        public bool EnableAppearanceFocusedCell { get; set; }
+
+        public bool EnableAppearanceFocusedRow { get; set; }
     }
 
     public class GridOptionsCustomization
@@ -122,8 +149,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : BaseView
     {
-        private static readonly Color LineColor = Color.FromArgb(221, 221, 221);
-        private static readonly Color PanelColor = Color.FromArgb(245, 246, 248);
+        internal static readonly Color LineColor = Color.FromArgb(221, 221, 221);
+        internal static readonly Color PanelColor = Color.FromArgb(245, 246, 248);
         private int focusedRowHandle = -1;
 
         public GridView()
@@ -131,6 +158,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             Columns = new GridColumnCollection(this);
             Appearance = new GridViewAppearances();
             OptionsView = new GridOptionsView();
+            OptionsBehavior = new GridOptionsBehavior();
+            OptionsSelection = new GridOptionsSelection();
             OptionsCustomization = new GridOptionsCustomization();
             OptionsMenu = new GridOptionsMenu();
             ColumnPanelRowHeight = -1;
@@ -143,6 +172,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewAppearances Appearance { get; private set; }
 
         public GridOptionsView OptionsView { get; private set; }
+
+        public GridOptionsBehavior OptionsBehavior { get; private set; }
+
+        public GridOptionsSelection OptionsSelection { get; private set; }
 
         public GridOptionsCustomization OptionsCustomization { get; private set; }
 
@@ -230,6 +263,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             return property != null ? property.GetValue(row) : null;
         }
 
+        public System.Data.DataRow GetDataRow(int rowHandle)
+        {
+            IList list = List;
+            if (list == null || rowHandle < 0 || rowHandle >= list.Count)
+                return null;
+            System.Data.DataRowView row = list[rowHandle] as System.Data.DataRowView;
+            return row != null ? row.Row : null;
+        }
+
         public GridHitInfo CalcHitInfo(Point pt)
         {
             GridHitInfo info = new GridHitInfo();
@@ -283,8 +325,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (GridColumn visible in VisibleColumns)
             {
                 if (visible == column)
-                    return new Rectangle(x, RowTop(rowHandle), visible.Width, RowHeightPixels);
-                x += visible.Width;
+                    return new Rectangle(x, RowTop(rowHandle), ColumnWidth(visible), RowHeightPixels);
+                x += ColumnWidth(visible);
             }
             return Rectangle.Empty;
         }
@@ -294,9 +336,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return GridControl != null ? GridControl.List : null; }
         }
 
-        private List<GridColumn> VisibleColumns
+        internal virtual List<GridColumn> VisibleColumns
         {
             get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); }
+        }
+
+        internal virtual int ColumnWidth(GridColumn column)
+        {
+            return column.Width;
         }
 
         private Font BaseFont
@@ -304,7 +351,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return GridControl != null ? GridControl.Font : Control.DefaultFont; }
         }
 
-        private Font HeaderFont
+        internal Font HeaderFont
         {
             get { return Appearance.HeaderPanel.Options.UseFont && Appearance.HeaderPanel.Font != null ? Appearance.HeaderPanel.Font : BaseFont; }
         }
@@ -314,9 +361,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return Appearance.Row.Options.UseFont && Appearance.Row.Font != null ? Appearance.Row.Font : BaseFont; }
         }
 
-        internal int HeaderHeight
+        internal virtual int HeaderHeight
         {
-            get { return Math.Max(ColumnPanelRowHeight, HeaderFont.Height + 8); }
+            get { return OptionsView.ShowColumnHeaders ? Math.Max(ColumnPanelRowHeight, HeaderFont.Height + 8) : 0; }
         }
 
         internal int RowHeightPixels
@@ -331,7 +378,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        private int IndicatorWidthPixels
+        internal int IndicatorWidthPixels
         {
             get { return IndicatorWidth >= 0 ? IndicatorWidth : 20; }
         }
@@ -348,9 +395,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return null;
             foreach (GridColumn column in VisibleColumns)
             {
-                if (x < left + column.Width)
+                if (x < left + ColumnWidth(column))
                     return column;
-                left += column.Width;
+                left += ColumnWidth(column);
             }
             return null;
         }
@@ -374,7 +421,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private AppearanceObject GetCellAppearance(int rowHandle, GridColumn column)
         {
-            AppearanceObject appearance = rowHandle == focusedRowHandle
+            AppearanceObject appearance = rowHandle == focusedRowHandle && OptionsSelection.EnableAppearanceFocusedRow
                 ? AppearanceObject.Combine(Appearance.FocusedRow, column.AppearanceCell, Appearance.Row)
                 : AppearanceObject.Combine(column.AppearanceCell, Appearance.Row);
             if (appearance.Font == null)
@@ -431,7 +478,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             int height = GridControl.ClientSize.Height;
 
             graphics.SetClip(Rectangle.Intersect(clip, new Rectangle(0, header, width, Math.Max(0, height - header))));
-            for (int row = GridControl.ScrollOffset / rowHeight; row < RowCount; row++)
+            int firstRow = GridControl.ScrollOffset / rowHeight;
+            for (int row = firstRow; row < RowCount; row++)
             {
                 int top = RowTop(row);
                 if (top >= height)
@@ -442,10 +490,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 int x = indicator;
                 foreach (GridColumn column in columns)
                 {
-                    Rectangle bounds = new Rectangle(x, top, column.Width, rowHeight);
-                    if (bounds.IntersectsWith(clip))
+                    int merged = MergedRows(row, column);
+                    Rectangle bounds = new Rectangle(x, top, ColumnWidth(column), rowHeight * merged);
+                    if (bounds.IntersectsWith(clip) && (row == firstRow || !SameCell(row - 1, row, column)))
                         DrawCell(cache, row, column, bounds);
-                    x += column.Width;
+                    x += ColumnWidth(column);
                 }
             }
             graphics.ResetClip();
@@ -455,7 +504,28 @@ namespace DevExpress.XtraGrid.Views.Grid
             graphics.ResetClip();
         }
 
-        private void DrawHeader(Graphics graphics, List<GridColumn> columns, int header, int indicator, int width)
+        /// <summary>
+        /// How many rows, from this one down, show one merged cell of the column (1: no merge).
+        /// </summary>
+        private int MergedRows(int rowHandle, GridColumn column)
+        {
+            int rows = 1;
+            if (OptionsView.AllowCellMerge && column.OptionsColumn.AllowMerge != DefaultBoolean.False)
+            {
+                while (rowHandle + rows < RowCount && SameCell(rowHandle + rows - 1, rowHandle + rows, column))
+                    rows++;
+            }
+            return rows;
+        }
+
+        private bool SameCell(int first, int second, GridColumn column)
+        {
+            if (!OptionsView.AllowCellMerge || column.OptionsColumn.AllowMerge == DefaultBoolean.False)
+                return false;
+            return Equals(Convert.ToString(GetRowCellValue(first, column)), Convert.ToString(GetRowCellValue(second, column)));
+        }
+
+        internal virtual void DrawHeader(Graphics graphics, List<GridColumn> columns, int header, int indicator, int width)
         {
             using (Brush back = new SolidBrush(PanelColor))
             using (Pen line = new Pen(LineColor))
@@ -472,11 +542,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                         graphics.DrawRectangle(line, 0, 0, indicator - 1, header - 1);
                     foreach (GridColumn column in columns)
                     {
-                        Rectangle bounds = new Rectangle(x, 0, column.Width, header);
+                        Rectangle bounds = new Rectangle(x, 0, ColumnWidth(column), header);
                         graphics.DrawRectangle(line, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
                         Rectangle text = Rectangle.Inflate(bounds, -3, -2);
                         graphics.DrawString(column.Caption ?? string.Empty, HeaderFont, fore, text, format);
-                        x += column.Width;
+                        x += ColumnWidth(column);
                     }
                 }
             }

@@ -196,3 +196,30 @@ namespace DevExpress.Utils.Drawing
         public Graphics Graphics { get; private set; }
     }
 }
+
+namespace DevExpress.Utils
+{
+    public class AppearanceDefault
+    {
+        public AppearanceDefault(Color foreColor, Color backColor, Color borderColor, Color backColor2, System.Drawing.Drawing2D.LinearGradientMode gradientMode)
+        {
+            ForeColor = foreColor;
+            BackColor = backColor;
+        }
+
+        public Color ForeColor { get; private set; }
+
+        public Color BackColor { get; private set; }
+    }
+
+    public static class AppearanceHelper
+    {
+        public static void Apply(AppearanceObject appearance, AppearanceDefault appearanceDefault)
+        {
+            appearance.ForeColor = appearanceDefault.ForeColor;
+            appearance.BackColor = appearanceDefault.BackColor;
+            appearance.Options.UseForeColor = true;
+            appearance.Options.UseBackColor = true;
+        }
+    }
+}

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BidMaker.Server;
+using BridaLin.BidMaker.UI;
+using BridaLin.Model;
+using BridaLin.ViewModel;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace BidMaker.Tests
+{
+    /// <summary>
+    /// Drives the main window's project list as a bidder does.
+    /// </summary>
+    public static class ProjectList
+    {
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Call(object target, Type type, string method, params object[] args)
+        {
+            type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// Opens the main window as the program does for the seeded user (null: nobody logged in)
+        /// and acts on its project list once it has loaded; message boxes are recorded and closed.
+        /// </summary>
+        public static void Open(string loginId, List<string> messages, Action<frmHone, ucTenderProject> act)
+        {
+            GlobalVariableEx.CurrentUser = TestEnvironment.Server.Store.Users.FirstOrDefault(u => u.LoginId == loginId);
+            GlobalVariableEx.CurrentProject = null;
+            GlobalVariableEx.CurrentBidsection = null;
+            Ui.Run(() =>
+            {
+                AnswerMessages(messages);
+                Ui.When(Ui.IsIdleMainWindow, hone =>
+                {
+                    try
+                    {
+                        act((frmHone)hone, Field<ucTenderProject>(hone, "ucTenderProject1"));
+                    }
+                    finally
+                    {
+                        Ui.When(f => f is QuitForm, quit => Ui.Find<Button>(quit, "Certain").PerformClick());
+                        hone.Close();
+                    }
+                });
+                Application.Run(new frmHone());
+            });
+        }
+
+        /// <summary>
+        /// Enters a section from a fresh download, with its platform fee marked paid by the test
+        /// call, and acts while the main window is open.
+        /// </summary>
+        public static void Enter(string loginId, string bidSectionID, List<string> messages, Action<frmHone> act)
+        {
+            UserInfoModel user = TestEnvironment.Server.Store.Users.First(u => u.LoginId == loginId);
+            MarkFeePaid(bidSectionID, user.Companyid);
+            BridaLin.Common.Utility.IOHelper.DeleteDirectory(SectionFolder(bidSectionID));
+            Open(loginId, messages, (hone, list) =>
+            {
+                ClickEnter(list, bidSectionID);
+                act(hone);
+            });
+        }
+
+        public static void AnswerMessages(List<string> messages)
+        {
+            Ui.When(Ui.IsMessageBox, box =>
+            {
+                messages.Add(Ui.MessageOf(box));
+                AnswerMessages(messages);
+                box.Close();
+            });
+        }
+
+        public static List<TenderViewModel> Rows(ucTenderProject list)
+        {
+            return Field<GridControl>(list, "gridControl1").DataSource as List<TenderViewModel>;
+        }
+
+        /// <summary>
+        /// Clicks the "进入项目" link of a section's row, as the mouse does.
+        /// </summary>
+        public static void ClickEnter(ucTenderProject list, string bidSectionID)
+        {
+            GridControl grid = Field<GridControl>(list, "gridControl1");
+            GridView view = Field<GridView>(list, "gridView2");
+            int row = Rows(list).FindIndex(r => r.BidSectionID == bidSectionID);
+            Rectangle cell = (Rectangle)typeof(GridView).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(view, new object[] { row, Field<GridColumn>(list, "bgcSelect") });
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            Call(grid, typeof(Control), "OnMouseDown", click);
+            Call(grid, typeof(Control), "OnMouseClick", click);
+        }
+
+        public static void Search(ucTenderProject list, string text)
+        {
+            Field<DevExpress.XtraEditors.TextEdit>(list, "txtSearch").Text = text;
+            Call(list, typeof(ucTenderProject), "btnQuery_Click", null, EventArgs.Empty);
+        }
+
+        public static string SectionFolder(string bidSectionID)
+        {
+            return Path.Combine(GlobalVariableEx.DocumentTemp, bidSectionID);
+        }
+
+        public static void MarkFeePaid(string bidSectionID, string companyId)
+        {
+            Section s = TestEnvironment.Server.Store.Section(bidSectionID);
+            TestEnvironment.Server.Store.PaidFees.Add(new PlatformFeeModel { BidSectionID = bidSectionID, CompanyId = companyId, IndentType = int.Parse(s.IsPrePart) });
+        }
+    }
+}
