@@ -486,7 +486,7 @@ namespace BridaLin.BidMaker.UI
                 if (!string.IsNullOrEmpty(this.axHWPostil1.PathName))
                 {
                     System.Windows.Forms.SaveFileDialog save = new System.Windows.Forms.SaveFileDialog();
-                    save.Filter = string.Format("投标文件|*{0}", ".pdf");
+                    save.Filter = string.Format("招标文件|*{0}", ".pdf");
                     save.FileName = "招标文件.pdf";
                     if (GlobalVariableEx.CurrentBidsection != null
                         && !string.IsNullOrEmpty(GlobalVariableEx.CurrentBidsection.tenderProjectCode))

@@ -94,11 +94,16 @@ namespace BidMaker.Tests
         /// </summary>
         public static void ClickEnter(ucTenderProject list, string bidSectionID)
         {
-            GridControl grid = Field<GridControl>(list, "gridControl1");
-            GridView view = Field<GridView>(list, "gridView2");
-            int row = Rows(list).FindIndex(r => r.BidSectionID == bidSectionID);
+            ClickCell(Field<GridControl>(list, "gridControl1"), Rows(list).FindIndex(r => r.BidSectionID == bidSectionID), Field<GridColumn>(list, "bgcSelect"));
+        }
+
+        /// <summary>
+        /// Clicks a grid cell with the mouse.
+        /// </summary>
+        public static void ClickCell(GridControl grid, int row, GridColumn column)
+        {
             Rectangle cell = (Rectangle)typeof(GridView).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(view, new object[] { row, Field<GridColumn>(list, "bgcSelect") });
+                .Invoke(grid.MainView, new object[] { row, column });
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
             Call(grid, typeof(Control), "OnMouseDown", click);
             Call(grid, typeof(Control), "OnMouseClick", click);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -115,6 +116,36 @@ namespace BidMaker.Tests
         public static bool IsIdleMainWindow(Form form)
         {
             return form is BridaLin.BidMaker.UI.frmHone && Application.OpenForms.Cast<Form>().All(f => f == form || !f.Visible);
+        }
+
+        public static bool IsFileDialog(Form form)
+        {
+            return form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm";
+        }
+
+        /// <summary>
+        /// Answers Mono's save dialog with a path, as a user types it; returns the name it proposed.
+        /// </summary>
+        public static string SaveAs(Form dialog, string path)
+        {
+            FileDialog owner = (FileDialog)dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            string proposed = Path.GetFileName(owner.FileName);
+            List<Control> controls = All(dialog).ToList();
+            controls.OfType<ComboBox>().First(c => c.Text == proposed).Text = path;
+            controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            return proposed;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child))
+                {
+                    yield return grandChild;
+                }
+            }
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
