@@ -478,7 +478,7 @@ namespace LICREGCLIENTLib
     [System.Runtime.InteropServices.GuidAttribute("9582D6B0-377B-4498-B93B-A4DA0AD7288F")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("LICREGCLIENTLib._DLicRegClientEvents\0\0")]
-    public class LicRegClientClass : _DLicRegClient, LicRegClient, _DLicRegClientEvents_Event
+    public partial class LicRegClientClass : _DLicRegClient, LicRegClient, _DLicRegClientEvents_Event
     {
         /// <summary>
         /// Each extern member is forwarded by the runtime to the COM object. The dispatch IDs must

@@ -13,7 +13,7 @@ namespace GallaVo
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(_DGGZYPDFViewerEvents))]
-    public class GGZYPDFViewerClass : _DGGZYPDFViewer, GGZYPDFViewer, _DGGZYPDFViewerEvents_Event
+    public partial class GGZYPDFViewerClass : _DGGZYPDFViewer, GGZYPDFViewer, _DGGZYPDFViewerEvents_Event
     {
         /// <summary>
         /// PreserveSig means the HRESULT is not turned into an exception here; each method returns
