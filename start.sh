@@ -14,6 +14,8 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/18080) 2>/dev/null; then
     (cd "$srv" && nohup mono BidMaker.Server.exe 18080 > server.log 2>&1 &)
     sleep 2
 fi
+# The CA key stand-in counts as inserted while its folder exists (README).
+mkdir -p "${XDG_CONFIG_HOME:-$HOME/.config}/CryptoKit"
 login=$(cd "$srv" && mono BidMaker.Server.exe --login "${1:-bidder01}")
 cd "$ui"
 if [ -n "${DISPLAY:-}" ]; then

@@ -34,6 +34,7 @@ namespace BidMaker.Tests
                     server = new ServerHost(FreePort(), Path.Combine(BaseDir, "data"));
                     server.Start();
                     AutofacConfig.RunAutofac();
+                    Directory.CreateDirectory(CryptoKitLib.CaKey.Folder);
                 }
                 PointAt(server.BaseAddress);
                 return server;

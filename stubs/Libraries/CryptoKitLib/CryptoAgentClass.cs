@@ -1,6 +1,6 @@
-// Stand-in for CryptoKitLib (the CA key's crypto ActiveX). The "key" is an RSA key pair kept in
-// the user's application data folder; an envelope is the RSA-encrypted 3DES key, the IV and the
-// 3DES-encrypted text, base64 encoded, so what this class encrypts it can decrypt.
+// Stand-in for CryptoKitLib (the CA key's crypto ActiveX) over the CA key stand-in (CaKey). An
+// envelope is the RSA-encrypted 3DES key, the IV and the 3DES-encrypted text, base64 encoded, so
+// what this class encrypts it can decrypt.
 using System;
 using System.IO;
 using System.Security.Cryptography;
@@ -14,26 +14,12 @@ namespace CryptoKitLib
         private DateTime notAfter;
         private string lastError = string.Empty;
 
-        public static string KeyFile
-        {
-            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CryptoKit", "key.xml"); }
-        }
-
         public bool SelectEncryptCertificate(string containerName, string certificateSN, string unique, string platform)
         {
             try
             {
-                key = new RSACryptoServiceProvider(2048);
-                if (File.Exists(KeyFile))
-                {
-                    key.FromXmlString(File.ReadAllText(KeyFile));
-                }
-                else
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(KeyFile));
-                    File.WriteAllText(KeyFile, key.ToXmlString(true));
-                }
-                notAfter = File.GetCreationTime(KeyFile).AddYears(1);
+                key = CaKey.Open();
+                notAfter = CaKey.NotAfter;
                 return true;
             }
             catch (Exception ex)
