@@ -48,5 +48,12 @@ namespace BridaLin.BidMaker.UI.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static System.Drawing.Bitmap 导入投标文件 {
+            get {
+                object obj = ResourceManager.GetObject("导入投标文件", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

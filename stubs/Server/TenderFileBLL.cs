@@ -48,7 +48,8 @@ namespace BidMaker.Server
 
         /// <summary>
         /// The tender package of a section: one top-level folder named after the section, holding
-        /// its ProjectInfo.xml and the files of data/packages/common.
+        /// its ProjectInfo.xml, the files of data/packages/common and the opening list of its kind
+        /// (data/packages/onestage or twostage).
         /// </summary>
         public byte[] Package(string bidSectionID)
         {
@@ -65,10 +66,13 @@ namespace BidMaker.Server
                     {
                         new XmlSerializer(typeof(ToolBidSectionInfoDto)).Serialize(entry, synchronous.ToBidSectionInfo(s));
                     }
-                    string common = store.DataFile(Path.Combine("packages", "common"));
-                    foreach (string file in Directory.GetFiles(common, "*", SearchOption.AllDirectories))
+                    foreach (string folder in new[] { "common", s.IsSecondBid == 1 ? "twostage" : "onestage" })
                     {
-                        zip.CreateEntryFromFile(file, s.BidSectionID + "/" + file.Substring(common.Length + 1).Replace('\\', '/'));
+                        string dir = store.DataFile(Path.Combine("packages", folder));
+                        foreach (string file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+                        {
+                            zip.CreateEntryFromFile(file, s.BidSectionID + "/" + file.Substring(dir.Length + 1).Replace('\\', '/'));
+                        }
                     }
                 }
                 return output.ToArray();

@@ -10,6 +10,7 @@ namespace BridaLin.Base.Utility
         OKOnly = 0,
         Tip = 0,
         双按钮 = 1,
+        OkCancel = 1,
         单按钮_涉及打包 = 2,
         单按钮_涉及保存 = 3,
         修改 = 4,

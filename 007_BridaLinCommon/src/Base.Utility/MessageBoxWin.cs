@@ -20,6 +20,31 @@ namespace BridaLin.Base.Utility
         /// <summary>
         /// 显示提示信息
         /// </summary>
+        public static void ShowTip(string msg, Form owner = null)
+        {
+            ShowTip(msg, ConfirmButtonType.OK, owner);
+        }
+
+        /// <summary>
+        /// 询问，确定返回true
+        /// </summary>
+        public static bool ShowQuestion(string msg, Form owner)
+        {
+            return ShowQuestion(msg, ConfirmButtonType.OkCancel, false, owner);
+        }
+
+        /// <summary>
+        /// 询问，确定返回true；isWarning为警告图标
+        /// </summary>
+        public static bool ShowQuestion(string msg, ConfirmButtonType buttonType, bool isWarning, Form owner)
+        {
+            MessageBoxIcon icon = isWarning ? MessageBoxIcon.Warning : MessageBoxIcon.Question;
+            return MessageBox.Show(owner, msg, Caption, MessageBoxButtons.OKCancel, icon) == DialogResult.OK;
+        }
+
+        /// <summary>
+        /// 显示提示信息
+        /// </summary>
         public static void Show(string msg)
         {
             ShowTip(msg, ConfirmButtonType.OK);

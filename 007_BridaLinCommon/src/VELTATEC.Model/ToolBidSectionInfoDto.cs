@@ -38,5 +38,9 @@ namespace VELTATEC.Model.Synchronous
         public string TenderGuid { get; set; }
         public string TenderKey { get; set; }
         public string VersionNum { get; set; }
+        /// <summary>
+        /// 报价单位
+        /// </summary>
+        public string Unit { get; set; }
     }
 }

@@ -35,6 +35,15 @@ namespace BridaLin.Common.Utility.PdfMerge
         }
 
         /// <summary>
+        /// Word文档转换为pdf文件
+        /// </summary>
+        public static void Word2PDF(string wordPath, string pdfPath)
+        {
+            Aspose.Words.Document doc = new Aspose.Words.Document(wordPath);
+            doc.Save(pdfPath, Aspose.Words.SaveFormat.Pdf);
+        }
+
+        /// <summary>
         /// 章节的pdf文件：Word章节取同目录下转换好的同名pdf
         /// </summary>
         private static string GetChapterPdf(FileChapterVM chapter)
