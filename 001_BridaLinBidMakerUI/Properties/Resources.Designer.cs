@@ -72,5 +72,13 @@ namespace BridaLin.BidMaker.UI.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+    
+        
+        internal static System.Drawing.Bitmap NavigationSeparator {
+            get {
+                object obj = ResourceManager.GetObject("NavigationSeparator", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -1,7 +1,6 @@
 using CSharp.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraSplashScreen;
 using Microsoft.CSharp.RuntimeBinder;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -17,18 +16,14 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using BridaLin.Base.Utility;
-using BridaLin.BLL;
-using BridaLin.BLL.Common;
 using BridaLin.Common.Utility;
 using BridaLin.Control.Utility;
 using BridaLin.Interface.Utility;
 using BridaLin.Model;
-using BridaLin.Model.Common;
-using BridaLin.Model.WDPF;
 using BridaLin.Proxy.Utility;
 using BridaLin.ViewModel;
-using BridaLin.ViewModel.Common;
 using BridaLin.Word.Utility;
+using PdfMerge = BridaLin.Common.Utility.PdfMerge;
 using Bookmark = Aspose.Words.Bookmark;
 using Document = Aspose.Words.Document;
 

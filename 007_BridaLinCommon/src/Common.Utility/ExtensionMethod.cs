@@ -27,6 +27,14 @@ namespace BridaLin.Common.Utility
         }
 
         /// <summary>
+        /// 枚举值
+        /// </summary>
+        public static int ToInt32(this Enum value)
+        {
+            return Convert.ToInt32(value);
+        }
+
+        /// <summary>
         /// Base64解码为UTF-8字符串
         /// </summary>
         public static string FromBase64String(this string value)

@@ -69,5 +69,10 @@ namespace BridaLin.Common.Utility
             get { return proxyModeDefault ?? Read("ProxyModeDefault"); }
             set { proxyModeDefault = value; }
         }
+
+        /// <summary>
+        /// 投标文件浏览位置（文件路径 → 页,x,y）
+        /// </summary>
+        public static System.Collections.Generic.Dictionary<string, string> BidFilePosition { get; } = new System.Collections.Generic.Dictionary<string, string>();
     }
 }

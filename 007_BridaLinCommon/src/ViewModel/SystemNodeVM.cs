@@ -6,6 +6,8 @@ namespace BridaLin.ViewModel
     public class SystemNodeVM
     {
         public string ID { get; set; }
+        public string SysNodeName { get; set; }
+        public int NodeType { get; set; }
         /// <summary>
         /// 前置节点ID，多个以“|”分隔
         /// </summary>

@@ -78,6 +78,11 @@ namespace Aspose.Words
             get { return _start.Name.Value; }
         }
 
+        internal W.BookmarkStart Start
+        {
+            get { return _start; }
+        }
+
         public string Text
         {
             get

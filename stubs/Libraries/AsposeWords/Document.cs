@@ -192,6 +192,16 @@ namespace Aspose.Words
             Save(fileName, extension == ".pdf" ? SaveFormat.Pdf : extension == ".doc" || extension == ".dot" ? SaveFormat.Doc : SaveFormat.Docx);
         }
 
+        public Properties.BuiltInDocumentProperties BuiltInDocumentProperties
+        {
+            get { return new Properties.BuiltInDocumentProperties(_package); }
+        }
+
+        public void Save(string fileName, Saving.PdfSaveOptions saveOptions)
+        {
+            Save(fileName, saveOptions.SaveFormat);
+        }
+
         public void Save(string fileName, SaveFormat saveFormat)
         {
             byte[] content = ToArray();
@@ -216,6 +226,11 @@ namespace Aspose.Words
                 }
                 return copy.ToArray();
             }
+        }
+
+        internal W.Body Body
+        {
+            get { return MainPart.Document.Body; }
         }
 
         private W.Settings GetSettings(bool create)

@@ -1,7 +1,11 @@
 // Stand-in for Aspose.Words (a paid library not available here); the work is done through
-// DocumentFormat.OpenXml. The builder only moves to a bookmark; setting Font.Color then colours the
-// runs of that bookmark.
+// DocumentFormat.OpenXml. The builder moves to a bookmark; setting Font.Color then colours the runs
+// of that bookmark, and a table it builds goes after the bookmark's paragraph (at the end of the
+// document when it has not moved).
 using System.Drawing;
+using System.Linq;
+using DocumentFormat.OpenXml;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace Aspose.Words
 {
@@ -23,6 +27,57 @@ namespace Aspose.Words
         {
             CurrentBookmark = _document.Range.Bookmarks[bookmarkName];
             return CurrentBookmark != null;
+        }
+
+        private W.Table _table;
+        private W.TableRow _row;
+        private W.TableCell _cell;
+
+        public void StartTable()
+        {
+            _table = new W.Table(new W.TableProperties(
+                new W.TableWidth { Width = "5000", Type = W.TableWidthUnitValues.Pct },
+                new W.TableBorders(
+                    new W.TopBorder { Val = W.BorderValues.Single, Size = 4U },
+                    new W.LeftBorder { Val = W.BorderValues.Single, Size = 4U },
+                    new W.BottomBorder { Val = W.BorderValues.Single, Size = 4U },
+                    new W.RightBorder { Val = W.BorderValues.Single, Size = 4U },
+                    new W.InsideHorizontalBorder { Val = W.BorderValues.Single, Size = 4U },
+                    new W.InsideVerticalBorder { Val = W.BorderValues.Single, Size = 4U })));
+            OpenXmlElement paragraph = CurrentBookmark == null ? null : CurrentBookmark.Start.Ancestors<W.Paragraph>().FirstOrDefault();
+            if (paragraph != null)
+            {
+                paragraph.InsertAfterSelf(_table);
+            }
+            else
+            {
+                W.Body body = _document.Body;
+                body.InsertBefore(_table, body.Elements<W.SectionProperties>().LastOrDefault());
+            }
+        }
+
+        public void InsertCell()
+        {
+            if (_row == null)
+            {
+                _row = _table.AppendChild(new W.TableRow());
+            }
+            _cell = _row.AppendChild(new W.TableCell(new W.Paragraph()));
+        }
+
+        public void Write(string text)
+        {
+            _cell.Elements<W.Paragraph>().Last().AppendChild(new W.Run(new W.Text(text ?? "") { Space = SpaceProcessingModeValues.Preserve }));
+        }
+
+        public void EndRow()
+        {
+            _row = null;
+        }
+
+        public void EndTable()
+        {
+            _table = null;
         }
     }
 
