@@ -84,6 +84,11 @@ namespace BridaLin.BidMaker.UI
         public static string DocumentTemp { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DocumentTemp");
 
         /// <summary>
+        /// 导入的投标文件名称
+        /// </summary>
+        public static string Documentfile { get; set; }
+
+        /// <summary>
         /// 投标文件目录
         /// </summary>
         public static string Document { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Document");

@@ -32,7 +32,8 @@ namespace BidMaker.Tests
 
         /// <summary>
         /// Opens the main window as the program does for the seeded user (null: nobody logged in)
-        /// and acts on its project list once it has loaded; message boxes are recorded and closed.
+        /// and acts on its project list once it has loaded; message boxes are recorded and answered
+        /// with their first button (OK).
         /// </summary>
         public static void Open(string loginId, List<string> messages, Action<frmHone, ucTenderProject> act)
         {
@@ -80,7 +81,7 @@ namespace BidMaker.Tests
             {
                 messages.Add(Ui.MessageOf(box));
                 AnswerMessages(messages);
-                box.Close();
+                box.Controls.OfType<Button>().First().PerformClick();
             });
         }
 
@@ -94,11 +95,17 @@ namespace BidMaker.Tests
         /// </summary>
         public static void ClickEnter(ucTenderProject list, string bidSectionID)
         {
-            GridControl grid = Field<GridControl>(list, "gridControl1");
-            GridView view = Field<GridView>(list, "gridView2");
             int row = Rows(list).FindIndex(r => r.BidSectionID == bidSectionID);
+            ClickCell(Field<GridControl>(list, "gridControl1"), Field<GridView>(list, "gridView2"), row, Field<GridColumn>(list, "bgcSelect"));
+        }
+
+        /// <summary>
+        /// Clicks a cell of a grid, as the mouse does.
+        /// </summary>
+        public static void ClickCell(GridControl grid, GridView view, int row, GridColumn column)
+        {
             Rectangle cell = (Rectangle)typeof(GridView).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(view, new object[] { row, Field<GridColumn>(list, "bgcSelect") });
+                .Invoke(view, new object[] { row, column });
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
             Call(grid, typeof(Control), "OnMouseDown", click);
             Call(grid, typeof(Control), "OnMouseClick", click);

@@ -1,4 +1,3 @@
-using CSharpSkin.Controls;
 using DevExpress.XtraEditors.Repository;
 using Microsoft.CSharp.RuntimeBinder;
 using System;
@@ -11,7 +10,6 @@ using BridaLin.Base.Utility;
 using BridaLin.Common.Utility;
 using BridaLin.Control.Utility;
 using BridaLin.Model;
-using BridaLin.Model.Common;
 using BridaLin.Model.Word;
 using BridaLin.ViewModel;
 using BridaLin.IBLL;

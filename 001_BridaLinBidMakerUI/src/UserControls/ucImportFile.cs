@@ -416,8 +416,6 @@ namespace BridaLin.BidMaker.UI.UserControls
         /// </summary>
         private void SaveBidFileAtrr(List<BidFileAttr> lstTempAttr, bool IsEdit = false)
         {
-            // ReImportFile calls this with the default false, so Program.IsEdit and bFileEdit are
-            // stored as false after an attachment re-upload.
             Program.IsEdit = IsEdit;
             string currentDir = GetCurrentDirPath();
             string savePath = Path.Combine(currentDir, "BidFileList.xml");
@@ -544,18 +542,18 @@ namespace BridaLin.BidMaker.UI.UserControls
                 // The chosen file is copied under the existing entry's file name, so the entry's
                 // path stays valid and only its time is updated.
                 string updateProjFileName = Path.Combine(currentDir, Path.GetFileName(fileAttr.FilePath));
-                File.Copy(oFile.FileName, updateProjFileName, true);
 
-                // This rejects a chosen file whose name appears in any listed path.
-                if (lstBidFileAttr.Where(item => item.FilePath.Contains(oFile.SafeFileName)).Any())
+                // This rejects a chosen file whose name appears in another listed path.
+                if (lstBidFileAttr.Where(item => item.BidFileID != fileAttr.BidFileID && item.FilePath.Contains(oFile.SafeFileName)).Any())
                 {
                     MessageBoxWin.ShowTip("无法上传相同的文件！", this.FindForm());
                     return;
                 }
+                File.Copy(oFile.FileName, updateProjFileName, true);
 
                 BidFileAttr file = lstBidFileAttr.Where(item => item.BidFileID == fileAttr.BidFileID).FirstOrDefault();
                 file.ImportTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                SaveBidFileAtrr(lstBidFileAttr);
+                SaveBidFileAtrr(lstBidFileAttr, true);
                 this.gridControl1.DataSource = null;
                 this.gridControl1.DataSource = lstBidFileAttr;
                 this.gridControl1.Visible = true;

@@ -65,7 +65,9 @@ namespace BridaLin.Model
         [Description("文件目录")]
         FileInfo = 1,
         [Description("评标办法")]
-        EvalContentMenu = 2
+        EvalContentMenu = 2,
+        招标公告二技术部分 = 3,
+        技术部分一 = 4
     }
 
     /// <summary>

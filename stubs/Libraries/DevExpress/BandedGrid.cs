@@ -27,6 +27,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             Columns = new GridBandColumnCollection();
             AppearanceHeader = new AppearanceObject();
             VisibleIndex = -1;
+            Visible = true;
         }
 
         public string Caption { get; set; }
@@ -34,6 +35,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public string Name { get; set; }
 
         public int VisibleIndex { get; set; }
+
+        public bool Visible { get; set; }
 
         public int Width { get; set; }
 
@@ -60,9 +63,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         public GridBandCollection Bands { get; private set; }
 
+        public int BandPanelRowHeight { get; set; }
+
         internal override List<GridColumn> VisibleColumns
         {
-            get { return Bands.SelectMany(b => b.Columns).Where(c => c.Visible).Cast<GridColumn>().ToList(); }
+            get { return Bands.Where(b => b.Visible).SelectMany(b => b.Columns).Where(c => c.Visible).Cast<GridColumn>().ToList(); }
         }
 
         internal override int ColumnWidth(GridColumn column)
@@ -84,7 +89,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         private int BandHeight
         {
-            get { return Bands.Count > 0 ? HeaderFont.Height + 8 : 0; }
+            get { return Bands.Count > 0 ? Math.Max(BandPanelRowHeight, HeaderFont.Height + 8) : 0; }
         }
 
         internal override void DrawHeader(Graphics graphics, List<GridColumn> columns, int header, int indicator, int width)
@@ -95,7 +100,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             {
                 graphics.FillRectangle(back, 0, 0, width, BandHeight);
                 int x = indicator;
-                foreach (GridBand band in Bands)
+                foreach (GridBand band in Bands.Where(b => b.Visible))
                 {
                     int bandWidth = band.Columns.Where(c => c.Visible).Sum(c => ColumnWidth(c));
                     if (bandWidth == 0)

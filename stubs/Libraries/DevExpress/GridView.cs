@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms controls (a paid library not available here): the grid
-// view that lays out, paints and hit-tests the rows of a GridControl, with its options and events.
+// view that lays out, paints and hit-tests the rows of a GridControl, with its options and events,
+// and edits a cell in a text box laid over it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,11 +22,16 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public GridViewAppearances()
         {
+            BandPanel = new AppearanceObject();
             FocusedRow = new AppearanceObject();
             GroupPanel = new AppearanceObject();
             HeaderPanel = new AppearanceObject();
             Row = new AppearanceObject();
+            SelectedRow = new AppearanceObject();
+            VertLine = new AppearanceObject();
         }
+
+        public AppearanceObject BandPanel { get; private set; }
 
         public AppearanceObject FocusedRow { get; private set; }
 
@@ -34,6 +40,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject HeaderPanel { get; private set; }
 
         public AppearanceObject Row { get; private set; }
+
+        public AppearanceObject SelectedRow { get; private set; }
+
+        public AppearanceObject VertLine { get; private set; }
     }
 
     public class GridOptionsView
@@ -134,6 +144,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RepositoryItem RepositoryItem { get; set; }
     }
 
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
+
     public class RowIndicatorCustomDrawEventArgs : EventArgs
     {
         internal RowIndicatorCustomDrawEventArgs(int rowHandle, IndicatorObjectInfoArgs info)
@@ -152,6 +164,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal static readonly Color LineColor = Color.FromArgb(221, 221, 221);
         internal static readonly Color PanelColor = Color.FromArgb(245, 246, 248);
         private int focusedRowHandle = -1;
+        private TextBox activeEditor;
 
         public GridView()
         {
@@ -199,9 +212,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event EventHandler<CustomRowCellEditEventArgs> CustomRowCellEdit;
 
-        public event EventHandler<RowCellCustomDrawEventArgs> CustomDrawCell;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
 
-        public event EventHandler<RowIndicatorCustomDrawEventArgs> CustomDrawRowIndicator;
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+
+        public event CellValueChangedEventHandler CellValueChanged;
 
         public event MouseEventHandler MouseMove;
 
@@ -228,6 +243,75 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (GridControl != null)
                     GridControl.Invalidate();
             }
+        }
+
+        public GridColumn FocusedColumn { get; set; }
+
+        /// <summary>
+        /// Opens a text editor over the focused cell when the view and the column allow editing.
+        /// </summary>
+        public void ShowEditor()
+        {
+            CloseEditor();
+            GridColumn column = FocusedColumn;
+            if (!OptionsBehavior.Editable || column == null || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly
+                || column.ColumnEdit is RepositoryItemHyperLinkEdit)
+                return;
+            Rectangle bounds = CellBounds(focusedRowHandle, column);
+            if (bounds.IsEmpty)
+                return;
+            TextBox editor = new TextBox();
+            editor.Multiline = column.ColumnEdit is RepositoryItemMemoEdit;
+            editor.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            editor.Font = GetCellAppearance(focusedRowHandle, column).Font;
+            editor.Bounds = Rectangle.Inflate(bounds, -2, -2);
+            editor.Text = Convert.ToString(GetRowCellValue(focusedRowHandle, column));
+            editor.Tag = focusedRowHandle;
+            editor.Leave += (s, e) => CloseEditor();
+            editor.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter && !editor.Multiline)
+                    CloseEditor();
+            };
+            activeEditor = editor;
+            GridControl.Controls.Add(editor);
+            editor.Focus();
+        }
+
+        /// <summary>
+        /// Writes the open editor's text to its cell (raising CellValueChanged when it changed) and
+        /// closes the editor.
+        /// </summary>
+        public void CloseEditor()
+        {
+            TextBox editor = activeEditor;
+            if (editor == null)
+                return;
+            activeEditor = null;
+            int rowHandle = (int)editor.Tag;
+            string text = editor.Text;
+            GridColumn column = FocusedColumn;
+            GridControl.Controls.Remove(editor);
+            editor.Dispose();
+            if (column == null || rowHandle < 0 || rowHandle >= RowCount
+                || Convert.ToString(GetRowCellValue(rowHandle, column)) == text)
+                return;
+            object row = List[rowHandle];
+            System.Data.DataRowView rowView = row as System.Data.DataRowView;
+            if (rowView != null)
+                rowView.Row[column.FieldName] = text;
+            else
+                TypeDescriptor.GetProperties(row).Find(column.FieldName, false).SetValue(row, text);
+            CellValueChangedEventHandler handler = CellValueChanged;
+            if (handler != null)
+                handler(this, new CellValueChangedEventArgs(rowHandle, column, text));
+            GridControl.Invalidate();
+        }
+
+        public void RefreshData()
+        {
+            if (GridControl != null)
+                GridControl.LayoutChanged();
         }
 
         public void MoveFirst()
@@ -555,7 +639,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void DrawRowIndicator(Graphics graphics, int rowHandle, Rectangle bounds)
         {
             RowIndicatorCustomDrawEventArgs args = new RowIndicatorCustomDrawEventArgs(rowHandle, new IndicatorObjectInfoArgs(true));
-            EventHandler<RowIndicatorCustomDrawEventArgs> handler = CustomDrawRowIndicator;
+            RowIndicatorCustomDrawEventHandler handler = CustomDrawRowIndicator;
             if (handler != null)
                 handler(this, args);
             using (Brush back = new SolidBrush(PanelColor))
@@ -584,7 +668,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Color backColor = appearance.Options.UseBackColor ? appearance.BackColor : GridControl.BackColor;
             using (Brush back = new SolidBrush(backColor))
                 graphics.FillRectangle(back, bounds);
-            EventHandler<RowCellCustomDrawEventArgs> drawHandler = CustomDrawCell;
+            RowCellCustomDrawEventHandler drawHandler = CustomDrawCell;
             if (drawHandler != null)
                 drawHandler(this, args);
             if (!args.Handled)
@@ -644,7 +728,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             RepositoryItemHyperLinkEdit link = GetRowCellEdit(hit.RowHandle, hit.Column) as RepositoryItemHyperLinkEdit;
             if (link == null)
+            {
+                FocusedRowHandle = hit.RowHandle;
+                FocusedColumn = hit.Column;
+                ShowEditor();
                 return;
+            }
             FocusedRowHandle = hit.RowHandle;
             link.RaiseClick(EventArgs.Empty);
         }
@@ -653,6 +742,26 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        internal CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; private set; }
+
+        public GridColumn Column { get; private set; }
+
+        public object Value { get; private set; }
+    }
+
     public class RowCellCustomDrawEventArgs : EventArgs
     {
         internal RowCellCustomDrawEventArgs(GraphicsCache cache, int rowHandle, GridColumn column, Rectangle bounds,
