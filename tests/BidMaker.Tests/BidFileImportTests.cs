@@ -294,35 +294,43 @@ namespace BidMaker.Tests
         }
 
         [Fact]
-        public void OpeningListEntriesAreSavedAndShownAgain()
+        public void OpeningListEntriesAreSavedAndLockedOnceFilledUntilReedited()
         {
             List<OpenListResultVM> results = null;
             BidFileList saved = null;
             BidItem quality = null;
-            bool edited = false, importShown = false;
+            bool edited = false, locked = false, editableAfterReedit = false;
             List<string> shownAgain = null;
             WithPage("bidder01", "S001", page =>
             {
-                Type(OpenList(page), 0, "1280000");
+                ucOpenListUI list = OpenList(page);
+                Type(list, 0, "1280000");
                 edited = Flag("IsEdit");
                 string stage = Path.Combine(ProjectList.SectionFolder("S001"), "BidFiles", "OneStageSection");
                 results = XMLHelp.LoadFromXml<List<OpenListResultVM>>(Path.Combine(stage, "OpenListResult.xml"));
                 saved = XMLHelp.LoadFromXml<BidFileList>(Path.Combine(stage, "BidFileList.xml"));
                 quality = XMLHelp.LoadFromXml<OpeningList>(Path.Combine(stage, "OpenList.xml")).BidItems.Single(b => b.FieldName == "质量标准");
+                Type(list, 1, "3.5");
+                Type(list, 2, "365");
+                Type(list, 3, "合格");
+                Choosing(Pdf("投标书.pdf"), () => Click(ImportPanels(page).Single(), "btn_ImportBidFile"));
 
-                ucBidFileImport again = OpenPage(page.FindForm());
-                BandedGridView view = ListView(OpenList(again));
+                ucOpenListUI again = OpenList(OpenPage(page.FindForm()));
+                BandedGridView view = ListView(again);
                 shownAgain = Enumerable.Range(0, view.RowCount).Select(r => view.GetDataRow(r)["Values"].ToString()).ToList();
-                importShown = ProjectList.Field<Button>(ImportPanels(again).Single(), "btn_ImportBidFile").Visible;
+                locked = !view.OptionsBehavior.Editable;
+                Click(again, "btnReEdit");
+                editableAfterReedit = ListView(again).OptionsBehavior.Editable;
             });
             Assert.Equal(new[] { "完整|F05|C0001", "1280000|F01|C0001" }, results.Select(r => r.Value + "|" + r.RealFieldID + "|" + r.BidderID));
             Assert.True(edited);
             Assert.True(saved.bFileEdit);
             Assert.Equal(AnnounceType.开标, quality.AnnounceType);
             Assert.Equal("开标", quality.AnnounceName);
-            Assert.Equal(new[] { "1280000", "", "", "", "完整" }, shownAgain);
-            Assert.True(importShown);
-            Assert.Empty(messages);
+            Assert.Equal(new[] { "1280000", "3.5", "365", "合格", "完整" }, shownAgain);
+            Assert.True(locked);
+            Assert.True(editableAfterReedit);
+            Assert.Equal(new[] { "修改开标项内容需重新进行签章操作,是否继续?" }, messages);
         }
 
         [Fact]
