@@ -98,8 +98,7 @@ namespace BidMaker.Tests
 
         private static void ClickLink(ucImportFile panel, int row, string column)
         {
-            ProjectList.ClickCell(ProjectList.Field<GridControl>(panel, "gridControl1"),
-                ProjectList.Field<BandedGridView>(panel, "bandedGridView1"), row, ProjectList.Field<BandedGridColumn>(panel, column));
+            ProjectList.ClickCell(ProjectList.Field<GridControl>(panel, "gridControl1"), row, ProjectList.Field<BandedGridColumn>(panel, column));
         }
 
         private static List<BidFileAttr> Rows(ucImportFile panel)
@@ -119,7 +118,7 @@ namespace BidMaker.Tests
         {
             BandedGridView view = ListView(list);
             GridControl grid = ProjectList.Field<GridControl>(list, "gridc");
-            ProjectList.ClickCell(grid, view, row, view.Columns.First(c => c.FieldName == "Values"));
+            ProjectList.ClickCell(grid, row, view.Columns.First(c => c.FieldName == "Values"));
             grid.Controls.OfType<TextBox>().Single().Text = value;
             view.CloseEditor();
         }
