@@ -322,7 +322,7 @@ namespace BridaLin.BidMaker.UI
                             res = CreateOpenListDoc(AnnounceType.Business, BusinessOutFile_Tech, ref OpenList_OutPutDocPath_Bos);
                         }
                         MergeBidFile(businessDirPath, OpenList_OutPutDocPath_Bos, BusinessOutFile_Tech);
-                        if (!res) return;
+                        if (isUseCA && !res) return;
                     }
                     // res becomes true only when every step above finished without throwing.
                     res = true;
@@ -942,9 +942,9 @@ namespace BridaLin.BidMaker.UI
                 }
                 DataRow dr = dataTable.NewRow();
                 dr["开标数据项"] = item.FieldName;
-                // A unit suffix is added only for Text, ApplyPoints and Bool fields. For example,
-                // FieldName "总价" with Unit "万元" becomes "总价【单位：万元】".
-                if (!(item.FieldType != FieldType.Text && item.FieldType != FieldType.ApplyPoints) || item.FieldType == FieldType.Bool)
+                // A unit suffix is added to every field except Text, ApplyPoints and Bool. For
+                // example, FieldName "总价" with Unit "万元" becomes "总价【单位：万元】".
+                if ((item.FieldType != FieldType.Text && item.FieldType != FieldType.ApplyPoints) && item.FieldType != FieldType.Bool)
                 {
                     if (!String.IsNullOrEmpty(item.Unit))
                     {
@@ -1186,12 +1186,12 @@ namespace BridaLin.BidMaker.UI
         /// <returns>是否电子签章</returns>
         public bool IsEleSign()
         {
-            String NewDocPath = Path.Combine(Path.GetDirectoryName(axHWPostil1.PathName), Path.GetFileNameWithoutExtension(axHWPostil1.PathName) + ".pdf");
-            // The file is saved before the notes are counted.
-            axHWPostil1.SaveTo(NewDocPath, "pdf", 0);
             int note = 0;
             if (axHWPostil1 != null)
             {
+                String NewDocPath = Path.Combine(Path.GetDirectoryName(axHWPostil1.PathName), Path.GetFileNameWithoutExtension(axHWPostil1.PathName) + ".pdf");
+                // The file is saved before the notes are counted.
+                axHWPostil1.SaveTo(NewDocPath, "pdf", 0);
                 note = axHWPostil1.GetNoteNum(3);
             }
             // This returns true when the note count is above zero.

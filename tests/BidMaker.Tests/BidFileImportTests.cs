@@ -17,6 +17,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DocumentFormat.OpenXml.Packaging;
 using iTextSharp.text.pdf;
 using Xunit;
+using static BidMaker.Tests.ImportPage;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace BidMaker.Tests
@@ -24,7 +25,6 @@ namespace BidMaker.Tests
     public class BidFileImportTests
     {
         private readonly List<string> messages = new List<string>();
-        private readonly string input = Directory.CreateDirectory(Path.Combine(TestEnvironment.BaseDir, "ImportInput")).FullName;
 
         /// <summary>
         /// Enters the section through the project list and opens the page of its 文件编辑 node in a
@@ -38,96 +38,6 @@ namespace BidMaker.Tests
                 before?.Invoke();
                 act(OpenPage(hone));
             });
-        }
-
-        /// <summary>
-        /// Reads (and sets, given a value) a static flag of the program's Program class.
-        /// </summary>
-        private static bool Flag(string name, bool? value = null)
-        {
-            FieldInfo field = typeof(frmHone).Assembly.GetType("BridaLin.BidMaker.UI.Program").GetField(name);
-            if (value.HasValue)
-            {
-                field.SetValue(null, value.Value);
-            }
-            return (bool)field.GetValue(null);
-        }
-
-        private static ucBidFileImport OpenPage(Form host)
-        {
-            Panel panelContent = new Panel();
-            panelContent.Dock = DockStyle.Fill;
-            host.Controls.Add(panelContent);
-            panelContent.BringToFront();
-            return CommonHelperEx.getInstance<ucBidFileImport, Panel>(panelContent, DockStyle.Fill, true);
-        }
-
-        private static List<ucImportFile> ImportPanels(ucBidFileImport page)
-        {
-            return new[] { "plBidFile1", "plBidFile2" }
-                .SelectMany(name => ProjectList.Field<Panel>(page, name).Controls.OfType<ucImportFile>()).ToList();
-        }
-
-        private static ucOpenListUI OpenList(ucBidFileImport page)
-        {
-            return ProjectList.Field<Panel>(page, "plOpenList").Controls.OfType<ucOpenListUI>().Single();
-        }
-
-        private static string Stage(string bidSectionID, string stage, string file)
-        {
-            return Path.Combine(ProjectList.SectionFolder(bidSectionID), "BidFiles", stage, file);
-        }
-
-        /// <summary>
-        /// Picks the file in the open-file dialog (Mono's) that the click opens.
-        /// </summary>
-        private static void Choosing(string file, Action click)
-        {
-            Ui.When(f => f.GetType().Name == "DialogForm", dialog =>
-            {
-                dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = file;
-                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            });
-            click();
-        }
-
-        private static void Click(Control owner, string button)
-        {
-            ProjectList.Field<Button>(owner, button).PerformClick();
-        }
-
-        private static void ClickLink(ucImportFile panel, int row, string column)
-        {
-            ProjectList.ClickCell(ProjectList.Field<GridControl>(panel, "gridControl1"), row, ProjectList.Field<BandedGridColumn>(panel, column));
-        }
-
-        private static List<BidFileAttr> Rows(ucImportFile panel)
-        {
-            return (List<BidFileAttr>)ProjectList.Field<GridControl>(panel, "gridControl1").DataSource;
-        }
-
-        private static BandedGridView ListView(ucOpenListUI list)
-        {
-            return ProjectList.Field<BandedGridView>(list, "gridView");
-        }
-
-        /// <summary>
-        /// Types a value into the 内容/值 cell of a row of the opening list, as the user does.
-        /// </summary>
-        private static void Type(ucOpenListUI list, int row, string value)
-        {
-            BandedGridView view = ListView(list);
-            GridControl grid = ProjectList.Field<GridControl>(list, "gridc");
-            ProjectList.ClickCell(grid, row, view.Columns.First(c => c.FieldName == "Values"));
-            grid.Controls.OfType<TextBox>().Single().Text = value;
-            view.CloseEditor();
-        }
-
-        private string Pdf(string name)
-        {
-            string path = Path.Combine(input, name);
-            File.Copy(Path.Combine(TestEnvironment.BaseDir, "data", "packages", "common", "Temp_000.pdf"), path, true);
-            return path;
         }
 
         [Fact]
@@ -209,7 +119,7 @@ namespace BidMaker.Tests
         {
             string bidFile = Stage("S001", "OneStageSection", "投标文件.pdf");
             string attachment = Stage("S001", "OneStageSection", "附件.pdf");
-            string newAttachment = Path.Combine(Directory.CreateDirectory(Path.Combine(input, "new")).FullName, "附件.pdf");
+            string newAttachment = Path.Combine(Directory.CreateDirectory(Path.Combine(Input, "new")).FullName, "附件.pdf");
             File.WriteAllText(newAttachment, "%PDF-1.4 新附件");
             List<string> names = null;
             string previewTitle = null, previewed = null;
@@ -238,7 +148,7 @@ namespace BidMaker.Tests
                 attachmentLeft = File.Exists(attachment) || Rows(panel).Count != 1;
             });
             Assert.Equal(new[] { "投标文件", "附件" }, names);
-            Assert.Equal(File.ReadAllBytes(Path.Combine(input, "投标书.pdf")), File.ReadAllBytes(bidFile));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(Input, "投标书.pdf")), File.ReadAllBytes(bidFile));
             Assert.Equal("投标文件预览", previewTitle);
             Assert.Equal(bidFile, previewed);
             Assert.Equal("%PDF-1.4 新附件", reuploaded);
@@ -251,7 +161,7 @@ namespace BidMaker.Tests
         [Fact]
         public void WordDocumentIsConvertedToTheStagePdf()
         {
-            string word = Path.Combine(input, "投标书.docx");
+            string word = Path.Combine(Input, "投标书.docx");
             using (WordprocessingDocument doc = WordprocessingDocument.Create(word, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
             {
                 doc.AddMainDocumentPart().Document = new W.Document(new W.Body(new W.Paragraph(new W.Run(new W.Text("投标函")))));
@@ -272,7 +182,7 @@ namespace BidMaker.Tests
         [Fact]
         public void EncryptedPdfIsRejected()
         {
-            string encrypted = Path.Combine(input, "加密.pdf");
+            string encrypted = Path.Combine(Input, "加密.pdf");
             PdfReader reader = new PdfReader(Pdf("投标书.pdf"));
             using (FileStream output = new FileStream(encrypted, FileMode.Create))
             {

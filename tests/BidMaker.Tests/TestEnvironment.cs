@@ -35,6 +35,9 @@ namespace BidMaker.Tests
                     server.Start();
                     AutofacConfig.RunAutofac();
                     Directory.CreateDirectory(CryptoKitLib.CaKey.Folder);
+                    // Mono's file dialog reopens its last folder from this file and stalls when
+                    // that folder is gone.
+                    File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
                 }
                 PointAt(server.BaseAddress);
                 return server;

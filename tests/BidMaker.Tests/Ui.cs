@@ -131,7 +131,7 @@ namespace BidMaker.Tests
             FileDialog owner = (FileDialog)dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
             string proposed = Path.GetFileName(owner.FileName);
             List<Control> controls = All(dialog).ToList();
-            controls.OfType<ComboBox>().First(c => c.Text == proposed).Text = path;
+            controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList && c.Text == proposed).Text = path;
             controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
             return proposed;
         }
