@@ -102,5 +102,30 @@ namespace BridaLin.BidMaker.UI
         /// 加密文件目录
         /// </summary>
         public static string DocumentEncrypt { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DocumentEncrypt");
+
+        /// <summary>
+        /// 回执单模板
+        /// </summary>
+        public static string ReceiptTemplate { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WordTemplate", "Receipt.docx");
+
+        /// <summary>
+        /// 回执单临时目录
+        /// </summary>
+        public static string TempReceipt { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TempReceipt");
+
+        /// <summary>
+        /// 章节列表文件名
+        /// </summary>
+        public static string XmlFileChapter { get; set; } = "FileChapter.xml";
+
+        /// <summary>
+        /// 当前标段是否已递交投标文件
+        /// </summary>
+        public static bool IsUploadFile { get; set; }
+
+        /// <summary>
+        /// 递交截止时间的宽限
+        /// </summary>
+        public static TimeSpan timeGap { get; set; }
     }
 }

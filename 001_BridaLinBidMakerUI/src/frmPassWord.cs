@@ -1,4 +1,5 @@
 using System;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using AxCMSCOMLib;
 using BridaLin.Base.Utility;
@@ -23,6 +24,21 @@ namespace BridaLin.BidMaker.UI
             get { return txtPassWord.Text; }
         }
 
+        /// <summary>
+        /// CA锁序列号（证书序列号）
+        /// </summary>
+        public string KeySerialNumber { get; private set; }
+
+        /// <summary>
+        /// 证书有效期起
+        /// </summary>
+        public string TimeStart { get; private set; }
+
+        /// <summary>
+        /// 证书有效期止
+        /// </summary>
+        public string TimeEnd { get; private set; }
+
         public void SetTitle(string title)
         {
             this.Text = title;
@@ -34,6 +50,14 @@ namespace BridaLin.BidMaker.UI
             {
                 MessageBoxWin.ShowTip("请输入CA密码！", this);
                 return;
+            }
+            string cert = axCMSCOM == null ? string.Empty : axCMSCOM.GetCertEx(1);
+            if (!string.IsNullOrEmpty(cert))
+            {
+                X509Certificate2 certificate = new X509Certificate2(Convert.FromBase64String(cert));
+                KeySerialNumber = certificate.SerialNumber;
+                TimeStart = certificate.NotBefore.ToString("yyyy-MM-dd HH:mm:ss");
+                TimeEnd = certificate.NotAfter.ToString("yyyy-MM-dd HH:mm:ss");
             }
             this.DialogResult = DialogResult.OK;
         }

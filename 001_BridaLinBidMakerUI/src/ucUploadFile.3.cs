@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
-using DevExpress.XtraTreeList.Nodes;
 using BridaLin.Base.Utility;
 using BridaLin.Common.Utility;
 using BridaLin.IBLL;
@@ -12,15 +11,11 @@ using BridaLin.Model.Word;
 using BridaLin.Proxy.Utility;
 using BridaLin.QueryDTO;
 using BridaLin.ViewModel;
-using BridaLin.Word.Utility.BidderLogic;
 using BridaLin.Word.Utility;
 using System.Windows.Forms;
-using BridaLin.Word.Utility.ExpertLogic;
 using BridaLin.Control.Utility;
-using BridaLin.Word.Utility.BidderLogic.Class;
 using BridaLin.Model;
 using System.Threading.Tasks;
-using BridaLin.Infrastructure.Utility.Navigation;
 using VELTATEC.Model.Synchronous;
 
 namespace BridaLin.BidMaker.UI

@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using BridaLin.Word.Utility;
-using BridaLin.BidMaker.UI.UserControls.ucReceipt;
+using static BridaLin.BidMaker.UI.UserControls.ucReceipt;
 using BridaLin.IBLL;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using System.Linq.Expressions;
@@ -503,7 +503,7 @@ namespace BridaLin.BidMaker.UI
             {
                 receiptInfo.FileType = "投标文件";
             }
-            BridaLin.BidMaker.UI.UserControls.ucReceipt.ucReceipt frmReceipt = new BridaLin.BidMaker.UI.UserControls.ucReceipt.ucReceipt(receiptInfo);
+            BridaLin.BidMaker.UI.UserControls.ucReceipt frmReceipt = new BridaLin.BidMaker.UI.UserControls.ucReceipt(receiptInfo);
             frmReceipt.ShowDialog(this);
 
         }

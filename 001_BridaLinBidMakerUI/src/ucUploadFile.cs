@@ -23,7 +23,6 @@ using BridaLin.Word.Utility;
 using BridaLin.Interface.Utility;
 using BridaLin.Common.Utility;
 using BridaLin.Base.Utility;
-using EnumButtonColorTheme = BridaLin.Base.Utility.EnumButtonColorTheme;
 using DevExpress.XtraEditors.Repository;
 
 namespace BridaLin.BidMaker.UI

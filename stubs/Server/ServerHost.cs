@@ -1,8 +1,9 @@
 // Stand-in for the bidding platform's server: a small HTTP server on 127.0.0.1.
 // It answers the program's service calls (POST /api/{Interface}/{Method}, the JSON array of the
 // arguments as body) from real classes over an in-memory store seeded from data/, echoes the
-// caller's address (GET /ip), serves UpdateList.xml and the tender packages (GET /files/tender/{id})
-// and keeps the remote logs it is sent.
+// caller's address (GET /ip), serves UpdateList.xml and the tender packages (GET /files/tender/{id}),
+// receives the bidders' files (POST /files/upload/{project}/{company}?name=) and keeps the remote
+// logs it is sent.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,6 +34,8 @@ namespace BidMaker.Server
             Register(new CommonBLL());
             Register(new SystemConfigBLL(Store, BaseAddress + "/files"));
             Register(TenderFiles);
+            Register(new BidFileKeysBLL(Store));
+            Register(new LoginExBLL(Store));
             services["Synchronous"] = Synchronous;
             listener.Prefixes.Add(BaseAddress + "/");
         }
@@ -96,11 +99,13 @@ namespace BidMaker.Server
             try
             {
                 string path = context.Request.Url.AbsolutePath.Trim('/');
-                string body;
-                using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                byte[] raw;
+                using (MemoryStream buffer = new MemoryStream())
                 {
-                    body = reader.ReadToEnd();
+                    context.Request.InputStream.CopyTo(buffer);
+                    raw = buffer.ToArray();
                 }
+                string body = Encoding.UTF8.GetString(raw);
                 string[] parts = path.Split('/');
                 if (path == "ip")
                 {
@@ -118,6 +123,10 @@ namespace BidMaker.Server
                 else if (parts.Length == 3 && parts[0] == "api" && services.ContainsKey(parts[1]))
                 {
                     Write(response, Invoke(services[parts[1]], parts[2], body), Encoding.UTF8);
+                }
+                else if (parts.Length == 4 && parts[0] == "files" && parts[1] == "upload")
+                {
+                    Write(response, JsonConvert.SerializeObject(Receive(parts[2], parts[3], context.Request.QueryString["name"], raw)), Encoding.UTF8);
                 }
                 else if (parts.Length == 3 && parts[0] == "files" && parts[1] == "tender")
                 {
@@ -152,6 +161,20 @@ namespace BidMaker.Server
             {
                 response.Close();
             }
+        }
+
+        /// <summary>
+        /// Keeps a file a bidder sent and answers where the platform holds it.
+        /// </summary>
+        private object Receive(string tendProjectId, string companyId, string name, byte[] content)
+        {
+            string attID = Guid.NewGuid().ToString();
+            string attPath = string.Join("/", "bidfiles", tendProjectId, companyId, attID, name);
+            lock (Store)
+            {
+                Store.ReceivedFiles[attPath] = content;
+            }
+            return new { AttID = attID, FileName = name, AttPath = attPath };
         }
 
         private static string Invoke(object service, string methodName, string body)

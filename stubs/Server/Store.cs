@@ -22,9 +22,42 @@ namespace BidMaker.Server
             Users = Load<List<UserInfoModel>>("users.json");
             Sections = Load<List<Section>>("sections.json");
             Configs = Load<List<SystemConfig>>("systemconfig.json");
+            CaKeys = Load<List<CaBinding>>("cakeys.json");
             Logs = new SynchronizedList<LogVM>();
             PaidFees = new SynchronizedList<PlatformFeeModel>();
+            ReceivedFiles = new Dictionary<string, byte[]>();
+            Attachments = new List<AttachmentVM>();
+            Relations = new List<BidderAttachmentRelationVM>();
+            BidFileKeys = new List<BidFileKeysVM>();
+            PlatformBidFiles = new List<PlatformBidFile>();
         }
+
+        /// <summary>
+        /// The system key that bid files are encrypted with (the program's Config.ini holds the same).
+        /// </summary>
+        public string FileKeyPara
+        {
+            get { return Configs.First(c => c.KeyValue == "FileKeyPara").Parameter; }
+        }
+
+        /// <summary>
+        /// The CA keys bound to the seeded users.
+        /// </summary>
+        public List<CaBinding> CaKeys { get; private set; }
+
+        /// <summary>
+        /// The files the bidders sent, by their path on the platform. The lists below hold the
+        /// uploads' records; every change to them happens under a lock on the store.
+        /// </summary>
+        public Dictionary<string, byte[]> ReceivedFiles { get; private set; }
+
+        public List<AttachmentVM> Attachments { get; private set; }
+
+        public List<BidderAttachmentRelationVM> Relations { get; private set; }
+
+        public List<BidFileKeysVM> BidFileKeys { get; private set; }
+
+        public List<PlatformBidFile> PlatformBidFiles { get; private set; }
 
         public DateTime Started { get; private set; }
 
@@ -92,6 +125,24 @@ namespace BidMaker.Server
         public string VersionNum { get; set; }
         public bool HasPackage { get; set; }
         public List<string> Companies { get; set; }
+    }
+
+    public class CaBinding
+    {
+        public string CaKey { get; set; }
+        public string UserId { get; set; }
+        public int Status { get; set; }
+    }
+
+    /// <summary>
+    /// A bid file as the platform registered it (AddBidFile), until it is withdrawn.
+    /// </summary>
+    public class PlatformBidFile
+    {
+        public string BidSectionID { get; set; }
+        public string CompanyId { get; set; }
+        public string AttID { get; set; }
+        public bool Reverted { get; set; }
     }
 
     public class SystemConfig : SystemConfigDto

@@ -1,5 +1,10 @@
 using System;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Security.Cryptography;
+using BridaLin.Common.Utility;
+using BridaLin.Model.Synchronous;
 using BridaLin.Interface.Utility;
 using BridaLin.Model;
 using BridaLin.ViewModel;
@@ -67,6 +72,104 @@ namespace BidMaker.Server
             }
         }
 
+        public bool AddBidFile(string bidSectionID, string isPrePart, string attID, string companyId)
+        {
+            lock (store)
+            {
+                if (!store.Attachments.Any(a => a.AttRelaID == attID && a.SectionSourceID == bidSectionID))
+                {
+                    return false;
+                }
+                store.PlatformBidFiles.Add(new PlatformBidFile { BidSectionID = bidSectionID, CompanyId = companyId, AttID = attID });
+                return true;
+            }
+        }
+
+        public bool RevertBidFile(string bidSectionID, string isPrePart, string companyId)
+        {
+            lock (store)
+            {
+                PlatformBidFile file = store.PlatformBidFiles.LastOrDefault(f => f.BidSectionID == bidSectionID && f.CompanyId == companyId && !f.Reverted);
+                if (file == null)
+                {
+                    return false;
+                }
+                file.Reverted = true;
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Compares the size and MD5 the program computed with those of the file the platform received.
+        /// </summary>
+        public FileCheckReturn FileCheckService(FileCheckDto dto)
+        {
+            byte[] content;
+            lock (store)
+            {
+                store.ReceivedFiles.TryGetValue(dto.AttPath ?? string.Empty, out content);
+            }
+            if (content == null)
+            {
+                return new FileCheckReturn { Message = "平台未收到文件" };
+            }
+            using (MD5 md5 = MD5.Create())
+            {
+                string hash = BitConverter.ToString(md5.ComputeHash(content)).Replace("-", "").ToLowerInvariant();
+                if (content.Length != dto.FileSize || hash != dto.FileMD5)
+                {
+                    return new FileCheckReturn { Message = "文件校验失败" };
+                }
+            }
+            return new FileCheckReturn { IsSuccess = true };
+        }
+
+        /// <summary>
+        /// Rebuilds the file key from the bidder's and the tenderer's keys (as the program made it
+        /// to encrypt) and decrypts the stored upload's files of the stage: 1 all, 2 the technical
+        /// bid, 3 the business bid.
+        /// </summary>
+        public ReturnDto PreDecryptBidFile(BidFileKeysVM dto)
+        {
+            byte[] zip;
+            lock (store)
+            {
+                BidFileKeysVM key = store.BidFileKeys.FirstOrDefault(k => k.ID == dto.ID && k.IsRevert != 1);
+                AttachmentVM attachment = key == null ? null : store.Attachments.FirstOrDefault(a => a.ID == key.AttachID);
+                zip = attachment == null ? null : store.ReceivedFiles[attachment.AttPath];
+            }
+            if (zip == null)
+            {
+                return new ReturnDto { Message = "未找到递交的投标文件" };
+            }
+            try
+            {
+                string fileKey = FileHelp.Encrypt(dto.BidderDecryptKey, store.FileKeyPara) + FileHelp.Decrypt(dto.TenderDecryptKey, store.FileKeyPara);
+                string stage = dto.StageType == 2 ? "/TechBid/" : dto.StageType == 3 ? "/BusBid/" : "/";
+                int decrypted = 0;
+                using (ZipArchive archive = new ZipArchive(new MemoryStream(zip), ZipArchiveMode.Read))
+                {
+                    foreach (ZipArchiveEntry entry in archive.Entries.Where(e => e.Length > 0 && e.FullName.Contains(stage)))
+                    {
+                        using (MemoryStream content = new MemoryStream())
+                        {
+                            entry.Open().CopyTo(content);
+                            if (FileCommonHelper.DecryptFile(content.ToArray(), fileKey) == null)
+                            {
+                                return new ReturnDto { Message = "文件解密失败：" + entry.Name };
+                            }
+                        }
+                        decrypted++;
+                    }
+                }
+                return decrypted > 0 ? new ReturnDto { Result = true, Message = "解密成功" } : new ReturnDto { Message = "文件中没有可解密的投标文件" };
+            }
+            catch (Exception ex)
+            {
+                return new ReturnDto { Message = "文件解密失败：" + ex.Message };
+            }
+        }
+
         /// <summary>
         /// The bid section as the tender package's ProjectInfo.xml holds it.
         /// </summary>
@@ -91,7 +194,7 @@ namespace BidMaker.Server
                 IsUseCA = s.IsUseCA,
                 NewTenderFileChangeId = s.NewTenderFileChangeId,
                 TenderKey = s.TenderKey,
-                TenderGuid = s.TenderGuid,
+                TenderGuid = FileHelp.Encrypt(s.TenderGuid, store.FileKeyPara),
                 VersionNum = s.VersionNum
             };
         }

@@ -11,9 +11,9 @@ using VELTATEC.Model.Synchronous;
 namespace BidMaker.Server
 {
     /// <summary>
-    /// Tender packages (INoEvalBLL) and the bidders' uploaded files (IBidFileKeysBLL).
+    /// Tender packages (INoEvalBLL).
     /// </summary>
-    public class TenderFileBLL : INoEvalBLL, IBidFileKeysBLL
+    public class TenderFileBLL : INoEvalBLL
     {
         private readonly Store store;
         private readonly SynchronousService synchronous;
@@ -39,11 +39,6 @@ namespace BidMaker.Server
                 });
             }
             return list;
-        }
-
-        public List<BidderAttachmentRelationVM> GetBidderFileList(AttachmentDto dto)
-        {
-            return new List<BidderAttachmentRelationVM>();
         }
 
         /// <summary>

@@ -55,7 +55,8 @@ namespace BidMaker.Tests
 
         public static void PointAt(string address, string localVersion = "1.0.0.0")
         {
-            File.WriteAllText(Path.Combine(BaseDir, "Config.ini"), "[Config]\nToolTest=1\nToolAzure=" + address + "\n");
+            string config = Path.Combine(BaseDir, "Config.ini");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "ToolAzure=.*", "ToolAzure=" + address));
             string updateList = Path.Combine(BaseDir, "UpdateList.xml");
             string xml = File.ReadAllText(updateList);
             xml = Regex.Replace(xml, "<Url>.*</Url>", "<Url>" + address + "</Url>");

@@ -14,7 +14,6 @@ using BridaLin.Infrastructure.Utility;
 using BridaLin.Interface.Utility;
 using BridaLin.Model;
 using BridaLin.ViewModel;
-using BridaLin.Word.Utility.WordControl;
 
 
 namespace BridaLin.BidMaker.UI.UserControls

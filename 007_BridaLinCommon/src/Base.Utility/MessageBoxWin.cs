@@ -10,11 +10,11 @@ namespace BridaLin.Base.Utility
         public const string Caption = "系统提示";
 
         /// <summary>
-        /// 显示提示信息
+        /// 显示提示信息，确定返回true
         /// </summary>
-        public static void ShowTip(string msg, ConfirmButtonType buttonType, Form owner = null)
+        public static bool ShowTip(string msg, ConfirmButtonType buttonType, Form owner = null)
         {
-            MessageBox.Show(owner, msg, Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return MessageBox.Show(owner, msg, Caption, MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK;
         }
 
         /// <summary>

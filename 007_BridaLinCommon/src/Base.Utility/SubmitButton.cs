@@ -88,3 +88,27 @@ namespace BridaLin.Base.Utility
         }
     }
 }
+
+namespace BridaLin.Base.Utility
+{
+    /// <summary>
+    /// 下一步按钮：同提交按钮
+    /// </summary>
+    public class GoNextButton : SubmitButton
+    {
+    }
+
+    /// <summary>
+    /// 图片按钮：无边框，图片在文字前
+    /// </summary>
+    public class ImageButton : Button
+    {
+        public ImageButton()
+        {
+            this.FlatStyle = FlatStyle.Flat;
+            this.FlatAppearance.BorderSize = 0;
+            this.Cursor = Cursors.Hand;
+            this.TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -69,6 +70,47 @@ namespace BridaLin.Common.Utility
         public static string ToNumericString(this Enum value)
         {
             return Convert.ToInt32(value).ToString();
+        }
+
+        /// <summary>
+        /// 整数的字符串
+        /// </summary>
+        public static string ToNumericString(this int value)
+        {
+            return value.ToString();
+        }
+
+        /// <summary>
+        /// 全角转半角
+        /// </summary>
+        public static string ToDBC(this string value)
+        {
+            char[] chars = value.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                if (chars[i] == '\u3000')
+                    chars[i] = ' ';
+                else if (chars[i] > '\uFF00' && chars[i] < '\uFF5F')
+                    chars[i] = (char)(chars[i] - 0xFEE0);
+            }
+            return new string(chars);
+        }
+
+        /// <summary>
+        /// 按同名属性复制为另一类型的对象（视图模型与模型互转）
+        /// </summary>
+        public static D ToModel<S, D>(this S source) where D : new()
+        {
+            D target = new D();
+            foreach (PropertyInfo from in typeof(S).GetProperties())
+            {
+                PropertyInfo to = typeof(D).GetProperty(from.Name);
+                if (to != null && to.CanWrite && from.CanRead && to.PropertyType.IsAssignableFrom(from.PropertyType))
+                {
+                    to.SetValue(target, from.GetValue(source, null), null);
+                }
+            }
+            return target;
         }
     }
 }

@@ -52,6 +52,14 @@ namespace BridaLin.Common.Utility
         }
 
         /// <summary>
+        /// 投标文件加密的系统公钥
+        /// </summary>
+        public static string FileKeyPara
+        {
+            get { return Read("FileKeyPara"); }
+        }
+
+        /// <summary>
         /// 测试环境服务地址
         /// </summary>
         public static string ToolAzure

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using BridaLin.Model;
+using BridaLin.Model.Synchronous;
 using BridaLin.Proxy.Utility;
 using BridaLin.ViewModel;
 using VELTATEC.Model.Synchronous;
@@ -29,6 +30,22 @@ namespace BridaLin.Interface.Utility
         public static ToolBidSectionInfoDto GetBidSectionInfo(TenderViewModel project)
         {
             return ServiceClient.Post<ToolBidSectionInfoDto>(Service, "GetBidSectionInfo", project.BidSectionID);
+        }
+
+        /// <summary>
+        /// 向平台登记投标人递交的文件
+        /// </summary>
+        public static bool AddBidFile(string bidSectionID, string isPrePart, string attID, string companyId)
+        {
+            return ServiceClient.Post<bool>(Service, "AddBidFile", bidSectionID, isPrePart, attID, companyId);
+        }
+
+        /// <summary>
+        /// 向平台撤回投标人递交的文件
+        /// </summary>
+        public static bool RevertBidFile(string bidSectionID, string isPrePart, string companyId)
+        {
+            return ServiceClient.Post<bool>(Service, "RevertBidFile", bidSectionID, isPrePart, companyId);
         }
     }
 
@@ -60,6 +77,22 @@ namespace BridaLin.Interface.Utility
         public bool QueryPlatformFeePayStatus(PlatformFeeModel model)
         {
             return ServiceClient.Post<bool>(TenderSynchronousHelper.Service, "QueryPlatformFeePayStatus", model);
+        }
+
+        /// <summary>
+        /// 校验平台收到的文件与本地文件的大小和MD5
+        /// </summary>
+        public FileCheckReturn FileCheckService(FileCheckDto dto)
+        {
+            return ServiceClient.Post<FileCheckReturn>(TenderSynchronousHelper.Service, "FileCheckService", dto);
+        }
+
+        /// <summary>
+        /// 模拟解密：平台用投标人密钥解密已递交的文件
+        /// </summary>
+        public ReturnDto PreDecryptBidFile(BidFileKeysVM dto)
+        {
+            return ServiceClient.Post<ReturnDto>(TenderSynchronousHelper.Service, "PreDecryptBidFile", dto);
         }
     }
 }

@@ -7,6 +7,7 @@ namespace BridaLin.Model
     {
         public string BidSectionid { get; set; }
         public string BidderID { get; set; }
+        public string BidderName { get; set; }
         public string CreateTime { get; set; }
         public string IP { get; set; }
         public string MAC { get; set; }

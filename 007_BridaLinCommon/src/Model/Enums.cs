@@ -25,7 +25,12 @@ namespace BridaLin.Model
     public enum AuditType
     {
         [Description("资格预审")]
-        prebid = 1
+        prebid = 1,
+        资格预审 = 1,
+        预审 = 1,
+        PreAudit = 1,
+        初审 = 1,
+        资格审查 = 1
     }
 
     /// <summary>
@@ -79,5 +84,32 @@ namespace BridaLin.Model
         FirValReview = 1,
         [Description("详细评审")]
         BidLevelScore = 2
+    }
+
+    /// <summary>
+    /// 投标人上传文件类别
+    /// </summary>
+    public enum InfoCategory
+    {
+        BidInfo = 3,
+        AttachAudit = 4
+    }
+
+    /// <summary>
+    /// 投标人上传文件类型
+    /// </summary>
+    public enum FileTypeEnum
+    {
+        BidFile = 3,
+        BidFile_PPreAudit = 4
+    }
+
+    /// <summary>
+    /// 投标人附件类型
+    /// </summary>
+    public enum AttachmentType
+    {
+        投标文件附件 = 3,
+        资格预审文件附件 = 4
     }
 }

@@ -16,7 +16,10 @@ namespace BridaLin.Proxy.Utility
     public enum EnumConnectMode
     {
         Server = 0,
-        InvokeSC = 1
+        InvokeSC = 1,
+        Business = 2,
+        SingleConnect = 3,
+        TcpIp = 4
     }
 
     /// <summary>

@@ -8,5 +8,6 @@ namespace BridaLin.QueryDTO
         public string TenderProjectID { get; set; }
         public string SectionSourceID { get; set; }
         public int AttFileType { get; set; }
+        public int AuditType { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace BridaLin.QueryDTO
     /// </summary>
     public class AttachmentDto
     {
-        public int FileType { get; set; }
+        public int? FileType { get; set; }
         public string SectionSourceID { get; set; }
         public string BidderID { get; set; }
     }

@@ -44,3 +44,15 @@ namespace VELTATEC.Model.Synchronous
         public string Unit { get; set; }
     }
 }
+
+namespace VELTATEC.Model.Synchronous
+{
+    /// <summary>
+    /// 平台接口返回
+    /// </summary>
+    public class ReturnDto
+    {
+        public bool Result { get; set; }
+        public string Message { get; set; }
+    }
+}

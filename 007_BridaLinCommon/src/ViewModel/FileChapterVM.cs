@@ -1,3 +1,5 @@
+using System;
+
 namespace BridaLin.ViewModel
 {
     /// <summary>
@@ -11,6 +13,7 @@ namespace BridaLin.ViewModel
         /// </summary>
         public int FileChapterType { get; set; }
         public int SortNum { get; set; }
+        public DateTime? UploadTime { get; set; }
         /// <summary>
         /// 已转换 / 未转换
         /// </summary>

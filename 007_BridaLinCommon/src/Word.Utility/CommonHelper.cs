@@ -35,6 +35,30 @@ namespace BridaLin.Word.Utility
         }
 
         /// <summary>
+        /// 文件是否被编辑程序占用：不能独占打开，或有Word的"~$"所有者文件、LibreOffice的".~lock.文件名#"锁文件
+        /// </summary>
+        public static bool IsFileInUse(string fileName)
+        {
+            string dir = Path.GetDirectoryName(fileName);
+            string name = Path.GetFileName(fileName);
+            if (File.Exists(Path.Combine(dir, ".~lock." + name + "#")) || (name.Length > 2 && File.Exists(Path.Combine(dir, "~$" + name.Substring(2)))))
+            {
+                return true;
+            }
+            try
+            {
+                using (new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                }
+                return false;
+            }
+            catch (IOException)
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
         /// 文档的XML目录
         /// </summary>
         public static string GetDocXmlDir(string docFile)

@@ -14,6 +14,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Drawing;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -146,6 +147,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+
     public class RowIndicatorCustomDrawEventArgs : EventArgs
     {
         internal RowIndicatorCustomDrawEventArgs(int rowHandle, IndicatorObjectInfoArgs info)
@@ -172,6 +175,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Appearance = new GridViewAppearances();
             OptionsView = new GridOptionsView();
             OptionsBehavior = new GridOptionsBehavior();
+            scrollInfo = new DevExpress.XtraGrid.Scrolling.ScrollInfo(this);
             OptionsSelection = new GridOptionsSelection();
             OptionsCustomization = new GridOptionsCustomization();
             OptionsMenu = new GridOptionsMenu();
@@ -210,7 +214,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event EventHandler<RowCellStyleEventArgs> RowCellStyle;
 
-        public event EventHandler<CustomRowCellEditEventArgs> CustomRowCellEdit;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
 
         public event RowCellCustomDrawEventHandler CustomDrawCell;
 
@@ -345,6 +349,19 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return null;
             PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(column.FieldName, false);
             return property != null ? property.GetValue(row) : null;
+        }
+
+        private readonly DevExpress.XtraGrid.Scrolling.ScrollInfo scrollInfo;
+
+        public GridViewInfo GetViewInfo()
+        {
+            return new GridViewInfo(this);
+        }
+
+        public void LayoutChanged()
+        {
+            if (GridControl != null)
+                GridControl.LayoutChanged();
         }
 
         public System.Data.DataRow GetDataRow(int rowHandle)
@@ -516,7 +533,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private RepositoryItem GetRowCellEdit(int rowHandle, GridColumn column)
         {
             CustomRowCellEditEventArgs args = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
-            EventHandler<CustomRowCellEditEventArgs> handler = CustomRowCellEdit;
+            CustomRowCellEditEventHandler handler = CustomRowCellEdit;
             if (handler != null)
                 handler(this, args);
             return args.RepositoryItem;
@@ -662,8 +679,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 styleHandler(this, new RowCellStyleEventArgs(rowHandle, column, appearance));
             RepositoryItem item = GetRowCellEdit(rowHandle, column);
             object value = GetRowCellValue(rowHandle, column);
+            RepositoryItemTextEdit textEdit = item as RepositoryItemTextEdit;
             RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(cache, rowHandle, column, bounds, appearance,
-                value, column.DisplayFormat.GetDisplayText(value));
+                value, value == null && textEdit != null && textEdit.NullText != null ? textEdit.NullText : column.DisplayFormat.GetDisplayText(value));
 
             Color backColor = appearance.Options.UseBackColor ? appearance.BackColor : GridControl.BackColor;
             using (Brush back = new SolidBrush(backColor))
@@ -833,5 +851,70 @@ namespace DevExpress.XtraGrid.Drawing
         public bool IsRowIndicator { get; private set; }
 
         public string DisplayText { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridViewRects
+    {
+        public int IndicatorWidth { get; internal set; }
+    }
+
+    /// <summary>
+    /// The layout of a view: the indicator width and the height its rows need.
+    /// </summary>
+    public class GridViewInfo
+    {
+        private readonly GridView view;
+
+        internal GridViewInfo(GridView view)
+        {
+            this.view = view;
+            ViewRects = new GridViewRects { IndicatorWidth = view.IndicatorWidthPixels };
+        }
+
+        public GridViewRects ViewRects { get; private set; }
+
+        public int CalcRealViewHeight(Rectangle bounds)
+        {
+            return view.HeaderHeight + view.RowCount * view.RowHeightPixels;
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Scrolling
+{
+    /// <summary>
+    /// The scroll bars of a view's grid control.
+    /// </summary>
+    public class ScrollInfo
+    {
+        private readonly GridView view;
+
+        internal ScrollInfo(GridView view)
+        {
+            this.view = view;
+        }
+
+        public bool VScrollVisible
+        {
+            get { return view.GridControl != null && view.GridControl.VScrollBar.Visible; }
+        }
+
+        public int VScrollSize
+        {
+            get { return System.Windows.Forms.SystemInformation.VerticalScrollBarWidth; }
+        }
+
+        public bool HScrollVisible
+        {
+            get { return false; }
+        }
+
+        public int HScrollSize
+        {
+            get { return System.Windows.Forms.SystemInformation.HorizontalScrollBarHeight; }
+        }
     }
 }

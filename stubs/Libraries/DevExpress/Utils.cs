@@ -101,6 +101,14 @@ namespace DevExpress.Utils
 
         public TextOptions TextOptions { get; private set; }
 
+        public void DrawString(GraphicsCache cache, string text, Rectangle bounds)
+        {
+            using (Brush brush = new SolidBrush(Options.UseForeColor ? ForeColor : SystemColors.ControlText))
+            {
+                DrawString(cache, text, bounds, brush);
+            }
+        }
+
         public void DrawString(GraphicsCache cache, string text, Rectangle bounds, Brush brush)
         {
             using (StringFormat format = TextOptions.CreateStringFormat(TextOptions.WordWrap == WordWrap.Wrap))

@@ -35,6 +35,30 @@ namespace BridaLin.Common.Utility.PdfMerge
         }
 
         /// <summary>
+        /// 按顺序把章节的Word文档合并为一个Word文档
+        /// </summary>
+        public static void MergeWordFile(List<FileChapterVM> chapters, string docPath)
+        {
+            Aspose.Words.Document merged = null;
+            foreach (FileChapterVM chapter in chapters)
+            {
+                Aspose.Words.Document doc = new Aspose.Words.Document(chapter.FilePath);
+                if (merged == null)
+                {
+                    merged = doc;
+                }
+                else
+                {
+                    merged.AppendDocument(doc, Aspose.Words.ImportFormatMode.KeepSourceFormatting);
+                }
+            }
+            if (merged != null)
+            {
+                merged.Save(docPath);
+            }
+        }
+
+        /// <summary>
         /// Word文档转换为pdf文件
         /// </summary>
         public static void Word2PDF(string wordPath, string pdfPath)
