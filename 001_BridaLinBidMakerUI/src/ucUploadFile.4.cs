@@ -472,7 +472,7 @@ namespace BridaLin.BidMaker.UI
             var bidderFileBLL = ContractMrg.CreateProxy<BridaLin.IBLL.IBidFileKeysBLL>();
             var lst=bidderFileBLL.GetBidderFileList(new AttachmentDto { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.初审.ToNumericString() ? (int)AttachmentType.资格预审文件附件 : (int)AttachmentType.投标文件附件, SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID, BidderID = GlobalVariableEx.CurrentUser.Companyid });
             BidderAttachmentRelationVM dto = null;
-            if (lst == null || lst.ToList().Count < 0) return;
+            if (lst == null || lst.ToList().Count <= 0) return;
 
             var form = this.FindForm();
 
@@ -483,9 +483,9 @@ namespace BridaLin.BidMaker.UI
                 MessageBoxWin.ShowTip("文件已撤销，请重新上传，获取回执单", ConfirmButtonType.Ok, form);
                 return;
             }
-            // Among non-revoked uploads, the one with the latest RevertTime supplies the receipt.
-            // Rows whose IsRevert is null do not count as non-revoked here.
-            dto = lstRevert.OrderByDescending(item => item.RevertTime).First();
+            // Among non-revoked uploads, the latest upload supplies the receipt. Rows whose
+            // IsRevert is null do not count as non-revoked here.
+            dto = lstRevert.OrderByDescending(item => item.UploadTime).First();
 
             BridaLin.BidMaker.UI.UserControls.ucReceipt.ReceiptInfo receiptInfo = new ReceiptInfo();
             // The receipt number shown to the bidder is the attachment id.
@@ -519,7 +519,7 @@ namespace BridaLin.BidMaker.UI
         {
             var bidderFileBLL = ContractMrg.CreateProxy<BridaLin.IBLL.IBidFileKeysBLL>();
             var lst = bidderFileBLL.GetBidderFileList(new AttachmentDto { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.初审.ToNumericString() ? (int)AttachmentType.资格预审文件附件 : (int)AttachmentType.投标文件附件, SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID, BidderID = GlobalVariableEx.CurrentUser.Companyid }).ToList();
-            if (lst == null || lst.Count <= 0 || lst.Where(a => a.IsRevert == 0 || a.IsRevert == null).Count() > 0)
+            if (lst == null || lst.Count <= 0 || lst.Where(a => a.IsRevert == 0 || a.IsRevert == null).Count() <= 0)
             {
                 string bidfilename = GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格预审申请文件" : "投标文件";
                 MessageBoxWin.ShowTip("请先上传" + bidfilename, ConfirmButtonType.Ok, this.FindForm());

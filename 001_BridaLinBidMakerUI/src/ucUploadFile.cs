@@ -248,8 +248,8 @@ namespace BridaLin.BidMaker.UI
                 var items = result.Where(t => t.IsRevert == 0);
                 if (items.Count() > 0)
                 {
-                    // Among the non-reverted rows, the one with the greatest RevertTime is used.
-                    item = items.OrderByDescending(t => t.RevertTime).First();
+                    // Among the non-reverted rows, the latest upload is used.
+                    item = items.OrderByDescending(t => t.UploadTime).First();
                 }
                 else
                 {
@@ -267,7 +267,7 @@ namespace BridaLin.BidMaker.UI
                     CreateTime = (item.UploadTime ?? DateTime.MinValue).ToString("yyyy-MM-dd HH:mm:ss"),
                     ProjectName = GlobalVariableEx.CurrentProject.BidSectionName,
                     ProjectNum = GlobalVariableEx.CurrentProject.BidSectionNum,
-                    BidderName = GlobalVariableEx.CurrentUser.UserName,
+                    BidderName = GlobalVariableEx.CurrentUser.UserCompany,
                     FileType = "投标文件"
                 };
 

@@ -15,47 +15,13 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Xunit;
 using static BidMaker.Tests.ProjectList;
+using static BidMaker.Tests.SignPage;
 
 namespace BidMaker.Tests
 {
     public class SigningTests
     {
         private readonly List<string> messages = new List<string>();
-
-        /// <summary>
-        /// A two-page bid document whose second page holds the word "Quotation".
-        /// </summary>
-        private static string BidPdf()
-        {
-            string path = Path.Combine(ImportPage.Input, "投标书（两页）.pdf");
-            using (FileStream stream = new FileStream(path, FileMode.Create))
-            {
-                Document document = new Document();
-                PdfWriter.GetInstance(document, stream);
-                document.Open();
-                document.Add(new Paragraph("Bid letter"));
-                document.NewPage();
-                document.Add(new Paragraph("Quotation"));
-                document.Close();
-            }
-            return path;
-        }
-
-        /// <summary>
-        /// The workspace nodes of the sign page as ucMain builds them, with the index node done.
-        /// </summary>
-        private static void SignNodes(bool twoStage)
-        {
-            SystemNodeVM bind = new SystemNodeVM { SysNodeName = "评标办法索引", NodeType = (int)EvalNodeType.Node_BindPage, Level = 1, ID = "bind", SysNodeState = (int)BidFlowNodeState.Handling };
-            SystemNodeVM sign = new SystemNodeVM { SysNodeName = "电子签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 1, ID = "sign", Pre_ID = bind.ID };
-            GlobalVariableEx.lstSystemNode = new List<SystemNodeVM> { bind, sign };
-            if (twoStage)
-            {
-                GlobalVariableEx.lstSystemNode.Add(new SystemNodeVM { SysNodeName = "技术标投标文件签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 2, ID = "sign1", ParentID = sign.ID, Pre_ID = bind.ID, SortNum = 1 });
-                GlobalVariableEx.lstSystemNode.Add(new SystemNodeVM { SysNodeName = "商务标投标文件签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 2, ID = "sign2", ParentID = sign.ID, Pre_ID = "sign1", SortNum = 2 });
-            }
-            CommonHelperEx.FinishSysNode(bind);
-        }
 
         /// <summary>
         /// Enters the section, imports and fills its bid files, generates the bid PDFs as ucMain
@@ -69,42 +35,13 @@ namespace BidMaker.Tests
                 ImportPage.ImportAndFill(hone, pdf);
                 SignNodes(GlobalVariableEx.CurrentBidsection.IsSecondBid == 1);
                 Assert.True(new ucNewSignBidFileEx().Create());
-                Panel panelContent = new Panel { Dock = DockStyle.Fill };
-                hone.Controls.Add(panelContent);
-                panelContent.BringToFront();
-                act(CommonHelperEx.getInstance<ucNewSignBidFileEx, Panel>(panelContent, DockStyle.Fill, true));
+                act(Open(hone));
             });
         }
 
         private static AxHWPostil Viewer(ucNewSignBidFileEx page)
         {
             return Field<AxHWPostil>(page, "axHWPostil1");
-        }
-
-        /// <summary>
-        /// Lets the page's queued work (a step switch loads its PDF on a task) finish.
-        /// </summary>
-        private static void Settle()
-        {
-            for (int i = 0; i < 20; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(25);
-            }
-        }
-
-        private static void EnterPin(string pin)
-        {
-            Ui.When(f => f is frmPassWord, f =>
-            {
-                Ui.Find<TextBox>(f, "txtPassWord").Text = pin;
-                Ui.Find<Button>(f, "btnOK").PerformClick();
-            });
-        }
-
-        private static string Created(string bidSectionID, string folder, string file)
-        {
-            return Path.Combine(SectionFolder(bidSectionID), "BidFilesCreate", folder, file);
         }
 
         private static int Pages(string pdf)

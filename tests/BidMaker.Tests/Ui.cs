@@ -58,6 +58,7 @@ namespace BidMaker.Tests
                         timer.Dispose();
                     }
                     timers.Clear();
+                    handled.Clear();
                     done.Set();
                 }
             });
@@ -77,6 +78,11 @@ namespace BidMaker.Tests
         private static readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
 
         /// <summary>
+        /// The windows acted on, so that two waits never act on the same window.
+        /// </summary>
+        private static readonly HashSet<Form> handled = new HashSet<Form>();
+
+        /// <summary>
         /// Once a visible form that matches appears on this thread, acts on it (once).
         /// </summary>
         public static void When(Func<Form, bool> match, Action<Form> act)
@@ -85,11 +91,12 @@ namespace BidMaker.Tests
             timers.Add(timer);
             timer.Tick += (s, e) =>
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !handled.Contains(f) && match(f));
                 if (form != null)
                 {
                     timer.Stop();
                     timer.Dispose();
+                    handled.Add(form);
                     act(form);
                 }
             };

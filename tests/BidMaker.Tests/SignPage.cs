@@ -1,0 +1,118 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using BridaLin.BidMaker.UI;
+using BridaLin.Model;
+using BridaLin.ViewModel;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using Xunit;
+using static BidMaker.Tests.ProjectList;
+
+namespace BidMaker.Tests
+{
+    /// <summary>
+    /// Drives the signing page (node 电子签章) as ucMain opens it and a bidder uses it.
+    /// </summary>
+    public static class SignPage
+    {
+        /// <summary>
+        /// A two-page bid document whose second page holds the word "Quotation".
+        /// </summary>
+        public static string BidPdf()
+        {
+            string path = Path.Combine(ImportPage.Input, "投标书（两页）.pdf");
+            using (FileStream stream = new FileStream(path, FileMode.Create))
+            {
+                Document document = new Document();
+                PdfWriter.GetInstance(document, stream);
+                document.Open();
+                document.Add(new Paragraph("Bid letter"));
+                document.NewPage();
+                document.Add(new Paragraph("Quotation"));
+                document.Close();
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// The workspace nodes of the sign page as ucMain builds them, with the index node done.
+        /// </summary>
+        public static void SignNodes(bool twoStage)
+        {
+            SystemNodeVM bind = new SystemNodeVM { SysNodeName = "评标办法索引", NodeType = (int)EvalNodeType.Node_BindPage, Level = 1, ID = "bind", SysNodeState = (int)BidFlowNodeState.Handling };
+            SystemNodeVM sign = new SystemNodeVM { SysNodeName = "电子签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 1, ID = "sign", Pre_ID = bind.ID };
+            GlobalVariableEx.lstSystemNode = new List<SystemNodeVM> { bind, sign };
+            if (twoStage)
+            {
+                GlobalVariableEx.lstSystemNode.Add(new SystemNodeVM { SysNodeName = "技术标投标文件签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 2, ID = "sign1", ParentID = sign.ID, Pre_ID = bind.ID, SortNum = 1 });
+                GlobalVariableEx.lstSystemNode.Add(new SystemNodeVM { SysNodeName = "商务标投标文件签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 2, ID = "sign2", ParentID = sign.ID, Pre_ID = "sign1", SortNum = 2 });
+            }
+            CommonHelperEx.FinishSysNode(bind);
+        }
+
+        /// <summary>
+        /// Lets the page's queued work (a step switch loads its PDF on a task) finish.
+        /// </summary>
+        public static void Settle()
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(25);
+            }
+        }
+
+        public static void EnterPin(string pin)
+        {
+            Ui.When(f => f is frmPassWord, f =>
+            {
+                Ui.Find<TextBox>(f, "txtPassWord").Text = pin;
+                Ui.Find<Button>(f, "btnOK").PerformClick();
+            });
+        }
+
+        public static string Created(string bidSectionID, string folder, string file)
+        {
+            return Path.Combine(SectionFolder(bidSectionID), "BidFilesCreate", folder, file);
+        }
+
+        /// <summary>
+        /// Opens the page as ucMain does on 去签章, in a content panel of the host.
+        /// </summary>
+        public static ucNewSignBidFileEx Open(Form host)
+        {
+            Panel panelContent = new Panel { Dock = DockStyle.Fill };
+            host.Controls.Add(panelContent);
+            panelContent.BringToFront();
+            return CommonHelperEx.getInstance<ucNewSignBidFileEx, Panel>(panelContent, DockStyle.Fill, true);
+        }
+
+        /// <summary>
+        /// Imports and fills the bid files, generates the bid PDFs and seals each stage's PDF with
+        /// the CA key, as a bidder does before 去上传文件.
+        /// </summary>
+        public static void CreateAndSeal(Form host)
+        {
+            ImportPage.ImportAndFill(host, BidPdf());
+            File.WriteAllText(Path.Combine(SectionFolder(GlobalVariableEx.CurrentBidsection.bidSectionID), "EvalItemBind.xml"), "<ArrayOfEvalItemBindPageVM />");
+            bool twoStage = GlobalVariableEx.CurrentBidsection.IsSecondBid == 1;
+            SignNodes(twoStage);
+            Assert.True(new ucNewSignBidFileEx().Create());
+            ucNewSignBidFileEx page = Open(host);
+            Settle();
+            EnterPin("123456");
+            page.RunEleSignature();
+            if (twoStage)
+            {
+                page.IsEleSign();
+                page.GotoSealBusinessBid();
+                Settle();
+                page.RunEleSignature();
+            }
+            page.ClosePDF();
+            host.Controls.Remove(page.Parent);
+        }
+    }
+}
