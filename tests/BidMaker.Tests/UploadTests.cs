@@ -18,12 +18,21 @@ using static BidMaker.Tests.ProjectList;
 
 namespace BidMaker.Tests
 {
-    public class UploadTests
+    public class UploadTests : IDisposable
     {
         private readonly List<string> messages = new List<string>();
         private readonly Store store = TestEnvironment.Server.Store;
 
         public UploadTests()
+        {
+            Dispose();
+        }
+
+        /// <summary>
+        /// Removes the bidder's uploads from the server stand-in, so that entering a section
+        /// downloads its tender file again.
+        /// </summary>
+        public void Dispose()
         {
             lock (store)
             {
