@@ -1,14 +1,18 @@
 // Stand-in for the DevExpress WinForms controls (a paid library not available here): the editors,
-// repository items and editor buttons, built on Windows Forms.
+// repository items and editor buttons, built on Windows Forms; the base editor with its edit value,
+// the combo box editor, and the memo editor's view info that measures the height of a text.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.ViewInfo;
 
 namespace DevExpress.XtraEditors
 {
@@ -102,6 +106,60 @@ namespace DevExpress.XtraEditors
             return property != null ? property.GetValue(item) : item;
         }
     }
+
+    /// <summary>
+    /// An editor of one value; a tree list hosts it over the focused cell.
+    /// </summary>
+    public class BaseEdit : Control
+    {
+        private object editValue;
+
+        internal BaseEditViewInfo ViewInfo { get; set; }
+
+        public event EventHandler EditValueChanged;
+
+        public virtual object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                editValue = value;
+                OnEditValueChanged();
+            }
+        }
+
+        public BaseEditViewInfo GetViewInfo()
+        {
+            return ViewInfo;
+        }
+
+        protected virtual void OnEditValueChanged()
+        {
+            EventHandler handler = EditValueChanged;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// A drop-down list of the strings in Properties.Items; choosing one, setting SelectedIndex or
+    /// setting Text to an item raises SelectedValueChanged.
+    /// </summary>
+    public class ComboBoxEdit : ComboBox
+    {
+        private readonly RepositoryItemComboBox properties;
+
+        public ComboBoxEdit()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+            properties = new RepositoryItemComboBox(this);
+        }
+
+        public RepositoryItemComboBox Properties
+        {
+            get { return properties; }
+        }
+    }
 }
 
 namespace DevExpress.XtraEditors.Controls
@@ -123,6 +181,61 @@ namespace DevExpress.XtraEditors.Controls
     {
         Standard,
         DisableTextEditor
+    }
+
+    public enum ShowDropDown
+    {
+        Never,
+        SingleClick,
+        DoubleClick
+    }
+
+    /// <summary>
+    /// The items of a ComboBoxEdit, shown in its list once an update ends.
+    /// </summary>
+    public class ComboBoxItemCollection : Collection<object>
+    {
+        private readonly ComboBox owner;
+        private int updating;
+
+        internal ComboBoxItemCollection(ComboBox owner)
+        {
+            this.owner = owner;
+        }
+
+        public void BeginUpdate()
+        {
+            updating++;
+        }
+
+        public void EndUpdate()
+        {
+            if (--updating == 0)
+                Fill();
+        }
+
+        protected override void InsertItem(int index, object item)
+        {
+            base.InsertItem(index, item);
+            Fill();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Fill();
+        }
+
+        private void Fill()
+        {
+            if (updating > 0)
+                return;
+            owner.BeginUpdate();
+            owner.Items.Clear();
+            foreach (object item in this)
+                owner.Items.Add(item);
+            owner.EndUpdate();
+        }
     }
 
     public class EditorButton
@@ -199,7 +312,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : ISupportInitialize
+    public class RepositoryItem : ISupportInitialize, IDisposable
     {
         private bool autoHeight = true;
 
@@ -229,11 +342,42 @@ namespace DevExpress.XtraEditors.Repository
 
         internal Control OwnerEdit { get; set; }
 
+        /// <summary>
+        /// Raised with the editor as sender when the value in an editor of this item changes.
+        /// </summary>
+        public event EventHandler EditValueChanged;
+
         public void BeginInit()
         {
         }
 
         public void EndInit()
+        {
+        }
+
+        public virtual BaseEdit CreateEditor()
+        {
+            return new BaseEdit { ViewInfo = CreateViewInfo() };
+        }
+
+        public virtual BaseEditViewInfo CreateViewInfo()
+        {
+            return new BaseEditViewInfo();
+        }
+
+        public virtual string GetDisplayText(object editValue)
+        {
+            return editValue == null ? string.Empty : editValue.ToString();
+        }
+
+        internal void RaiseEditValueChanged(object editor)
+        {
+            EventHandler handler = EditValueChanged;
+            if (handler != null)
+                handler(editor, EventArgs.Empty);
+        }
+
+        public void Dispose()
         {
         }
     }
@@ -245,6 +389,10 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
+        public override BaseEditViewInfo CreateViewInfo()
+        {
+            return new MemoEditViewInfo();
+        }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -275,6 +423,24 @@ namespace DevExpress.XtraEditors.Repository
             if (handler != null)
                 handler(this, e);
         }
+    }
+
+    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    {
+        internal RepositoryItemComboBox(ComboBox owner)
+        {
+            Items = new ComboBoxItemCollection(owner);
+        }
+
+        public ComboBoxItemCollection Items { get; private set; }
+
+        public bool AutoComplete { get; set; }
+
+        public bool ImmediatePopup { get; set; }
+
+        public ShowDropDown ShowDropDown { get; set; }
+
+        public int DropDownRows { get; set; }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -343,6 +509,54 @@ namespace DevExpress.XtraEditors.Repository
             LookUpEdit edit = OwnerEdit as LookUpEdit;
             if (edit != null)
                 edit.FillItems();
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    public interface IHeightAdaptable
+    {
+        int CalcHeight(GraphicsCache cache, int width);
+    }
+
+    /// <summary>
+    /// The text an editor shows and the appearance it shows it with.
+    /// </summary>
+    public class BaseEditViewInfo : IDisposable
+    {
+        public BaseEditViewInfo()
+        {
+            Appearance = new AppearanceObject();
+            PaintAppearance = new AppearanceObject();
+        }
+
+        public AppearanceObject Appearance { get; private set; }
+
+        public AppearanceObject PaintAppearance { get; private set; }
+
+        public string DisplayText { get; private set; }
+
+        public void SetDisplayText(string text)
+        {
+            DisplayText = text;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Measures the height the display text needs when wrapped at a width, with the appearance's font.
+    /// </summary>
+    public class MemoEditViewInfo : BaseEditViewInfo, IHeightAdaptable
+    {
+        int IHeightAdaptable.CalcHeight(GraphicsCache cache, int width)
+        {
+            Font font = Appearance.Font ?? Control.DefaultFont;
+            SizeF size = cache.Graphics.MeasureString(DisplayText ?? string.Empty, font, Math.Max(1, width - 4));
+            return (int)Math.Ceiling(size.Height) + 4;
         }
     }
 }

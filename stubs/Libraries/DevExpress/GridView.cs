@@ -11,7 +11,6 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Drawing;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
@@ -709,20 +708,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; internal set; }
 
         public GridColumn Column { get; internal set; }
-    }
-}
-
-namespace DevExpress.XtraGrid.Drawing
-{
-    public class IndicatorObjectInfoArgs
-    {
-        internal IndicatorObjectInfoArgs(bool isRowIndicator)
-        {
-            IsRowIndicator = isRowIndicator;
-        }
-
-        public bool IsRowIndicator { get; private set; }
-
-        public string DisplayText { get; set; }
     }
 }

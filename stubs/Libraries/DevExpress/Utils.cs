@@ -1,10 +1,12 @@
 // Stand-in for the DevExpress WinForms controls (a paid library not available here): appearance,
-// text options, formatting and drawing helpers used by the grid and editors.
+// text options, formatting and drawing helpers used by the grid and editors, and what the grid's
+// and the tree list's columns have alike.
 using System;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.Utils
 {
@@ -97,6 +99,8 @@ namespace DevExpress.Utils
 
         public Font Font { get; set; }
 
+        public int FontSizeDelta { get; set; }
+
         public AppearanceOptions Options { get; private set; }
 
         public TextOptions TextOptions { get; private set; }
@@ -147,6 +151,61 @@ namespace DevExpress.Utils
         }
     }
 
+    /// <summary>
+    /// A column: its field, caption, place, width (never below MinWidth) and editor.
+    /// </summary>
+    public abstract class ColumnBase
+    {
+        private int width = 75;
+        private int minWidth = 20;
+
+        protected ColumnBase()
+        {
+            VisibleIndex = -1;
+            AppearanceCell = new AppearanceObject();
+            AppearanceHeader = new AppearanceObject();
+        }
+
+        public string Caption { get; set; }
+
+        public string FieldName { get; set; }
+
+        public string Name { get; set; }
+
+        public bool Visible { get; set; }
+
+        public int VisibleIndex { get; set; }
+
+        public virtual int Width
+        {
+            get { return width; }
+            set
+            {
+                width = Math.Max(value, minWidth);
+                WidthChanged();
+            }
+        }
+
+        public int MinWidth
+        {
+            get { return minWidth; }
+            set
+            {
+                minWidth = value;
+                if (width < minWidth)
+                    Width = minWidth;
+            }
+        }
+
+        public RepositoryItem ColumnEdit { get; set; }
+
+        public AppearanceObject AppearanceCell { get; private set; }
+
+        public AppearanceObject AppearanceHeader { get; private set; }
+
+        protected abstract void WidthChanged();
+    }
+
     public class SerializableAppearanceObject : AppearanceObject
     {
     }
@@ -186,7 +245,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
-    public class GraphicsCache
+    public class GraphicsCache : IDisposable
     {
         public GraphicsCache(Graphics graphics)
         {
@@ -194,6 +253,25 @@ namespace DevExpress.Utils.Drawing
         }
 
         public Graphics Graphics { get; private set; }
+
+        /// <summary>
+        /// The graphics stays with its owner.
+        /// </summary>
+        public void Dispose()
+        {
+        }
+    }
+
+    public class IndicatorObjectInfoArgs
+    {
+        internal IndicatorObjectInfoArgs(bool isRowIndicator)
+        {
+            IsRowIndicator = isRowIndicator;
+        }
+
+        public bool IsRowIndicator { get; private set; }
+
+        public string DisplayText { get; set; }
     }
 }
 
@@ -221,5 +299,30 @@ namespace DevExpress.Utils
             appearance.Options.UseForeColor = true;
             appearance.Options.UseBackColor = true;
         }
+    }
+}
+
+namespace DevExpress.Utils
+{
+    public class ToolTipControlInfo
+    {
+        public ToolTipControlInfo(object obj, string text)
+        {
+            Object = obj;
+            Text = text;
+        }
+
+        public object Object { get; private set; }
+
+        public string Text { get; private set; }
+    }
+
+    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public Control SelectedControl { get; set; }
+
+        public Point ControlMousePosition { get; set; }
+
+        public ToolTipControlInfo Info { get; set; }
     }
 }
