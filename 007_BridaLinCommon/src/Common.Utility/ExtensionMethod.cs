@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -61,6 +62,23 @@ namespace BridaLin.Common.Utility
         public static string ToNumericString(this Enum value)
         {
             return Convert.ToInt32(value).ToString();
+        }
+
+        /// <summary>
+        /// 按同名属性复制为另一类型的对象（视图模型与模型互转）
+        /// </summary>
+        public static D ToModel<S, D>(this S source) where D : new()
+        {
+            D target = new D();
+            foreach (PropertyInfo from in typeof(S).GetProperties())
+            {
+                PropertyInfo to = typeof(D).GetProperty(from.Name);
+                if (to != null && to.CanWrite && from.CanRead && to.PropertyType.IsAssignableFrom(from.PropertyType))
+                {
+                    to.SetValue(target, from.GetValue(source, null), null);
+                }
+            }
+            return target;
         }
     }
 }

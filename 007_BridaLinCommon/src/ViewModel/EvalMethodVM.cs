@@ -29,6 +29,7 @@ namespace BridaLin.ViewModel
     public class EvalItemVM
     {
         public string ID { get; set; }
+        public string StepID { get; set; }
         public string ItemParentID { get; set; }
         public string ItemName { get; set; }
         public string ItemContent { get; set; }
