@@ -638,9 +638,9 @@ namespace BridaLin.BidMaker.UI.Ctls
 
 		private void CustomRepositoryItem2_AcceptButtonClick(object sender, EventArgs e)
 		{
-			Control.CheckForIllegalCrossThreadCalls = false;
+			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 			BindPagePointVM bindPages = sender as BindPagePointVM;
-			Control.CheckForIllegalCrossThreadCalls = true;
+			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
 		}
 
 		/// <summary>

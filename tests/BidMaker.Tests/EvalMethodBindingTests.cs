@@ -1,0 +1,296 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxHWPOSTILLib;
+using BridaLin.BidMaker.UI;
+using BridaLin.BidMaker.UI.Ctls;
+using BridaLin.Common.Utility;
+using BridaLin.ViewModel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraNavBar;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using iTextSharp.text.pdf;
+using Xunit;
+using static BidMaker.Tests.ProjectList;
+
+namespace BidMaker.Tests
+{
+    public class EvalMethodBindingTests
+    {
+        private readonly List<string> messages = new List<string>();
+
+        /// <summary>
+        /// Stands in for ucNewSignBidFileEx.Create() (issue 8, not yet in the build): writes the
+        /// generated bid PDF of a one-stage section (5 pages), or the technical (6) and business (4)
+        /// PDFs of a two-stage section.
+        /// </summary>
+        private static void WriteGeneratedBidPdfs(string bidSectionID)
+        {
+            string root = Path.Combine(SectionFolder(bidSectionID), "BidFilesCreate");
+            var files = GlobalVariableEx.CurrentBidsection.IsSecondBid == 1
+                ? new[] { (Folder: "TechBid", Name: "投标文件（技术标）.pdf", Pages: 6), (Folder: "BusBid", Name: "投标文件（商务标）.pdf", Pages: 4) }
+                : new[] { (Folder: "BasicBid", Name: "投标文件.pdf", Pages: 5) };
+            foreach (var file in files)
+            {
+                Directory.CreateDirectory(Path.Combine(root, file.Folder));
+                using (FileStream stream = new FileStream(Path.Combine(root, file.Folder, file.Name), FileMode.Create))
+                {
+                    iTextSharp.text.Document document = new iTextSharp.text.Document();
+                    PdfWriter.GetInstance(document, stream);
+                    document.Open();
+                    for (int page = 1; page <= file.Pages; page++)
+                    {
+                        document.NewPage();
+                        document.Add(new iTextSharp.text.Paragraph(file.Folder + " " + page));
+                    }
+                    document.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Enters the section through the project list and shows the index page in the main window
+        /// as ucMain does after 去索引页码; ClosePDF releases it afterwards as ReleaseResource does.
+        /// </summary>
+        private void WithPage(string bidSectionID, Action<ucBindEvalMethod> act, Action<string> before = null)
+        {
+            Enter("bidder01", bidSectionID, messages, hone =>
+            {
+                WriteGeneratedBidPdfs(bidSectionID);
+                if (before != null)
+                {
+                    before(SectionFolder(bidSectionID));
+                }
+                Panel panelContent = new Panel { Dock = DockStyle.Fill };
+                hone.Controls.Add(panelContent);
+                panelContent.BringToFront();
+                ucBindEvalMethod page = CommonHelperEx.getInstance<ucBindEvalMethod, Panel>(panelContent, DockStyle.Fill, true);
+                page.LoadBidFile(string.Empty);
+                page.GetEvalStepList();
+                try
+                {
+                    act(page);
+                }
+                finally
+                {
+                    page.ClosePDF();
+                }
+            });
+        }
+
+        private static AxHWPostil Viewer(ucBindEvalMethod page)
+        {
+            return page.axHWPostil1;
+        }
+
+        private static TreeList Tree(ucBindEvalMethod page)
+        {
+            return Field<TreeList>(page, "activeTreeList");
+        }
+
+        private static TreeListNode Node(ucBindEvalMethod page, string id)
+        {
+            return Tree(page).GetNodeList().Single(n => (string)n.GetValue("ID") == id);
+        }
+
+        private static List<string> Ids(ucBindEvalMethod page)
+        {
+            return Tree(page).GetNodeList().Select(n => (string)n.GetValue("ID")).ToList();
+        }
+
+        private static void ClickGroup(ucBindEvalMethod page, string caption)
+        {
+            NavBarControl navBar = Field<NavBarControl>(page, "navBarControl1");
+            int index = navBar.Groups.IndexOf(navBar.Groups.Single(g => g.Caption == caption));
+            Rectangle header = (Rectangle)typeof(NavBarControl).GetMethod("HeaderBounds", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(navBar, new object[] { index });
+            Call(navBar, typeof(Control), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + 20, header.Y + header.Height / 2, 0));
+        }
+
+        /// <summary>
+        /// Clicks an item's page-range cell, as the mouse does, and returns the editor it opens.
+        /// </summary>
+        private static EvalItemBindPagesControl OpenEditor(ucBindEvalMethod page, string id)
+        {
+            TreeList tree = Tree(page);
+            Rectangle cell = (Rectangle)typeof(TreeList).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tree, new object[] { Node(page, id), tree.Columns["EvalItemPages"] });
+            Call(tree, typeof(Control), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
+            return Editor(page);
+        }
+
+        private static EvalItemBindPagesControl Editor(ucBindEvalMethod page)
+        {
+            return Tree(page).Controls.OfType<EvalItemBindPagesControl>().Single();
+        }
+
+        private static void Bind(ucBindEvalMethod page, string id, int from, int to)
+        {
+            EvalItemBindPagesControl editor = OpenEditor(page, id);
+            Ui.Find<NumericUpDown>(editor, "nudPageFrom").Value = from;
+            Ui.Find<NumericUpDown>(editor, "nudPageTo").Value = to;
+            ClickLink(editor, "添加");
+        }
+
+        private static void ClickLink(EvalItemBindPagesControl editor, string text)
+        {
+            LinkLabel link = editor.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<LinkLabel>()).First(l => l.Text == text);
+            Call(link, typeof(LinkLabel), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+        }
+
+        private static List<EvalItemBindPageVM> SavedBinding(string bidSectionID)
+        {
+            return XMLHelp.LoadFromXml<List<EvalItemBindPageVM>>(Path.Combine(SectionFolder(bidSectionID), "EvalItemBind.xml"));
+        }
+
+        private static string Ranges(EvalItemBindPageVM item)
+        {
+            return string.Join(" ", item.lstBindPages.Select(p => p.ItemID + ":" + p.PageFrom + "-" + p.PageTo));
+        }
+
+        [Fact]
+        public void OneStageBidPdfOpensAndPageComboButtonsAndViewerStayInStep()
+        {
+            string opened = null;
+            bool radiosShown = true;
+            List<string> entries = null;
+            List<int> pages = new List<int>();
+            List<string> shown = new List<string>();
+            WithPage("S001", page =>
+            {
+                opened = Viewer(page).PathName;
+                radiosShown = Field<RadioButton>(page, "rdTech").Visible || Field<RadioButton>(page, "rdBus").Visible;
+                ComboBoxEdit combo = Field<ComboBoxEdit>(page, "cmbCurrPage");
+                entries = combo.Properties.Items.Cast<string>().ToList();
+                combo.SelectedIndex = 3;
+                pages.Add(Viewer(page).CurrPage);
+                Field<Button>(page, "btnPageDown").PerformClick();
+                pages.Add(Viewer(page).CurrPage);
+                shown.Add(combo.Text);
+                Field<Button>(page, "btnPageUp").PerformClick();
+                Field<Button>(page, "btnPageUp").PerformClick();
+                shown.Add(combo.Text);
+                Viewer(page).GotoPosition(4, "", 0, 0, 0);
+                shown.Add(combo.Text);
+            });
+            string pdf = Path.Combine(SectionFolder("S001"), "BidFilesCreate", "BasicBid", "投标文件.pdf");
+            Assert.Equal(pdf, opened);
+            Assert.False(radiosShown);
+            Assert.Equal(new[] { "页码 1 ", "页码 2 ", "页码 3 ", "页码 4 ", "页码 5 " }, entries);
+            Assert.Equal(new[] { 3, 4 }, pages);
+            Assert.Equal(new[] { "页码 5 ", "页码 3 ", "页码 1 " }, shown);
+        }
+
+        [Fact]
+        public void StepNavigatorListsScoredStepsAndTreeShowsTheSavedBinding()
+        {
+            List<string> groups = null, first = null, chosen = null;
+            string active = null, rangeShown = null, parent = null;
+            WithPage("S001", page =>
+            {
+                groups = Field<NavBarControl>(page, "navBarControl1").Groups.Select(g => g.Caption).ToList();
+                active = Field<NavBarControl>(page, "navBarControl1").ActiveGroup.Caption;
+                first = Ids(page);
+                parent = Node(page, "C12").ParentNode.GetValue("ID") as string;
+                rangeShown = Tree(page).Columns["EvalItemPages"].ColumnEdit.GetDisplayText(Node(page, "C12").GetValue("EvalItemPages"));
+                ClickGroup(page, "详细评审");
+                chosen = Ids(page);
+            }, folder => XMLHelp.SaveToXML(Path.Combine(folder, "EvalItemBind.xml"), new List<EvalItemBindPageVM>
+            {
+                new EvalItemBindPageVM { StepID = "STEP01", ItemID = "C12", BindFileName = "投标文件", lstBindPages = new List<BindPagePointVM> { new BindPagePointVM { ItemID = "C12", PageFrom = 2, PageTo = 3 } } }
+            }));
+            Assert.Equal(new[] { "形式评审", "资格评审", "详细评审" }, groups);
+            Assert.Equal("形式评审", active);
+            Assert.Equal(new[] { "C1", "C11", "C12", "C13" }, first);
+            Assert.Equal("C1", parent);
+            Assert.Equal("2-3", rangeShown);
+            Assert.Equal(new[] { "T1", "T11", "T12", "T2", "T21", "T22" }, chosen);
+        }
+
+        [Fact]
+        public void BoundRangeIsSavedWithThePdfNameAndChoosingItJumpsToItsFirstPage()
+        {
+            List<EvalItemBindPageVM> bound = null, removed = null;
+            int jumped = -1;
+            string shown = null;
+            WithPage("S001", page =>
+            {
+                Bind(page, "C12", 2, 3);
+                bound = SavedBinding("S001");
+                ClickLink(Editor(page), "2-3");
+                jumped = Viewer(page).CurrPage;
+                shown = Field<ComboBoxEdit>(page, "cmbCurrPage").Text;
+                ClickLink(Editor(page), "×");
+                removed = SavedBinding("S001");
+            });
+            Assert.Equal(12, bound.Count);
+            EvalItemBindPageVM item = bound.Single(b => b.ItemID == "C12");
+            Assert.Equal(new[] { "STEP01", "投标文件", "C12:2-3" }, new[] { item.StepID, item.BindFileName, Ranges(item) });
+            Assert.All(bound.Where(b => b.ItemID != "C12"), b => Assert.Empty(b.lstBindPages ?? new List<BindPagePointVM>()));
+            Assert.Equal(1, jumped);
+            Assert.Equal("页码 2 ", shown);
+            Assert.Empty(removed.Single(b => b.ItemID == "C12").lstBindPages);
+        }
+
+        [Fact]
+        public void CheckBindEvalMethodFailsUntilEveryItemIsBound()
+        {
+            List<Tuple<bool, string>> checks = new List<Tuple<bool, string>>();
+            WithPage("S001", page =>
+            {
+                checks.Add(page.CheckBindEvalMethod());
+                Bind(page, "C11", 1, 1);
+                Bind(page, "C12", 2, 2);
+                Bind(page, "C13", 3, 3);
+                ClickGroup(page, "资格评审");
+                Bind(page, "Q1", 4, 4);
+                Bind(page, "Q2", 4, 5);
+                ClickGroup(page, "详细评审");
+                Bind(page, "T11", 5, 5);
+                Bind(page, "T12", 5, 5);
+                Bind(page, "T21", 1, 2);
+                checks.Add(page.CheckBindEvalMethod());
+                Bind(page, "T22", 3, 4);
+                checks.Add(page.CheckBindEvalMethod());
+            });
+            Assert.Equal(new[] { Tuple.Create(false, "还有评审项未增加索引"), Tuple.Create(false, "还有评审项未增加索引"), Tuple.Create(true, "") }, checks);
+        }
+
+        [Fact]
+        public void TwoStageSwitchOpensTheOtherPdfAndARangeOpensThePdfItWasBoundIn()
+        {
+            string first = null, switched = null, jumpedIn = null;
+            bool techChecked = false, busChecked = false;
+            int busPages = 0, jumped = -1;
+            List<EvalItemBindPageVM> bound = null;
+            WithPage("S002", page =>
+            {
+                first = Viewer(page).PathName;
+                techChecked = Field<RadioButton>(page, "rdTech").Checked;
+                Field<RadioButton>(page, "rdBus").PerformClick();
+                switched = Viewer(page).PathName;
+                busPages = Field<ComboBoxEdit>(page, "cmbCurrPage").Properties.Items.Count;
+                Bind(page, "C11", 3, 4);
+                bound = SavedBinding("S002");
+                Field<RadioButton>(page, "rdTech").PerformClick();
+                ClickLink(OpenEditor(page, "C11"), "3-4");
+                jumpedIn = Viewer(page).PathName;
+                jumped = Viewer(page).CurrPage;
+                busChecked = Field<RadioButton>(page, "rdBus").Checked;
+            });
+            string root = Path.Combine(SectionFolder("S002"), "BidFilesCreate");
+            Assert.Equal(Path.Combine(root, "TechBid", "投标文件（技术标）.pdf"), first);
+            Assert.True(techChecked);
+            Assert.Equal(Path.Combine(root, "BusBid", "投标文件（商务标）.pdf"), switched);
+            Assert.Equal(4, busPages);
+            Assert.Equal("投标文件（商务标）", bound.Single(b => b.ItemID == "C11").BindFileName);
+            Assert.Equal(switched, jumpedIn);
+            Assert.Equal(2, jumped);
+            Assert.True(busChecked);
+        }
+    }
+}
