@@ -155,7 +155,7 @@ namespace BidMaker.Tests
         [Fact]
         public void OneStageBidPdfOpensAndPageComboButtonsAndViewerStayInStep()
         {
-            string opened = null;
+            string opened = null, reopened = null;
             bool radiosShown = true;
             List<string> entries = null;
             List<int> pages = new List<int>();
@@ -176,6 +176,9 @@ namespace BidMaker.Tests
                 shown.Add(combo.Text);
                 Viewer(page).GotoPosition(4, "", 0, 0, 0);
                 shown.Add(combo.Text);
+                page.ClosePDF();
+                page.LoadBidFile(string.Empty);
+                reopened = Viewer(page).PathName;
             });
             string pdf = Path.Combine(SectionFolder("S001"), "BidFilesCreate", "BasicBid", "投标文件.pdf");
             Assert.Equal(pdf, opened);
@@ -183,6 +186,7 @@ namespace BidMaker.Tests
             Assert.Equal(new[] { "页码 1 ", "页码 2 ", "页码 3 ", "页码 4 ", "页码 5 " }, entries);
             Assert.Equal(new[] { 3, 4 }, pages);
             Assert.Equal(new[] { "页码 5 ", "页码 3 ", "页码 1 " }, shown);
+            Assert.Equal(pdf, reopened);
         }
 
         [Fact]

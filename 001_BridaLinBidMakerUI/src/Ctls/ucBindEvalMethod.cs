@@ -724,6 +724,10 @@ namespace BridaLin.BidMaker.UI.Ctls
 			{
 				this.SafeInvoke(delegate
 				{
+					if (this.axHWPostil1 == null)
+					{
+						this.LoadHWPostil();
+					}
 					AxHWPOSTILLib.AxHWPostil ctlPostil = this.getHWPostilCtrl();
 					if (ctlPostil != null)
 					{
