@@ -268,7 +268,7 @@ namespace BidMaker.Tests
         public void TwoStageSwitchOpensTheOtherPdfAndARangeOpensThePdfItWasBoundIn()
         {
             string first = null, switched = null, jumpedIn = null;
-            bool techChecked = false, busChecked = false;
+            bool techChecked = false, busChecked = false, sameTree = false;
             int busPages = 0, jumped = -1;
             List<EvalItemBindPageVM> bound = null;
             WithPage("S002", page =>
@@ -281,10 +281,12 @@ namespace BidMaker.Tests
                 Bind(page, "C11", 3, 4);
                 bound = SavedBinding("S002");
                 Field<RadioButton>(page, "rdTech").PerformClick();
+                TreeList tree = Tree(page);
                 ClickLink(OpenEditor(page, "C11"), "3-4");
                 jumpedIn = Viewer(page).PathName;
                 jumped = Viewer(page).CurrPage;
                 busChecked = Field<RadioButton>(page, "rdBus").Checked;
+                sameTree = Tree(page) == tree;
             });
             string root = Path.Combine(SectionFolder("S002"), "BidFilesCreate");
             Assert.Equal(Path.Combine(root, "TechBid", "投标文件（技术标）.pdf"), first);
@@ -295,6 +297,7 @@ namespace BidMaker.Tests
             Assert.Equal(switched, jumpedIn);
             Assert.Equal(2, jumped);
             Assert.True(busChecked);
+            Assert.True(sameTree);
         }
     }
 }

@@ -668,8 +668,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 		/// <summary>
 		/// Opens the bid PDF for the current section. When IsSecondBid is 1, an empty strType means
 		/// TechBid. currBidFileType becomes the PDF name without extension; RefeshBindNode stores
-		/// it as BindFileName, and NameToBidFileType maps it back. Setting rdTech/rdBus.Checked
-		/// here can raise their handlers, which call LoadBidFile and GetEvalStepList again.
+		/// it as BindFileName, and NameToBidFileType maps it back. rdTech/rdBus.Checked are set
+		/// here with their handlers detached, so the PDF loads once and the tree is not rebuilt.
 		/// Otherwise the radio buttons are hidden and BasicBid/投标文件.pdf is always opened, whatever
 		/// strType is.
 		/// </summary>
@@ -681,6 +681,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 			int num = 1;
 			if (isSecondBid.GetValueOrDefault() == num && isSecondBid.HasValue)
 			{
+				this.rdTech.CheckedChanged -= new EventHandler(this.rdTech_CheckedChanged);
+				this.rdBus.CheckedChanged -= new EventHandler(this.rdBus_CheckedChanged);
 				if (string.IsNullOrEmpty(strType))
 				{
 					strType = "TechBid";
@@ -701,6 +703,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 					this.rdTech.Checked = false;
 					this.rdBus.Checked = true;
 				}
+				this.rdTech.CheckedChanged += new EventHandler(this.rdTech_CheckedChanged);
+				this.rdBus.CheckedChanged += new EventHandler(this.rdBus_CheckedChanged);
 				this.currBidFileType = Path.GetFileNameWithoutExtension(pdfPath);
 				this.OpenPDFfile(pdfPath);
 				return;
