@@ -194,6 +194,7 @@ namespace BidMaker.Tests
         {
             List<string> groups = null, first = null, chosen = null;
             string active = null, rangeShown = null, parent = null;
+            int containers = 0;
             WithPage("S001", page =>
             {
                 groups = Field<NavBarControl>(page, "navBarControl1").Groups.Select(g => g.Caption).ToList();
@@ -203,6 +204,8 @@ namespace BidMaker.Tests
                 rangeShown = Tree(page).Columns["EvalItemPages"].ColumnEdit.GetDisplayText(Node(page, "C12").GetValue("EvalItemPages"));
                 ClickGroup(page, "详细评审");
                 chosen = Ids(page);
+                ClickGroup(page, "形式评审");
+                containers = Field<NavBarControl>(page, "navBarControl1").Controls.Count;
             }, folder => XMLHelp.SaveToXML(Path.Combine(folder, "EvalItemBind.xml"), new List<EvalItemBindPageVM>
             {
                 new EvalItemBindPageVM { StepID = "STEP01", ItemID = "C12", BindFileName = "投标文件", lstBindPages = new List<BindPagePointVM> { new BindPagePointVM { ItemID = "C12", PageFrom = 2, PageTo = 3 } } }
@@ -213,6 +216,7 @@ namespace BidMaker.Tests
             Assert.Equal("C1", parent);
             Assert.Equal("2-3", rangeShown);
             Assert.Equal(new[] { "T1", "T11", "T12", "T2", "T21", "T22" }, chosen);
+            Assert.Equal(2, containers);
         }
 
         [Fact]

@@ -983,6 +983,10 @@ namespace BridaLin.BidMaker.UI.Ctls
 			LayoutControlGroup layoutControlGroup1 = new LayoutControlGroup();
 			LayoutControl layoutControl1 = new LayoutControl();
 			NavBarGroupControlContainer navBarGroupControlContainer1 = new NavBarGroupControlContainer();
+			if (group.ControlContainer != null)
+			{
+				group.ControlContainer.Dispose();
+			}
 			this.navBarControl1.Controls.Add(navBarGroupControlContainer1);
 			group.ControlContainer = navBarGroupControlContainer1;
 			group.Expanded = true;
