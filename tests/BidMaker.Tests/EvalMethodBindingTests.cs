@@ -303,5 +303,21 @@ namespace BidMaker.Tests
             Assert.True(busChecked);
             Assert.True(sameTree);
         }
+
+        [Fact]
+        public void ItemMissingFromTheSavedBindingIsAddedWhenBound()
+        {
+            List<EvalItemBindPageVM> bound = null;
+            WithPage("S001", page =>
+            {
+                Bind(page, "C13", 4, 5);
+                bound = SavedBinding("S001");
+            }, folder => XMLHelp.SaveToXML(Path.Combine(folder, "EvalItemBind.xml"), new List<EvalItemBindPageVM>
+            {
+                new EvalItemBindPageVM { StepID = "STEP01", ItemID = "C12", BindFileName = "投标文件", lstBindPages = new List<BindPagePointVM>() }
+            }));
+            Assert.Equal(new[] { "C12", "C13" }, bound.Select(b => b.ItemID));
+            Assert.Equal("C13:4-5", Ranges(bound[1]));
+        }
     }
 }

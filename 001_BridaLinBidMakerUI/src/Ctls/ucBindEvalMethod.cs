@@ -1053,8 +1053,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 		}
 
 		/// <summary>
-		/// Updates the entry with the same StepID and ItemID; that entry must already exist, from
-		/// GetEvalStepList or the loaded file. Stamps currBidFileType so navigation can reopen the
+		/// Updates the entry with the same StepID and ItemID, adding it if the loaded file lacks it
+		/// (an item new in the tender file). Stamps currBidFileType so navigation can reopen the
 		/// right PDF, and rewrites the whole list to XML on every call.
 		/// </summary>
 		private void RefeshBindNode(EvalItemBindPageVM model)
@@ -1068,6 +1068,11 @@ namespace BridaLin.BidMaker.UI.Ctls
 			EvalItemBindPageVM updateModel = (from item in this.lstEvalItemBind
 			where item.StepID == model.StepID && item.ItemID == model.ItemID
 			select item).FirstOrDefault<EvalItemBindPageVM>();
+			if (updateModel == null)
+			{
+				updateModel = model;
+				this.lstEvalItemBind.Add(updateModel);
+			}
 			updateModel.OperType = model.OperType;
 			updateModel.StepType = model.StepType;
 			updateModel.BindFileName = this.currBidFileType;
