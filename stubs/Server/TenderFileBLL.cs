@@ -11,9 +11,9 @@ using VELTATEC.Model.Synchronous;
 namespace BidMaker.Server
 {
     /// <summary>
-    /// Tender packages (INoEvalBLL) and the bidders' uploaded files (IBidFileKeysBLL).
+    /// Tender packages (INoEvalBLL).
     /// </summary>
-    public class TenderFileBLL : INoEvalBLL, IBidFileKeysBLL
+    public class TenderFileBLL : INoEvalBLL
     {
         private readonly Store store;
         private readonly SynchronousService synchronous;
@@ -41,14 +41,10 @@ namespace BidMaker.Server
             return list;
         }
 
-        public List<BidderAttachmentRelationVM> GetBidderFileList(AttachmentDto dto)
-        {
-            return new List<BidderAttachmentRelationVM>();
-        }
-
         /// <summary>
         /// The tender package of a section: one top-level folder named after the section, holding
-        /// its ProjectInfo.xml and the files of data/packages/common.
+        /// its ProjectInfo.xml, the files of data/packages/common and the opening list of its kind
+        /// (data/packages/onestage or twostage).
         /// </summary>
         public byte[] Package(string bidSectionID)
         {
@@ -65,10 +61,13 @@ namespace BidMaker.Server
                     {
                         new XmlSerializer(typeof(ToolBidSectionInfoDto)).Serialize(entry, synchronous.ToBidSectionInfo(s));
                     }
-                    string common = store.DataFile(Path.Combine("packages", "common"));
-                    foreach (string file in Directory.GetFiles(common, "*", SearchOption.AllDirectories))
+                    foreach (string folder in new[] { "common", s.IsSecondBid == 1 ? "twostage" : "onestage" })
                     {
-                        zip.CreateEntryFromFile(file, s.BidSectionID + "/" + file.Substring(common.Length + 1).Replace('\\', '/'));
+                        string dir = store.DataFile(Path.Combine("packages", folder));
+                        foreach (string file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+                        {
+                            zip.CreateEntryFromFile(file, s.BidSectionID + "/" + file.Substring(dir.Length + 1).Replace('\\', '/'));
+                        }
                     }
                 }
                 return output.ToArray();

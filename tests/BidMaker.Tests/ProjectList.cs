@@ -32,7 +32,8 @@ namespace BidMaker.Tests
 
         /// <summary>
         /// Opens the main window as the program does for the seeded user (null: nobody logged in)
-        /// and acts on its project list once it has loaded; message boxes are recorded and closed.
+        /// and acts on its project list once it has loaded; message boxes are recorded and answered
+        /// with their first button (OK).
         /// </summary>
         public static void Open(string loginId, List<string> messages, Action<frmHone, ucTenderProject> act)
         {
@@ -80,7 +81,7 @@ namespace BidMaker.Tests
             {
                 messages.Add(Ui.MessageOf(box));
                 AnswerMessages(messages);
-                box.Close();
+                box.Controls.OfType<Button>().First().PerformClick();
             });
         }
 

@@ -34,6 +34,10 @@ namespace BidMaker.Tests
                     server = new ServerHost(FreePort(), Path.Combine(BaseDir, "data"));
                     server.Start();
                     AutofacConfig.RunAutofac();
+                    Directory.CreateDirectory(CryptoKitLib.CaKey.Folder);
+                    // Mono's file dialog reopens its last folder from this file and stalls when
+                    // that folder is gone.
+                    File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
                 }
                 PointAt(server.BaseAddress);
                 return server;
@@ -51,7 +55,8 @@ namespace BidMaker.Tests
 
         public static void PointAt(string address, string localVersion = "1.0.0.0")
         {
-            File.WriteAllText(Path.Combine(BaseDir, "Config.ini"), "[Config]\nToolTest=1\nToolAzure=" + address + "\n");
+            string config = Path.Combine(BaseDir, "Config.ini");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "ToolAzure=.*", "ToolAzure=" + address));
             string updateList = Path.Combine(BaseDir, "UpdateList.xml");
             string xml = File.ReadAllText(updateList);
             xml = Regex.Replace(xml, "<Url>.*</Url>", "<Url>" + address + "</Url>");

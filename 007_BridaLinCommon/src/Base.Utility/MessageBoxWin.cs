@@ -10,11 +10,36 @@ namespace BridaLin.Base.Utility
         public const string Caption = "系统提示";
 
         /// <summary>
+        /// 显示提示信息，确定返回true
+        /// </summary>
+        public static bool ShowTip(string msg, ConfirmButtonType buttonType, Form owner = null)
+        {
+            return MessageBox.Show(owner, msg, Caption, MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK;
+        }
+
+        /// <summary>
         /// 显示提示信息
         /// </summary>
-        public static void ShowTip(string msg, ConfirmButtonType buttonType, Form owner = null)
+        public static void ShowTip(string msg, Form owner = null)
         {
-            MessageBox.Show(owner, msg, Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            ShowTip(msg, ConfirmButtonType.OK, owner);
+        }
+
+        /// <summary>
+        /// 询问，确定返回true
+        /// </summary>
+        public static bool ShowQuestion(string msg, Form owner)
+        {
+            return ShowQuestion(msg, ConfirmButtonType.OkCancel, false, owner);
+        }
+
+        /// <summary>
+        /// 询问，确定返回true；isWarning为警告图标
+        /// </summary>
+        public static bool ShowQuestion(string msg, ConfirmButtonType buttonType, bool isWarning, Form owner)
+        {
+            MessageBoxIcon icon = isWarning ? MessageBoxIcon.Warning : MessageBoxIcon.Question;
+            return MessageBox.Show(owner, msg, Caption, MessageBoxButtons.OKCancel, icon) == DialogResult.OK;
         }
 
         /// <summary>

@@ -28,6 +28,14 @@ namespace BridaLin.Common.Utility
         }
 
         /// <summary>
+        /// 枚举值
+        /// </summary>
+        public static int ToInt32(this Enum value)
+        {
+            return Convert.ToInt32(value);
+        }
+
+        /// <summary>
         /// Base64解码为UTF-8字符串
         /// </summary>
         public static string FromBase64String(this string value)
@@ -62,6 +70,30 @@ namespace BridaLin.Common.Utility
         public static string ToNumericString(this Enum value)
         {
             return Convert.ToInt32(value).ToString();
+        }
+
+        /// <summary>
+        /// 整数的字符串
+        /// </summary>
+        public static string ToNumericString(this int value)
+        {
+            return value.ToString();
+        }
+
+        /// <summary>
+        /// 全角转半角
+        /// </summary>
+        public static string ToDBC(this string value)
+        {
+            char[] chars = value.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                if (chars[i] == '\u3000')
+                    chars[i] = ' ';
+                else if (chars[i] > '\uFF00' && chars[i] < '\uFF5F')
+                    chars[i] = (char)(chars[i] - 0xFEE0);
+            }
+            return new string(chars);
         }
 
         /// <summary>

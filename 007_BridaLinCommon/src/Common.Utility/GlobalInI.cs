@@ -52,6 +52,14 @@ namespace BridaLin.Common.Utility
         }
 
         /// <summary>
+        /// 投标文件加密的系统公钥
+        /// </summary>
+        public static string FileKeyPara
+        {
+            get { return Read("FileKeyPara"); }
+        }
+
+        /// <summary>
         /// 测试环境服务地址
         /// </summary>
         public static string ToolAzure
@@ -69,5 +77,10 @@ namespace BridaLin.Common.Utility
             get { return proxyModeDefault ?? Read("ProxyModeDefault"); }
             set { proxyModeDefault = value; }
         }
+
+        /// <summary>
+        /// 投标文件浏览位置（文件路径 → 页,x,y）
+        /// </summary>
+        public static System.Collections.Generic.Dictionary<string, string> BidFilePosition { get; } = new System.Collections.Generic.Dictionary<string, string>();
     }
 }

@@ -38,5 +38,21 @@ namespace VELTATEC.Model.Synchronous
         public string TenderGuid { get; set; }
         public string TenderKey { get; set; }
         public string VersionNum { get; set; }
+        /// <summary>
+        /// 报价单位
+        /// </summary>
+        public string Unit { get; set; }
+    }
+}
+
+namespace VELTATEC.Model.Synchronous
+{
+    /// <summary>
+    /// 平台接口返回
+    /// </summary>
+    public class ReturnDto
+    {
+        public bool Result { get; set; }
+        public string Message { get; set; }
     }
 }

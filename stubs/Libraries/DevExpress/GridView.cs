@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms controls (a paid library not available here): the grid
-// view that lays out, paints and hit-tests the rows of a GridControl, with its options and events.
+// view that lays out, paints and hit-tests the rows of a GridControl, with its options and events,
+// and edits a cell in a text box laid over it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,6 +13,7 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -20,11 +22,16 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public GridViewAppearances()
         {
+            BandPanel = new AppearanceObject();
             FocusedRow = new AppearanceObject();
             GroupPanel = new AppearanceObject();
             HeaderPanel = new AppearanceObject();
             Row = new AppearanceObject();
+            SelectedRow = new AppearanceObject();
+            VertLine = new AppearanceObject();
         }
+
+        public AppearanceObject BandPanel { get; private set; }
 
         public AppearanceObject FocusedRow { get; private set; }
 
@@ -33,6 +40,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject HeaderPanel { get; private set; }
 
         public AppearanceObject Row { get; private set; }
+
+        public AppearanceObject SelectedRow { get; private set; }
+
+        public AppearanceObject VertLine { get; private set; }
     }
 
     public class GridOptionsView
@@ -133,6 +144,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RepositoryItem RepositoryItem { get; set; }
     }
 
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
+
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+
     public class RowIndicatorCustomDrawEventArgs : EventArgs
     {
         internal RowIndicatorCustomDrawEventArgs(int rowHandle, IndicatorObjectInfoArgs info)
@@ -151,6 +166,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal static readonly Color LineColor = Color.FromArgb(221, 221, 221);
         internal static readonly Color PanelColor = Color.FromArgb(245, 246, 248);
         private int focusedRowHandle = -1;
+        private TextBox activeEditor;
 
         public GridView()
         {
@@ -158,6 +174,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Appearance = new GridViewAppearances();
             OptionsView = new GridOptionsView();
             OptionsBehavior = new GridOptionsBehavior();
+            scrollInfo = new DevExpress.XtraGrid.Scrolling.ScrollInfo(this);
             OptionsSelection = new GridOptionsSelection();
             OptionsCustomization = new GridOptionsCustomization();
             OptionsMenu = new GridOptionsMenu();
@@ -196,11 +213,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event EventHandler<RowCellStyleEventArgs> RowCellStyle;
 
-        public event EventHandler<CustomRowCellEditEventArgs> CustomRowCellEdit;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
 
-        public event EventHandler<RowCellCustomDrawEventArgs> CustomDrawCell;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
 
-        public event EventHandler<RowIndicatorCustomDrawEventArgs> CustomDrawRowIndicator;
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+
+        public event CellValueChangedEventHandler CellValueChanged;
 
         public event MouseEventHandler MouseMove;
 
@@ -227,6 +246,75 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (GridControl != null)
                     GridControl.Invalidate();
             }
+        }
+
+        public GridColumn FocusedColumn { get; set; }
+
+        /// <summary>
+        /// Opens a text editor over the focused cell when the view and the column allow editing.
+        /// </summary>
+        public void ShowEditor()
+        {
+            CloseEditor();
+            GridColumn column = FocusedColumn;
+            if (!OptionsBehavior.Editable || column == null || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly
+                || column.ColumnEdit is RepositoryItemHyperLinkEdit)
+                return;
+            Rectangle bounds = CellBounds(focusedRowHandle, column);
+            if (bounds.IsEmpty)
+                return;
+            TextBox editor = new TextBox();
+            editor.Multiline = column.ColumnEdit is RepositoryItemMemoEdit;
+            editor.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            editor.Font = GetCellAppearance(focusedRowHandle, column).Font;
+            editor.Bounds = Rectangle.Inflate(bounds, -2, -2);
+            editor.Text = Convert.ToString(GetRowCellValue(focusedRowHandle, column));
+            editor.Tag = focusedRowHandle;
+            editor.Leave += (s, e) => CloseEditor();
+            editor.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter && !editor.Multiline)
+                    CloseEditor();
+            };
+            activeEditor = editor;
+            GridControl.Controls.Add(editor);
+            editor.Focus();
+        }
+
+        /// <summary>
+        /// Writes the open editor's text to its cell (raising CellValueChanged when it changed) and
+        /// closes the editor.
+        /// </summary>
+        public void CloseEditor()
+        {
+            TextBox editor = activeEditor;
+            if (editor == null)
+                return;
+            activeEditor = null;
+            int rowHandle = (int)editor.Tag;
+            string text = editor.Text;
+            GridColumn column = FocusedColumn;
+            GridControl.Controls.Remove(editor);
+            editor.Dispose();
+            if (column == null || rowHandle < 0 || rowHandle >= RowCount
+                || Convert.ToString(GetRowCellValue(rowHandle, column)) == text)
+                return;
+            object row = List[rowHandle];
+            System.Data.DataRowView rowView = row as System.Data.DataRowView;
+            if (rowView != null)
+                rowView.Row[column.FieldName] = text;
+            else
+                TypeDescriptor.GetProperties(row).Find(column.FieldName, false).SetValue(row, text);
+            CellValueChangedEventHandler handler = CellValueChanged;
+            if (handler != null)
+                handler(this, new CellValueChangedEventArgs(rowHandle, column, text));
+            GridControl.Invalidate();
+        }
+
+        public void RefreshData()
+        {
+            if (GridControl != null)
+                GridControl.LayoutChanged();
         }
 
         public void MoveFirst()
@@ -260,6 +348,19 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return null;
             PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(column.FieldName, false);
             return property != null ? property.GetValue(row) : null;
+        }
+
+        private readonly DevExpress.XtraGrid.Scrolling.ScrollInfo scrollInfo;
+
+        public GridViewInfo GetViewInfo()
+        {
+            return new GridViewInfo(this);
+        }
+
+        public void LayoutChanged()
+        {
+            if (GridControl != null)
+                GridControl.LayoutChanged();
         }
 
         public System.Data.DataRow GetDataRow(int rowHandle)
@@ -431,7 +532,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private RepositoryItem GetRowCellEdit(int rowHandle, GridColumn column)
         {
             CustomRowCellEditEventArgs args = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
-            EventHandler<CustomRowCellEditEventArgs> handler = CustomRowCellEdit;
+            CustomRowCellEditEventHandler handler = CustomRowCellEdit;
             if (handler != null)
                 handler(this, args);
             return args.RepositoryItem;
@@ -554,7 +655,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void DrawRowIndicator(Graphics graphics, int rowHandle, Rectangle bounds)
         {
             RowIndicatorCustomDrawEventArgs args = new RowIndicatorCustomDrawEventArgs(rowHandle, new IndicatorObjectInfoArgs(true));
-            EventHandler<RowIndicatorCustomDrawEventArgs> handler = CustomDrawRowIndicator;
+            RowIndicatorCustomDrawEventHandler handler = CustomDrawRowIndicator;
             if (handler != null)
                 handler(this, args);
             using (Brush back = new SolidBrush(PanelColor))
@@ -577,13 +678,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 styleHandler(this, new RowCellStyleEventArgs(rowHandle, column, appearance));
             RepositoryItem item = GetRowCellEdit(rowHandle, column);
             object value = GetRowCellValue(rowHandle, column);
+            RepositoryItemTextEdit textEdit = item as RepositoryItemTextEdit;
             RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(cache, rowHandle, column, bounds, appearance,
-                value, column.DisplayFormat.GetDisplayText(value));
+                value, value == null && textEdit != null && textEdit.NullText != null ? textEdit.NullText : column.DisplayFormat.GetDisplayText(value));
 
             Color backColor = appearance.Options.UseBackColor ? appearance.BackColor : GridControl.BackColor;
             using (Brush back = new SolidBrush(backColor))
                 graphics.FillRectangle(back, bounds);
-            EventHandler<RowCellCustomDrawEventArgs> drawHandler = CustomDrawCell;
+            RowCellCustomDrawEventHandler drawHandler = CustomDrawCell;
             if (drawHandler != null)
                 drawHandler(this, args);
             if (!args.Handled)
@@ -643,7 +745,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             RepositoryItemHyperLinkEdit link = GetRowCellEdit(hit.RowHandle, hit.Column) as RepositoryItemHyperLinkEdit;
             if (link == null)
+            {
+                FocusedRowHandle = hit.RowHandle;
+                FocusedColumn = hit.Column;
+                ShowEditor();
                 return;
+            }
             FocusedRowHandle = hit.RowHandle;
             link.RaiseClick(EventArgs.Empty);
         }
@@ -652,6 +759,26 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        internal CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; private set; }
+
+        public GridColumn Column { get; private set; }
+
+        public object Value { get; private set; }
+    }
+
     public class RowCellCustomDrawEventArgs : EventArgs
     {
         internal RowCellCustomDrawEventArgs(GraphicsCache cache, int rowHandle, GridColumn column, Rectangle bounds,
@@ -708,5 +835,70 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; internal set; }
 
         public GridColumn Column { get; internal set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridViewRects
+    {
+        public int IndicatorWidth { get; internal set; }
+    }
+
+    /// <summary>
+    /// The layout of a view: the indicator width and the height its rows need.
+    /// </summary>
+    public class GridViewInfo
+    {
+        private readonly GridView view;
+
+        internal GridViewInfo(GridView view)
+        {
+            this.view = view;
+            ViewRects = new GridViewRects { IndicatorWidth = view.IndicatorWidthPixels };
+        }
+
+        public GridViewRects ViewRects { get; private set; }
+
+        public int CalcRealViewHeight(Rectangle bounds)
+        {
+            return view.HeaderHeight + view.RowCount * view.RowHeightPixels;
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Scrolling
+{
+    /// <summary>
+    /// The scroll bars of a view's grid control.
+    /// </summary>
+    public class ScrollInfo
+    {
+        private readonly GridView view;
+
+        internal ScrollInfo(GridView view)
+        {
+            this.view = view;
+        }
+
+        public bool VScrollVisible
+        {
+            get { return view.GridControl != null && view.GridControl.VScrollBar.Visible; }
+        }
+
+        public int VScrollSize
+        {
+            get { return System.Windows.Forms.SystemInformation.VerticalScrollBarWidth; }
+        }
+
+        public bool HScrollVisible
+        {
+            get { return false; }
+        }
+
+        public int HScrollSize
+        {
+            get { return System.Windows.Forms.SystemInformation.HorizontalScrollBarHeight; }
+        }
     }
 }
