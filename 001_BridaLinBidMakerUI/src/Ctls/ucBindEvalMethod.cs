@@ -638,9 +638,9 @@ namespace BridaLin.BidMaker.UI.Ctls
 
 		private void CustomRepositoryItem2_AcceptButtonClick(object sender, EventArgs e)
 		{
-			Control.CheckForIllegalCrossThreadCalls = false;
+			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 			BindPagePointVM bindPages = sender as BindPagePointVM;
-			Control.CheckForIllegalCrossThreadCalls = true;
+			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
 		}
 
 		/// <summary>
@@ -668,8 +668,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 		/// <summary>
 		/// Opens the bid PDF for the current section. When IsSecondBid is 1, an empty strType means
 		/// TechBid. currBidFileType becomes the PDF name without extension; RefeshBindNode stores
-		/// it as BindFileName, and NameToBidFileType maps it back. Setting rdTech/rdBus.Checked
-		/// here can raise their handlers, which call LoadBidFile and GetEvalStepList again.
+		/// it as BindFileName, and NameToBidFileType maps it back. rdTech/rdBus.Checked are set
+		/// here with their handlers detached, so the PDF loads once and the tree is not rebuilt.
 		/// Otherwise the radio buttons are hidden and BasicBid/投标文件.pdf is always opened, whatever
 		/// strType is.
 		/// </summary>
@@ -681,6 +681,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 			int num = 1;
 			if (isSecondBid.GetValueOrDefault() == num && isSecondBid.HasValue)
 			{
+				this.rdTech.CheckedChanged -= new EventHandler(this.rdTech_CheckedChanged);
+				this.rdBus.CheckedChanged -= new EventHandler(this.rdBus_CheckedChanged);
 				if (string.IsNullOrEmpty(strType))
 				{
 					strType = "TechBid";
@@ -701,6 +703,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 					this.rdTech.Checked = false;
 					this.rdBus.Checked = true;
 				}
+				this.rdTech.CheckedChanged += new EventHandler(this.rdTech_CheckedChanged);
+				this.rdBus.CheckedChanged += new EventHandler(this.rdBus_CheckedChanged);
 				this.currBidFileType = Path.GetFileNameWithoutExtension(pdfPath);
 				this.OpenPDFfile(pdfPath);
 				return;
@@ -724,6 +728,10 @@ namespace BridaLin.BidMaker.UI.Ctls
 			{
 				this.SafeInvoke(delegate
 				{
+					if (this.axHWPostil1 == null)
+					{
+						this.LoadHWPostil();
+					}
 					AxHWPOSTILLib.AxHWPostil ctlPostil = this.getHWPostilCtrl();
 					if (ctlPostil != null)
 					{
@@ -975,6 +983,10 @@ namespace BridaLin.BidMaker.UI.Ctls
 			LayoutControlGroup layoutControlGroup1 = new LayoutControlGroup();
 			LayoutControl layoutControl1 = new LayoutControl();
 			NavBarGroupControlContainer navBarGroupControlContainer1 = new NavBarGroupControlContainer();
+			if (group.ControlContainer != null)
+			{
+				group.ControlContainer.Dispose();
+			}
 			this.navBarControl1.Controls.Add(navBarGroupControlContainer1);
 			group.ControlContainer = navBarGroupControlContainer1;
 			group.Expanded = true;
@@ -1041,8 +1053,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 		}
 
 		/// <summary>
-		/// Updates the entry with the same StepID and ItemID; that entry must already exist, from
-		/// GetEvalStepList or the loaded file. Stamps currBidFileType so navigation can reopen the
+		/// Updates the entry with the same StepID and ItemID, adding it if the loaded file lacks it
+		/// (an item new in the tender file). Stamps currBidFileType so navigation can reopen the
 		/// right PDF, and rewrites the whole list to XML on every call.
 		/// </summary>
 		private void RefeshBindNode(EvalItemBindPageVM model)
@@ -1056,6 +1068,11 @@ namespace BridaLin.BidMaker.UI.Ctls
 			EvalItemBindPageVM updateModel = (from item in this.lstEvalItemBind
 			where item.StepID == model.StepID && item.ItemID == model.ItemID
 			select item).FirstOrDefault<EvalItemBindPageVM>();
+			if (updateModel == null)
+			{
+				updateModel = model;
+				this.lstEvalItemBind.Add(updateModel);
+			}
 			updateModel.OperType = model.OperType;
 			updateModel.StepType = model.StepType;
 			updateModel.BindFileName = this.currBidFileType;
