@@ -84,6 +84,11 @@ namespace BridaLin.BidMaker.UI
         public static string DocumentTemp { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DocumentTemp");
 
         /// <summary>
+        /// 投标文件章节列表文件名（各阶段目录下）
+        /// </summary>
+        public static string XmlFileChapter { get; set; } = "FileChapter.xml";
+
+        /// <summary>
         /// 导入的投标文件名称
         /// </summary>
         public static string Documentfile { get; set; }

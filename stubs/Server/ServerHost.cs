@@ -33,6 +33,7 @@ namespace BidMaker.Server
             Register(new CommonBLL());
             Register(new SystemConfigBLL(Store, BaseAddress + "/files"));
             Register(TenderFiles);
+            Register(new MaterialListBLL(Store));
             services["Synchronous"] = Synchronous;
             listener.Prefixes.Add(BaseAddress + "/");
         }

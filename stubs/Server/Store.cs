@@ -24,6 +24,7 @@ namespace BidMaker.Server
             Configs = Load<List<SystemConfig>>("systemconfig.json");
             Logs = new SynchronizedList<LogVM>();
             PaidFees = new SynchronizedList<PlatformFeeModel>();
+            MaterialLists = new List<MaterialListVM>();
         }
 
         public DateTime Started { get; private set; }
@@ -37,6 +38,11 @@ namespace BidMaker.Server
         public SynchronizedList<LogVM> Logs { get; private set; }
 
         public SynchronizedList<PlatformFeeModel> PaidFees { get; private set; }
+
+        /// <summary>
+        /// The material lists the bidders sent (IMaterialListBLL).
+        /// </summary>
+        public List<MaterialListVM> MaterialLists { get; private set; }
 
         public string DataFile(string name)
         {

@@ -80,4 +80,32 @@ namespace BridaLin.Model
         [Description("详细评审")]
         BidLevelScore = 2
     }
+
+    /// <summary>
+    /// 投标文件章节类型（0为普通章节）
+    /// </summary>
+    public enum FileChapterType
+    {
+        /// <summary>
+        /// 含开标一览表书签（PO_BidOpeningList）的章节，开标项从文档中读取
+        /// </summary>
+        投标文件格式 = 1,
+        OpenListResult = 1,
+        /// <summary>
+        /// 在表格中填写的开标一览表
+        /// </summary>
+        开标一览表 = 2,
+        ExcelOpenListResult = 2,
+        评标办法 = 3,
+        资料清单 = 4,
+        Material = 4
+    }
+
+    /// <summary>
+    /// 标段类型：IsSecondBid为1时投标文件分技术标与商务标
+    /// </summary>
+    public enum BidSectionTypeEnum
+    {
+        Business = 1
+    }
 }

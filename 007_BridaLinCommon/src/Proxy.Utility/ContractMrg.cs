@@ -16,7 +16,8 @@ namespace BridaLin.Proxy.Utility
     public enum EnumConnectMode
     {
         Server = 0,
-        InvokeSC = 1
+        InvokeSC = 1,
+        ModelBLL = 2
     }
 
     /// <summary>

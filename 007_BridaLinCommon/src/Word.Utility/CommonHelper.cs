@@ -3,6 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using Aspose.Words;
+using Aspose.Words.Tables;
+using BridaLin.Common.Utility;
+using BridaLin.Model;
+using BridaLin.Model.Word;
 using BridaLin.ViewModel;
 
 namespace BridaLin.Word.Utility
@@ -32,6 +37,95 @@ namespace BridaLin.Word.Utility
                 dt.Rows[i]["分值"] = leaves[i].Score;
             }
             return dt;
+        }
+
+        /// <summary>
+        /// 文件是否被占用：独占打开失败，或旁边有编辑程序的锁文件（Word的“~$”所有者文件、
+        /// LibreOffice的“.~lock.文件名#”）。文件不存在时未被占用
+        /// </summary>
+        public static bool IsFileInUse(string fileName)
+        {
+            string dir = Path.GetDirectoryName(Path.GetFullPath(fileName));
+            string name = Path.GetFileName(fileName);
+            if (File.Exists(Path.Combine(dir, ".~lock." + name + "#")))
+                return true;
+            // Word 的所有者文件名为“~$”加文件名，文件名较长时去掉其前一两个字符
+            if (Directory.Exists(dir) && Directory.GetFiles(dir, "~$*").Select(Path.GetFileName)
+                .Any(owner => owner.Length >= name.Length && name.EndsWith(owner.Substring(2), StringComparison.OrdinalIgnoreCase)))
+                return true;
+            try
+            {
+                using (new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                }
+                return false;
+            }
+            catch (FileNotFoundException)
+            {
+                return false;
+            }
+            catch (DirectoryNotFoundException)
+            {
+                return false;
+            }
+            catch (IOException)
+            {
+                return true;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// 从含开标一览表书签（PO_BidOpeningList）的Word文件读取开标项的值：表格中首格为开标项名称的行，
+        /// 第二格为其值。开标项都已填写（报价、下浮率、费率为数字）时保存开标结果并返回true，否则msg为提示
+        /// </summary>
+        public static bool AnalysisOpenListResult(string wordPath, string openListPath, string resultPath, ref string msg)
+        {
+            try
+            {
+                OpeningList openList = XMLHelp.LoadFromXml<OpeningList>(openListPath);
+                Document doc = new Document(wordPath);
+                if (openList == null || doc.Range.Bookmarks["PO_BidOpeningList"] == null)
+                {
+                    msg = "未找到开标一览表！";
+                    return false;
+                }
+                Dictionary<string, string> values = new Dictionary<string, string>();
+                foreach (Table table in doc.GetChildNodes(NodeType.Table, true))
+                {
+                    foreach (List<string> cells in table.Rows.Select(OfficeWordHelper.CellTexts).Where(cells => cells.Count >= 2 && !values.ContainsKey(cells[0])))
+                    {
+                        values.Add(cells[0], cells[1]);
+                    }
+                }
+                List<OpenListResultVM> results = new List<OpenListResultVM>();
+                foreach (BidItem item in openList.BidItems)
+                {
+                    string value;
+                    decimal number;
+                    if (!values.TryGetValue(item.FieldName, out value) || string.IsNullOrWhiteSpace(value))
+                    {
+                        msg = string.Format("开标项[{0}],未填写!", item.FieldName);
+                        return false;
+                    }
+                    if ((item.FieldType == FieldType.报价 || item.FieldType == FieldType.下浮率 || item.FieldType == FieldType.费率) && !decimal.TryParse(value, out number))
+                    {
+                        msg = string.Format("开标项[{0}]必须为数字!", item.FieldName);
+                        return false;
+                    }
+                    results.Add(new OpenListResultVM { FieldID = item.FieldName, RealFieldID = item.FieldID, Value = value, BidderID = GlobalVariable.User == null ? null : GlobalVariable.User.Companyid });
+                }
+                return XMLHelp.SaveToXML(resultPath, results);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteException(ex);
+                msg = ex.Message;
+                return false;
+            }
         }
 
         /// <summary>

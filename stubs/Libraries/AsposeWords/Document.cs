@@ -14,7 +14,7 @@ using WP = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 
 namespace Aspose.Words
 {
-    public class Document
+    public partial class Document
     {
         private const string RelationshipNamespace = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
 

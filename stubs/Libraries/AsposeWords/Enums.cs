@@ -6,7 +6,8 @@ namespace Aspose.Words
     {
         Doc = 10,
         Docx = 20,
-        Pdf = 40
+        Pdf = 40,
+        Text = 70
     }
 
     public enum ImportFormatMode
@@ -21,5 +22,10 @@ namespace Aspose.Words
         AllowOnlyComments = 1,
         AllowOnlyFormFields = 2,
         ReadOnly = 3
+    }
+
+    public enum NodeType
+    {
+        Table = 5
     }
 }
