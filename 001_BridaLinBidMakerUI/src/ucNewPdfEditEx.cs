@@ -9,9 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using BridaLin.Model.QueryDTO;
 using BridaLin.ViewModel;
-using BridaLin.Model.SystemManagement;
 using BridaLin.Infrastructure.Utility;
 using CSharp.Common;
 using System.Collections;
@@ -30,7 +28,6 @@ using BridaLin.Proxy.Utility;
 using BridaLin.IBLL;
 using BridaLin.Control.Utility;
 using PictureBox = System.Windows.Forms.PictureBox;
-using CSharp.Form;
 using DevExpress.XtraEditors;
 using BridaLin.ServiceLib.Utility;
 
@@ -65,11 +62,10 @@ namespace BridaLin.BidMaker.UI
 
                 axHWPostil1.ShowDefMenu = 0;
                 axHWPostil1.ShowToolBar = 0;
-                // The wheel only ever scrolls panel1 down, one step at a time, and stops once the
-                // value reaches 100. It never scrolls up.
+                // A wheel turn down also moves panel1 down one step, until the value reaches 100.
                 panel1.MouseWheel += (a, b) =>
                 {
-                    if (panel1.VerticalScroll.Value < 100)
+                    if (b.Delta < 0 && panel1.VerticalScroll.Value < 100)
                     {
                         panel1.VerticalScroll.Value += 1;
                     }
@@ -403,7 +399,7 @@ namespace BridaLin.BidMaker.UI
 
             if (!opened)
             {
-                processes = Process.GetProcessesByName("wps.exe");
+                processes = Process.GetProcessesByName("wps");
                 for (int i = 0; i < processes.Length; i++)
                 {
                     if (processes[i].MainWindowTitle.Contains(System.IO.Path.GetFileNameWithoutExtension(wordTempPath)))
@@ -489,7 +485,7 @@ namespace BridaLin.BidMaker.UI
                 {
                     process[i].Kill();
                 }
-                process = Process.GetProcessesByName("wps.exe");
+                process = Process.GetProcessesByName("wps");
                 for (int i = 0; i < process.Length; i++)
                 {
                     process[i].Kill();
@@ -706,7 +702,7 @@ namespace BridaLin.BidMaker.UI
             }
         }
 
-        private void EditByWord()
+        public void EditFile()
         {
             if (_file != null)
             {
