@@ -17,7 +17,10 @@ namespace BridaLin.Proxy.Utility
     {
         Server = 0,
         InvokeSC = 1,
-        ModelBLL = 2
+        Business = 2,
+        SingleConnect = 3,
+        TcpIp = 4,
+        ModelBLL = 5
     }
 
     /// <summary>
