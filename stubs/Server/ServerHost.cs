@@ -34,6 +34,7 @@ namespace BidMaker.Server
             Register(new CommonBLL());
             Register(new SystemConfigBLL(Store, BaseAddress + "/files"));
             Register(TenderFiles);
+            Register(new MaterialListBLL(Store));
             Register(new BidFileKeysBLL(Store));
             Register(new LoginExBLL(Store));
             services["Synchronous"] = Synchronous;

@@ -25,6 +25,7 @@ namespace BidMaker.Server
             CaKeys = Load<List<CaBinding>>("cakeys.json");
             Logs = new SynchronizedList<LogVM>();
             PaidFees = new SynchronizedList<PlatformFeeModel>();
+            MaterialLists = new List<MaterialListVM>();
             ReceivedFiles = new Dictionary<string, byte[]>();
             Attachments = new List<AttachmentVM>();
             Relations = new List<BidderAttachmentRelationVM>();
@@ -70,6 +71,11 @@ namespace BidMaker.Server
         public SynchronizedList<LogVM> Logs { get; private set; }
 
         public SynchronizedList<PlatformFeeModel> PaidFees { get; private set; }
+
+        /// <summary>
+        /// The material lists the bidders sent (IMaterialListBLL).
+        /// </summary>
+        public List<MaterialListVM> MaterialLists { get; private set; }
 
         public string DataFile(string name)
         {

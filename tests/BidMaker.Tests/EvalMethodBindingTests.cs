@@ -17,6 +17,7 @@ using DevExpress.XtraTreeList.Nodes;
 using iTextSharp.text.pdf;
 using Xunit;
 using static BidMaker.Tests.ProjectList;
+using static BidMaker.Tests.IndexPage;
 
 namespace BidMaker.Tests
 {
@@ -25,53 +26,21 @@ namespace BidMaker.Tests
         private readonly List<string> messages = new List<string>();
 
         /// <summary>
-        /// Stands in for ucNewSignBidFileEx.Create() (issue 8, not yet in the build): writes the
-        /// generated bid PDF of a one-stage section (5 pages), or the technical (6) and business (4)
-        /// PDFs of a two-stage section.
-        /// </summary>
-        private static void WriteGeneratedBidPdfs(string bidSectionID)
-        {
-            string root = Path.Combine(SectionFolder(bidSectionID), "BidFilesCreate");
-            var files = GlobalVariableEx.CurrentBidsection.IsSecondBid == 1
-                ? new[] { (Folder: "TechBid", Name: "投标文件（技术标）.pdf", Pages: 6), (Folder: "BusBid", Name: "投标文件（商务标）.pdf", Pages: 4) }
-                : new[] { (Folder: "BasicBid", Name: "投标文件.pdf", Pages: 5) };
-            foreach (var file in files)
-            {
-                Directory.CreateDirectory(Path.Combine(root, file.Folder));
-                using (FileStream stream = new FileStream(Path.Combine(root, file.Folder, file.Name), FileMode.Create))
-                {
-                    iTextSharp.text.Document document = new iTextSharp.text.Document();
-                    PdfWriter.GetInstance(document, stream);
-                    document.Open();
-                    for (int page = 1; page <= file.Pages; page++)
-                    {
-                        document.NewPage();
-                        document.Add(new iTextSharp.text.Paragraph(file.Folder + " " + page));
-                    }
-                    document.Close();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Enters the section through the project list and shows the index page in the main window
-        /// as ucMain does after 去索引页码; ClosePDF releases it afterwards as ReleaseResource does.
+        /// Enters the section through the project list, imports its bid files and generates the bid
+        /// PDFs and shows the index page in the main window as ucMain does on 去索引页码; ClosePDF
+        /// releases it afterwards as ReleaseResource does.
         /// </summary>
         private void WithPage(string bidSectionID, Action<ucBindEvalMethod> act, Action<string> before = null)
         {
             Enter("bidder01", bidSectionID, messages, hone =>
             {
-                WriteGeneratedBidPdfs(bidSectionID);
+                ImportPage.ImportAndFill(hone, SignPage.BidPdf());
+                Assert.True(new ucNewSignBidFileEx().Create());
                 if (before != null)
                 {
                     before(SectionFolder(bidSectionID));
                 }
-                Panel panelContent = new Panel { Dock = DockStyle.Fill };
-                hone.Controls.Add(panelContent);
-                panelContent.BringToFront();
-                ucBindEvalMethod page = CommonHelperEx.getInstance<ucBindEvalMethod, Panel>(panelContent, DockStyle.Fill, true);
-                page.LoadBidFile(string.Empty);
-                page.GetEvalStepList();
+                ucBindEvalMethod page = IndexPage.Open(hone);
                 try
                 {
                     act(page);
@@ -81,70 +50,6 @@ namespace BidMaker.Tests
                     page.ClosePDF();
                 }
             });
-        }
-
-        private static AxHWPostil Viewer(ucBindEvalMethod page)
-        {
-            return page.axHWPostil1;
-        }
-
-        private static TreeList Tree(ucBindEvalMethod page)
-        {
-            return Field<TreeList>(page, "activeTreeList");
-        }
-
-        private static TreeListNode Node(ucBindEvalMethod page, string id)
-        {
-            return Tree(page).GetNodeList().Single(n => (string)n.GetValue("ID") == id);
-        }
-
-        private static List<string> Ids(ucBindEvalMethod page)
-        {
-            return Tree(page).GetNodeList().Select(n => (string)n.GetValue("ID")).ToList();
-        }
-
-        private static void ClickGroup(ucBindEvalMethod page, string caption)
-        {
-            NavBarControl navBar = Field<NavBarControl>(page, "navBarControl1");
-            int index = navBar.Groups.IndexOf(navBar.Groups.Single(g => g.Caption == caption));
-            Rectangle header = (Rectangle)typeof(NavBarControl).GetMethod("HeaderBounds", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(navBar, new object[] { index });
-            Call(navBar, typeof(Control), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + 20, header.Y + header.Height / 2, 0));
-        }
-
-        /// <summary>
-        /// Clicks an item's page-range cell, as the mouse does, and returns the editor it opens.
-        /// </summary>
-        private static EvalItemBindPagesControl OpenEditor(ucBindEvalMethod page, string id)
-        {
-            TreeList tree = Tree(page);
-            Rectangle cell = (Rectangle)typeof(TreeList).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(tree, new object[] { Node(page, id), tree.Columns["EvalItemPages"] });
-            Call(tree, typeof(Control), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
-            return Editor(page);
-        }
-
-        private static EvalItemBindPagesControl Editor(ucBindEvalMethod page)
-        {
-            return Tree(page).Controls.OfType<EvalItemBindPagesControl>().Single();
-        }
-
-        private static void Bind(ucBindEvalMethod page, string id, int from, int to)
-        {
-            EvalItemBindPagesControl editor = OpenEditor(page, id);
-            Ui.Find<NumericUpDown>(editor, "nudPageFrom").Value = from;
-            Ui.Find<NumericUpDown>(editor, "nudPageTo").Value = to;
-            ClickLink(editor, "添加");
-        }
-
-        private static void ClickLink(EvalItemBindPagesControl editor, string text)
-        {
-            LinkLabel link = editor.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<LinkLabel>()).First(l => l.Text == text);
-            Call(link, typeof(LinkLabel), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
-        }
-
-        private static List<EvalItemBindPageVM> SavedBinding(string bidSectionID)
-        {
-            return XMLHelp.LoadFromXml<List<EvalItemBindPageVM>>(Path.Combine(SectionFolder(bidSectionID), "EvalItemBind.xml"));
         }
 
         private static string Ranges(EvalItemBindPageVM item)

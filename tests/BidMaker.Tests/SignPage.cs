@@ -3,6 +3,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using BridaLin.BidMaker.UI;
+using BridaLin.BidMaker.UI.Ctls;
 using BridaLin.Model;
 using BridaLin.ViewModel;
 using iTextSharp.text;
@@ -18,19 +19,21 @@ namespace BidMaker.Tests
     public static class SignPage
     {
         /// <summary>
-        /// A two-page bid document whose second page holds the word "Quotation".
+        /// A four-page bid document whose second page holds the word "Quotation".
         /// </summary>
         public static string BidPdf()
         {
-            string path = Path.Combine(ImportPage.Input, "投标书（两页）.pdf");
+            string path = Path.Combine(ImportPage.Input, "投标书（四页）.pdf");
             using (FileStream stream = new FileStream(path, FileMode.Create))
             {
                 Document document = new Document();
                 PdfWriter.GetInstance(document, stream);
                 document.Open();
-                document.Add(new Paragraph("Bid letter"));
-                document.NewPage();
-                document.Add(new Paragraph("Quotation"));
+                foreach (string text in new[] { "Bid letter", "Quotation", "Technical proposal", "Qualifications" })
+                {
+                    document.NewPage();
+                    document.Add(new Paragraph(text));
+                }
                 document.Close();
             }
             return path;
@@ -96,10 +99,14 @@ namespace BidMaker.Tests
         public static void CreateAndSeal(Form host)
         {
             ImportPage.ImportAndFill(host, BidPdf());
-            File.WriteAllText(Path.Combine(SectionFolder(GlobalVariableEx.CurrentBidsection.bidSectionID), "EvalItemBind.xml"), "<ArrayOfEvalItemBindPageVM />");
             bool twoStage = GlobalVariableEx.CurrentBidsection.IsSecondBid == 1;
             SignNodes(twoStage);
             Assert.True(new ucNewSignBidFileEx().Create());
+            ucBindEvalMethod index = IndexPage.Open(host);
+            IndexPage.BindAll(index);
+            Assert.True(index.CheckBindEvalMethod().Item1);
+            index.ClosePDF();
+            host.Controls.Remove(index.Parent);
             ucNewSignBidFileEx page = Open(host);
             Settle();
             EnterPin("123456");

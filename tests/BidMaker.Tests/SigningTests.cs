@@ -59,7 +59,7 @@ namespace BidMaker.Tests
             WithSignPage("bidder01", "S001", page => shown = Viewer(page).PathName);
             string bid = Created("S001", "BasicBid", "投标文件.pdf");
             Assert.Equal(bid, shown);
-            Assert.Equal(2 + Pages(Created("S001", "BasicBid", "开标一览表确认函.pdf")), Pages(bid));
+            Assert.Equal(4 + Pages(Created("S001", "BasicBid", "开标一览表确认函.pdf")), Pages(bid));
             Assert.Equal(File.ReadAllBytes(bid), File.ReadAllBytes(Path.Combine(SectionFolder("S001"), "BidFiles", "OneStageSection", "投标文件_打印版.pdf")));
             Assert.True(File.Exists(Created("S001", "BasicBid", "OpenListResult.xml")));
             Assert.Empty(messages);
@@ -83,7 +83,7 @@ namespace BidMaker.Tests
             });
             Assert.Equal(new[] { Created("S002", "TechBid", "投标文件（技术标）.pdf"), Created("S002", "BusBid", "投标文件（商务标）.pdf") }, shown);
             Assert.False(File.Exists(Created("S002", "TechBid", "开标一览表确认函.pdf")));
-            Assert.Equal(2, Pages(Created("S002", "TechBid", "投标文件（技术标）.pdf")));
+            Assert.Equal(4, Pages(Created("S002", "TechBid", "投标文件（技术标）.pdf")));
             Assert.True(File.Exists(Path.Combine(SectionFolder("S002"), "BidFiles", "BusinessSection", "二阶段投标文件_打印版.pdf")));
             Assert.Equal(new[] { "此步骤尚未开始！" }, messages);
             Assert.Equal(new object[] { "BusinessBid" }, switched);

@@ -19,7 +19,8 @@ namespace BridaLin.Proxy.Utility
         InvokeSC = 1,
         Business = 2,
         SingleConnect = 3,
-        TcpIp = 4
+        TcpIp = 4,
+        ModelBLL = 5
     }
 
     /// <summary>
