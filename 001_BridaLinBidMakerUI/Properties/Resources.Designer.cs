@@ -50,6 +50,22 @@ namespace BridaLin.BidMaker.UI.Properties {
         }
     
         
+        internal static System.Drawing.Bitmap bidFileBackGroud {
+            get {
+                object obj = ResourceManager.GetObject("bidFileBackGroud", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+    
+        
+        internal static System.Drawing.Bitmap blueLine {
+            get {
+                object obj = ResourceManager.GetObject("blueLine", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+    
+        
         internal static System.Drawing.Bitmap NotStart {
             get {
                 object obj = ResourceManager.GetObject("NotStart", resourceCulture);

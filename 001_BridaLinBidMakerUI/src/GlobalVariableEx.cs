@@ -127,5 +127,15 @@ namespace BridaLin.BidMaker.UI
         /// 递交截止时间的宽限
         /// </summary>
         public static TimeSpan timeGap { get; set; }
+
+        /// <summary>
+        /// 开标签到状态：1已签到
+        /// </summary>
+        public static int SigninState { get; set; }
+
+        /// <summary>
+        /// 开标解密状态：1已解密
+        /// </summary>
+        public static int DecryptState { get; set; }
     }
 }

@@ -217,7 +217,7 @@ namespace BridaLin.BidMaker.UI
         /// Returns true once the filled document is saved to wordPath. On false, msg holds the text
         /// shown to the user.
         /// </summary>
-        public static bool SignOpenResult(string wordPath, BridaLin.Interface.Utility.TenderViewModel project, ref string msg, DataTable dt = null, DataTable dt2 = null)
+        public static bool SignOpenResult(string wordPath, BridaLin.ViewModel.TenderViewModel project, ref string msg, DataTable dt = null, DataTable dt2 = null)
         {
             try
             {

@@ -439,7 +439,7 @@ namespace BridaLin.BidMaker.UI
         {
             if (!string.IsNullOrEmpty(nodevm.Pre_ID))
             {
-                var pre_node = GlobalVariableEx.lstSystemNode.Where(a => a.ID == nodevm.Pre_ID).FirstOrDefault();
+                var pre_node = GlobalVariableEx.lstSystemNode.Where(a => nodevm.Pre_ID.Contains(a.ID)).FirstOrDefault();
                 FinishNodeInInit(pre_node);
             }
             nodevm.SysNodeState = (int)SysNodeState.办结;

@@ -36,6 +36,7 @@ namespace BidMaker.Server
             Register(TenderFiles);
             Register(new MaterialListBLL(Store));
             Register(new BidFileKeysBLL(Store));
+            Register(new BidderSigninOpenDataBLL(Store));
             Register(new LoginExBLL(Store));
             services["Synchronous"] = Synchronous;
             listener.Prefixes.Add(BaseAddress + "/");
@@ -146,6 +147,16 @@ namespace BidMaker.Server
                 {
                     // Only a test (or a try by hand) marks a fee paid; the program never calls this.
                     Store.PaidFees.Add(JsonConvert.DeserializeObject<PlatformFeeModel>(body));
+                    Write(response, "true", Encoding.UTF8);
+                }
+                else if (path == "test/MoveOpening")
+                {
+                    // Only a test (or a try by hand) moves a section's deadline and opening time
+                    // (minutes from the server's start), so that the opening can follow an upload.
+                    Section moved = JsonConvert.DeserializeObject<Section>(body);
+                    Section section = Store.Section(moved.BidSectionID);
+                    section.SubmitEndMinutes = moved.SubmitEndMinutes;
+                    section.OpenMinutes = moved.OpenMinutes;
                     Write(response, "true", Encoding.UTF8);
                 }
                 else

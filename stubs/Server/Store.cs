@@ -60,6 +60,16 @@ namespace BidMaker.Server
 
         public List<PlatformBidFile> PlatformBidFiles { get; private set; }
 
+        /// <summary>
+        /// The opening: the bidders signed in, the opening-list values read from the decrypted
+        /// uploads and the results the bidders confirmed.
+        /// </summary>
+        public List<BidFileKeysDto> Signins { get; private set; } = new List<BidFileKeysDto>();
+
+        public List<DecryptedOpenList> OpenLists { get; private set; } = new List<DecryptedOpenList>();
+
+        public List<BidderSigninOpenDataVM> ConfirmedResults { get; private set; } = new List<BidderSigninOpenDataVM>();
+
         public DateTime Started { get; private set; }
 
         public List<UserInfoModel> Users { get; private set; }
@@ -131,6 +141,14 @@ namespace BidMaker.Server
         public string VersionNum { get; set; }
         public bool HasPackage { get; set; }
         public List<string> Companies { get; set; }
+    }
+
+    public class DecryptedOpenList
+    {
+        public string SectionSourceID { get; set; }
+        public string BidderID { get; set; }
+        public string FileTitle { get; set; }
+        public List<OpenListResultVM> Values { get; set; }
     }
 
     public class CaBinding

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -131,6 +132,49 @@ namespace BidMaker.Server
         /// </summary>
         public ReturnDto PreDecryptBidFile(BidFileKeysVM dto)
         {
+            return Decrypt(dto, (name, content) => { });
+        }
+
+        /// <summary>
+        /// The opening's decryption: decrypts the stage's files as PreDecryptBidFile does, then
+        /// records the bidder's upload of that stage decrypted and keeps the opening-list values of
+        /// its OpenListResult.xml.
+        /// </summary>
+        public ReturnDto DecryptBidFile(BidFileKeysVM dto)
+        {
+            List<OpenListResultVM> values = null;
+            ReturnDto result = Decrypt(dto, (name, content) =>
+            {
+                if (values == null && name == "OpenListResult.xml")
+                {
+                    string path = Path.GetTempFileName();
+                    File.WriteAllBytes(path, content);
+                    values = XMLHelp.LoadFromXml<List<OpenListResultVM>>(path);
+                    File.Delete(path);
+                }
+            });
+            if (!result.Result)
+            {
+                return result;
+            }
+            string fileTitle = dto.StageType == 2 ? "投标文件（技术标）" : dto.StageType == 3 ? "投标文件（商务标）" : "投标文件";
+            lock (store)
+            {
+                BidFileKeysVM key = store.BidFileKeys.First(k => k.ID == dto.ID);
+                foreach (BidderAttachmentRelationVM relation in store.Relations.Where(r => r.BidFileID == key.ID
+                    && store.Attachments.Any(a => a.ID == r.AttID && a.FileTitle == fileTitle)))
+                {
+                    relation.IsBidderDecrypt = 1;
+                }
+                store.OpenLists.RemoveAll(o => o.SectionSourceID == key.SectionSourceID && o.BidderID == key.BidderID && o.FileTitle == fileTitle);
+                (values ?? new List<OpenListResultVM>()).ForEach(v => v.BidderID = key.BidderID);
+                store.OpenLists.Add(new DecryptedOpenList { SectionSourceID = key.SectionSourceID, BidderID = key.BidderID, FileTitle = fileTitle, Values = values ?? new List<OpenListResultVM>() });
+            }
+            return result;
+        }
+
+        private ReturnDto Decrypt(BidFileKeysVM dto, Action<string, byte[]> decryptedFile)
+        {
             byte[] zip;
             lock (store)
             {
@@ -154,10 +198,12 @@ namespace BidMaker.Server
                         using (MemoryStream content = new MemoryStream())
                         {
                             entry.Open().CopyTo(content);
-                            if (FileCommonHelper.DecryptFile(content.ToArray(), fileKey) == null)
+                            byte[] plain = FileCommonHelper.DecryptFile(content.ToArray(), fileKey);
+                            if (plain == null)
                             {
                                 return new ReturnDto { Message = "文件解密失败：" + entry.Name };
                             }
+                            decryptedFile(entry.Name, plain);
                         }
                         decrypted++;
                     }

@@ -18,6 +18,16 @@ namespace BridaLin.IBLL
 
         List<PublishBidder> PublishBidderListBySectinID(AttachDto dto);
 
+        /// <summary>
+        /// 投标人签到（须已递交文件）
+        /// </summary>
+        bool BidderSignin(BidFileKeysDto dto);
+
+        /// <summary>
+        /// 标段中各投标人该阶段文件的解密情况
+        /// </summary>
+        List<BidFileKeysDto> GetDecryptBidFileList(AttachmentDto dto);
+
         bool InsertBidderAttachment(BidderAttachDto dto);
 
         bool InsertBidderAttachmentEx(BidderAttachExDto dto);

@@ -94,5 +94,13 @@ namespace BridaLin.Interface.Utility
         {
             return ServiceClient.Post<ReturnDto>(TenderSynchronousHelper.Service, "PreDecryptBidFile", dto);
         }
+
+        /// <summary>
+        /// 开标解密：平台用投标人密钥解密已递交的该阶段文件并记录解密结果
+        /// </summary>
+        public ReturnDto DecryptBidFile(BidFileKeysVM dto)
+        {
+            return ServiceClient.Post<ReturnDto>(TenderSynchronousHelper.Service, "DecryptBidFile", dto);
+        }
     }
 }

@@ -52,7 +52,10 @@ namespace BridaLin.Model
         [Description("招标文件")]
         TendFile = 1,
         [Description("资格预审文件")]
-        QualificationTenFile = 2
+        QualificationTenFile = 2,
+        投标文件 = 3,
+        预审投标文件 = 4,
+        二阶段投标文件 = 5
     }
 
     /// <summary>

@@ -20,7 +20,9 @@ namespace BridaLin.Proxy.Utility
         Business = 2,
         SingleConnect = 3,
         TcpIp = 4,
-        ModelBLL = 5
+        ModelBLL = 5,
+        BLL = 6,
+        Remote = 7
     }
 
     /// <summary>

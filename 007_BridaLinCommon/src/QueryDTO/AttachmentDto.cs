@@ -8,5 +8,7 @@ namespace BridaLin.QueryDTO
         public int? FileType { get; set; }
         public string SectionSourceID { get; set; }
         public string BidderID { get; set; }
+        public int AuditType { get; set; }
+        public string FileTitle { get; set; }
     }
 }

@@ -8,6 +8,8 @@ namespace BridaLin.QueryDTO
     {
         public string BidderID { get; set; }
         public string SectionSourceID { get; set; }
+        public int? IsBidderDecrypt { get; set; }
+        public int SortNumber { get; set; }
     }
 
     /// <summary>

@@ -34,6 +34,15 @@ namespace BridaLin.ViewModel
         public string BidderName { get; set; }
         public int IsRejection { get; set; }
         public DateTime? RejectionTime { get; set; }
+        public int? IsSign { get; set; }
+        public int? IsSubmitFile { get; set; }
+        public int? IsBidderDecrypt { get; set; }
+        public DateTime? UpLoadTime { get; set; }
+        public int SortNumber { get; set; }
+        public string openDateStringFormat { get; set; }
+        public string IssignDescription { get; set; }
+        public string UploadDescription { get; set; }
+        public string DecryptDescription { get; set; }
     }
 
     /// <summary>

@@ -40,6 +40,10 @@ namespace BridaLin.ViewModel
         /// </summary>
         public string strBidStatus { get; set; }
         /// <summary>
+        /// 投标进度（"3"、"4"为已开标之后）
+        /// </summary>
+        public string BidStatus { get; set; }
+        /// <summary>
         /// 已过开标时间：1
         /// </summary>
         public int IsOpenOver { get; set; }

@@ -17,9 +17,15 @@ namespace Aspose.Words
         {
             _document = doc;
             Font = new Font(this);
+            ParagraphFormat = new ParagraphFormat();
+            CellFormat = new CellFormat();
         }
 
         public Font Font { get; private set; }
+
+        public ParagraphFormat ParagraphFormat { get; private set; }
+
+        public CellFormat CellFormat { get; private set; }
 
         internal Bookmark CurrentBookmark { get; private set; }
 
@@ -33,7 +39,7 @@ namespace Aspose.Words
         private W.TableRow _row;
         private W.TableCell _cell;
 
-        public void StartTable()
+        public Tables.Table StartTable()
         {
             _table = new W.Table(new W.TableProperties(
                 new W.TableWidth { Width = "5000", Type = W.TableWidthUnitValues.Pct },
@@ -54,6 +60,7 @@ namespace Aspose.Words
                 W.Body body = _document.Body;
                 body.InsertBefore(_table, body.Elements<W.SectionProperties>().LastOrDefault());
             }
+            return new Tables.Table(_table);
         }
 
         public void InsertCell()
@@ -67,7 +74,40 @@ namespace Aspose.Words
 
         public void Write(string text)
         {
-            _cell.Elements<W.Paragraph>().Last().AppendChild(new W.Run(new W.Text(text ?? "") { Space = SpaceProcessingModeValues.Preserve }));
+            W.Paragraph paragraph = _cell.Elements<W.Paragraph>().Last();
+            if (ParagraphFormat.Alignment == ParagraphAlignment.Center)
+            {
+                paragraph.ParagraphProperties = new W.ParagraphProperties(new W.Justification { Val = W.JustificationValues.Center });
+            }
+            paragraph.AppendChild(Run(text));
+        }
+
+        /// <summary>
+        /// A paragraph of its own after the bookmark's paragraph (at the end when it has not moved).
+        /// </summary>
+        public void Writeln(string text)
+        {
+            W.Paragraph paragraph = new W.Paragraph(Run(text));
+            OpenXmlElement anchor = CurrentBookmark == null ? null : CurrentBookmark.Start.Ancestors<W.Paragraph>().FirstOrDefault();
+            if (anchor != null)
+            {
+                anchor.InsertAfterSelf(paragraph);
+            }
+            else
+            {
+                W.Body body = _document.Body;
+                body.InsertBefore(paragraph, body.Elements<W.SectionProperties>().LastOrDefault());
+            }
+        }
+
+        private W.Run Run(string text)
+        {
+            W.Run run = new W.Run(new W.Text(text ?? "") { Space = SpaceProcessingModeValues.Preserve });
+            if (Font.Bold)
+            {
+                run.RunProperties = new W.RunProperties(new W.Bold());
+            }
+            return run;
         }
 
         public void EndRow()
@@ -81,6 +121,37 @@ namespace Aspose.Words
         }
     }
 
+    public class ParagraphFormat
+    {
+        public ParagraphAlignment Alignment { get; set; }
+    }
+
+    /// <summary>
+    /// The cell settings the callers make; the built tables always have single black borders.
+    /// </summary>
+    public class CellFormat
+    {
+        public CellFormat()
+        {
+            Borders = new Borders();
+        }
+
+        public Borders Borders { get; private set; }
+
+        public Tables.CellMerge VerticalMerge { get; set; }
+
+        public Tables.CellVerticalAlignment VerticalAlignment { get; set; }
+
+        public bool WrapText { get; set; }
+    }
+
+    public class Borders
+    {
+        public LineStyle LineStyle { get; set; }
+
+        public Color Color { get; set; }
+    }
+
     public class Font
     {
         private readonly DocumentBuilder _builder;
@@ -90,6 +161,8 @@ namespace Aspose.Words
         {
             _builder = builder;
         }
+
+        public bool Bold { get; set; }
 
         public Color Color
         {

@@ -24,8 +24,32 @@ namespace Aspose.Words
         ReadOnly = 3
     }
 
+    public enum ParagraphAlignment
+    {
+        Left = 0,
+        Center = 1
+    }
+
+    public enum LineStyle
+    {
+        Single = 1
+    }
+
     public enum NodeType
     {
         Table = 5
+    }
+}
+
+namespace Aspose.Words.Tables
+{
+    public enum CellMerge
+    {
+        First = 1
+    }
+
+    public enum CellVerticalAlignment
+    {
+        Center = 1
     }
 }
