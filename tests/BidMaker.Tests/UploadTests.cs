@@ -56,7 +56,7 @@ namespace BidMaker.Tests
             });
         }
 
-        private static ucUploadFile Open(Form host)
+        internal static ucUploadFile Open(Form host)
         {
             Panel panelContent = new Panel { Dock = DockStyle.Fill };
             host.Controls.Add(panelContent);
@@ -71,7 +71,7 @@ namespace BidMaker.Tests
         /// Answers what an upload, a trial decryption or a withdrawal asks: the CA notice and PIN,
         /// or the enterprise login, and a save dialog.
         /// </summary>
-        private static void Answering(string saveTo = null)
+        internal static void Answering(string saveTo = null)
         {
             Ui.When(f => f is frmUpLoadTips, f => Ui.Find<Button>(f, "btnOK").PerformClick());
             SignPage.EnterPin("123456");
