@@ -52,7 +52,7 @@ namespace BidMaker.Server
                     .Select((k, i) => new PublishBidder
                     {
                         BidderID = k.BidderID,
-                        BidderName = k.BidderName,
+                        BidderName = store.Users.Where(u => u.Companyid == k.BidderID).Select(u => u.UserCompany).FirstOrDefault() ?? k.BidderName,
                         UpLoadTime = k.UploadTime,
                         SortNumber = i + 1,
                         IsSubmitFile = 1,

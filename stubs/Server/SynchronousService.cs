@@ -136,12 +136,17 @@ namespace BidMaker.Server
         }
 
         /// <summary>
-        /// The opening's decryption: decrypts the stage's files as PreDecryptBidFile does, then
-        /// records the bidder's upload of that stage decrypted and keeps the opening-list values of
-        /// its OpenListResult.xml.
+        /// The opening's decryption, from the section's opening time on: decrypts the stage's files
+        /// as PreDecryptBidFile does, then records the bidder's upload of that stage decrypted and
+        /// keeps the opening-list values of its OpenListResult.xml.
         /// </summary>
         public ReturnDto DecryptBidFile(BidFileKeysVM dto)
         {
+            Section section = store.Section(dto.SectionSourceID);
+            if (section == null || DateTime.Now < store.At(section.OpenMinutes))
+            {
+                return new ReturnDto { Message = "未到开标时间，不能解密" };
+            }
             List<OpenListResultVM> values = null;
             ReturnDto result = Decrypt(dto, (name, content) =>
             {
