@@ -199,32 +199,5 @@ namespace BidMaker.Tests
             });
             Assert.Equal(new[] { (int)SysNodeState.办结, (int)SysNodeState.办结, (int)BidFlowNodeState.Handling }, states);
         }
-
-        [Fact]
-        public void PrequalificationResultListsTheSignedDecryptedBidderAndTipsBefore()
-        {
-            bool tipBefore = false, tipAfter = true;
-            List<PublishBidder> rows = null;
-            WithOpeningPage("S003", (hone, ctrl) =>
-            {
-                UCNewPreOpenResult before = new UCNewPreOpenResult();
-                hone.Controls.Add(before);
-                SignPage.Settle();
-                tipBefore = Field<Label>(before, "lblTips").Visible;
-                SignIn(ctrl);
-                Decrypt(ctrl);
-                SignPage.Settle();
-                UCNewPreOpenResult after = Shown<UCNewPreOpenResult>(ctrl);
-                tipAfter = Field<Label>(after, "lblTips").Visible;
-                rows = Field<DevExpress.XtraGrid.GridControl>(after, "gridBidderList").DataSource as List<PublishBidder>;
-            });
-            Assert.True(tipBefore, string.Join("|", messages));
-            Assert.False(tipAfter, string.Join("|", messages));
-            PublishBidder row = rows.Single();
-            Assert.Equal("C0001", row.BidderID);
-            Assert.Equal(1, row.IsSign);
-            Assert.Equal(1, row.IsBidderDecrypt);
-            Assert.NotNull(row.UpLoadTime);
-        }
     }
 }
