@@ -114,6 +114,7 @@ namespace BridaLin.BidMaker.UI
         /// <param name="nodevm"></param>
         public void ClickOneNode(SystemNodeVM nodevm)
         {
+            if (nodevm == null) return;
             UINode _uiNode = null;
             foreach (UINode node in flowLayoutPanel1.Controls)
             {
@@ -123,6 +124,7 @@ namespace BridaLin.BidMaker.UI
                     break;
                 }
             }
+            if (_uiNode == null) return;
 
             node_ClientEvent(_uiNode, null);
         }

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BridaLin.BidMaker.UI;
+using BridaLin.Model;
+using BridaLin.ViewModel;
+using Xunit;
+
+namespace BidMaker.Tests
+{
+    /// <summary>
+    /// The parts of the workspace (ucMain in frmHone) as ucMain and frmHone use them.
+    /// </summary>
+    public class WorkspaceTests
+    {
+        private static SystemNodeVM Node(string id, string name, BidFlowNodeState state)
+        {
+            return new SystemNodeVM { ID = id, SysNodeName = name, Level = 1, SysNodeState = (int)state };
+        }
+
+        [Fact]
+        public void NodeBarShowsStatesAndReportsTheClickedNode()
+        {
+            List<SystemNodeVM> nodes = new List<SystemNodeVM>
+            {
+                Node("1", "文件编辑", BidFlowNodeState.Handled),
+                Node("2", "评标办法索引", BidFlowNodeState.Handling),
+                Node("3", "电子签章", BidFlowNodeState.NotBegin)
+            };
+            Ui.Run(() =>
+            {
+                using (Form host = new Form())
+                {
+                    ucNodePage page = new ucNodePage(nodes);
+                    List<UINode> clicked = new List<UINode>();
+                    page.ClickEvent += (s, e) => clicked.Add((UINode)s);
+                    host.Controls.Add(page);
+                    host.Show();
+                    List<UINode> bar = page.Controls[0].Controls.Cast<UINode>().ToList();
+                    Assert.Equal(new[] { "1", "2", "3" }, bar.Select(n => n.AccessibleDescription).ToArray());
+                    Assert.Equal(new[] { BidFlowNodeState.Handled, BidFlowNodeState.Handling, BidFlowNodeState.NotBegin }, bar.Select(n => ProjectList.Field<BidFlowNodeState>(n, "nodeStage")).ToArray());
+
+                    page.ClickOneNode(nodes[1]);
+                    page.ClickOneNode(null);
+                    page.ClickOneNode(Node("9", "评标结果", BidFlowNodeState.NotBegin));
+                    Assert.Equal(new[] { bar[1] }, clicked);
+                    Assert.True(ProjectList.Field<Label>(bar[1], "lblNodeName").Font.Bold);
+
+                    bar[2].GetType().GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(bar[2], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                    Assert.Equal(bar[2], clicked.Last());
+                    Assert.False(ProjectList.Field<Label>(bar[1], "lblNodeName").Font.Bold);
+
+                    page.RefreshNodeState(new List<SystemNodeVM> { Node("3", "电子签章", BidFlowNodeState.Handling) });
+                    Assert.Equal(BidFlowNodeState.Handling, ProjectList.Field<BidFlowNodeState>(bar[2], "nodeStage"));
+                    Assert.Equal("3", ((SystemNodeVM)bar[2].Tag).ID);
+                }
+            });
+        }
+    }
+}
