@@ -19,6 +19,11 @@ namespace BridaLin.BidMaker.UI
         public static UserInfoModel CurrentUser { get; set; }
 
         /// <summary>
+        /// 投标文件编辑方式（未导入时为空）
+        /// </summary>
+        public static FileOperationType? FileEditType { get; set; }
+
+        /// <summary>
         /// 当前项目
         /// </summary>
         public static TenderViewModel CurrentProject { get; set; }

@@ -58,5 +58,45 @@ namespace BidMaker.Tests
                 }
             });
         }
+
+        [Fact]
+        public void ButtonBarDrawsOneButtonPerItemAndReportsItsGroupAndItem()
+        {
+            Ui.Run(() =>
+            {
+                using (Form host = new Form())
+                {
+                    Panel plButtonList = new Panel { Dock = DockStyle.Fill };
+                    host.Controls.Add(plButtonList);
+                    host.Show();
+                    List<Tuple<EmButtonOperGroup, ButtonListVM>> clicks = new List<Tuple<EmButtonOperGroup, ButtonListVM>>();
+                    ucButtonList bar = CommonHelperEx.getInstance<ucButtonList, Panel>(plButtonList, DockStyle.Fill, true);
+                    bar.ClickAction += (group, item) => clicks.Add(Tuple.Create(group, (ButtonListVM)item));
+
+                    bar.Init(EmButtonOperGroup.ElectronicSignatureGroup, new List<ButtonListVM>
+                    {
+                        new ButtonListVM { BtnID = "a", BtnName = "签章", BtnType = EmButtonType.SubmitButton, OperType = EmButtonOperType.EleSign },
+                        new ButtonListVM { BtnID = "b", BtnName = "查找", BtnType = EmButtonType.RoundBorderButton, OperType = EmButtonOperType.Search, IsEnable = false },
+                        new ButtonListVM { BtnID = "c", BtnName = "去上传文件", BtnType = EmButtonType.GoNextButton, OperType = EmButtonOperType.UploadFile }
+                    });
+                    List<Button> buttons = bar.Controls[0].Controls.Cast<Button>().ToList();
+                    Assert.Equal(new[] { "签章", "查找", "去上传文件" }, buttons.Select(b => b.Text).ToArray());
+                    Assert.Equal(new[] { typeof(BridaLin.Base.Utility.SubmitButton), typeof(BridaLin.Base.Utility.RoundBorderButton), typeof(BridaLin.Base.Utility.GoNextButton) }, buttons.Select(b => b.GetType()).ToArray());
+                    Assert.False(buttons[1].Enabled);
+                    buttons[2].PerformClick();
+                    Assert.Equal(EmButtonOperGroup.ElectronicSignatureGroup, clicks.Single().Item1);
+                    Assert.Equal(EmButtonOperType.UploadFile, clicks.Single().Item2.OperType);
+
+                    Assert.Same(bar, CommonHelperEx.getInstance<ucButtonList, Panel>(plButtonList, DockStyle.Fill, true));
+                    bar.Init(EmButtonOperGroup.FilePreviewGroup, new List<ButtonListVM>
+                    {
+                        new ButtonListVM { BtnID = "d", BtnName = "去签章", BtnType = EmButtonType.GoNextButton, OperType = EmButtonOperType.GoSign }
+                    });
+                    Button next = bar.Controls[0].Controls.Cast<Button>().Single();
+                    next.PerformClick();
+                    Assert.Equal(Tuple.Create(EmButtonOperGroup.FilePreviewGroup, EmButtonOperType.GoSign), Tuple.Create(clicks.Last().Item1, clicks.Last().Item2.OperType));
+                }
+            });
+        }
     }
 }
