@@ -37,6 +37,7 @@ namespace BidMaker.Server
             Register(new MaterialListBLL(Store));
             Register(new BidFileKeysBLL(Store));
             Register(new LoginExBLL(Store));
+            Register(new MemberLevelBLL(Store));
             services["Synchronous"] = Synchronous;
             listener.Prefixes.Add(BaseAddress + "/");
         }

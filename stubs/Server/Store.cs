@@ -23,6 +23,8 @@ namespace BidMaker.Server
             Sections = Load<List<Section>>("sections.json");
             Configs = Load<List<SystemConfig>>("systemconfig.json");
             CaKeys = Load<List<CaBinding>>("cakeys.json");
+            MemberLevels = Load<List<MemberLevel>>("memberlevels.json");
+            Opinions = new SynchronizedList<OpinionCollectDto>();
             Logs = new SynchronizedList<LogVM>();
             PaidFees = new SynchronizedList<PlatformFeeModel>();
             MaterialLists = new List<MaterialListVM>();
@@ -65,6 +67,13 @@ namespace BidMaker.Server
         public List<UserInfoModel> Users { get; private set; }
 
         public List<Section> Sections { get; private set; }
+
+        public List<MemberLevel> MemberLevels { get; private set; }
+
+        /// <summary>
+        /// The opinions bidders sent through the feedback form.
+        /// </summary>
+        public SynchronizedList<OpinionCollectDto> Opinions { get; private set; }
 
         public List<SystemConfig> Configs { get; private set; }
 

@@ -7,6 +7,7 @@ using BridaLin.Common.Utility;
 using BridaLin.Model.Synchronous;
 using BridaLin.Interface.Utility;
 using BridaLin.Model;
+using BridaLin.QueryDTO;
 using BridaLin.ViewModel;
 using VELTATEC.Model.Synchronous;
 
@@ -70,6 +71,19 @@ namespace BidMaker.Server
             {
                 return store.PaidFees.Any(p => p.BidSectionID == model.BidSectionID && p.CompanyId == model.CompanyId && p.IndentType == model.IndentType);
             }
+        }
+
+        /// <summary>
+        /// Keeps a bidder's opinion and answers as the platform does, with its result in operDesc.
+        /// </summary>
+        public string SetOpinionCollect(OpinionCollectDto dto)
+        {
+            if (dto == null || string.IsNullOrWhiteSpace(dto.Suggest))
+            {
+                return "<?xml version=\"1.0\" encoding=\"utf-8\"?><result><operCode>1</operCode><operDesc>意见内容不能为空</operDesc></result>";
+            }
+            store.Opinions.Add(dto);
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><result><operCode>0</operCode><operDesc>提交成功，感谢您的反馈</operDesc></result>";
         }
 
         public bool AddBidFile(string bidSectionID, string isPrePart, string attID, string companyId)

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using BidMaker.Server;
 using BridaLin.BidMaker.UI;
+using BridaLin.BidMaker.UI.NewStyleBidTool;
 using BridaLin.Model;
 using BridaLin.ViewModel;
 using Xunit;
@@ -97,6 +99,47 @@ namespace BidMaker.Tests
                     Assert.Equal(Tuple.Create(EmButtonOperGroup.FilePreviewGroup, EmButtonOperType.GoSign), Tuple.Create(clicks.Last().Item1, clicks.Last().Item2.OperType));
                 }
             });
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void SpecialServiceShowsManagerToVipAndHintWithCountToNormalMember()
+        {
+            ServerHost server = TestEnvironment.Server;
+            Func<string, string, string[]> open = (loginId, nodeName) =>
+            {
+                GlobalVariableEx.CurrentUser = server.Store.Users.First(u => u.LoginId == loginId);
+                string[] shown = null;
+                Ui.Run(() =>
+                {
+                    using (frmSpecialService form = new frmSpecialService(Node("3", nodeName, BidFlowNodeState.Handling)))
+                    {
+                        form.Show();
+                        ucSpecialService uc = ProjectList.Field<ucSpecialService>(form, "ucSpecialService1");
+                        Pump(() => uc.panelGoldLevel.Visible ? uc.lblManageer.Text.Contains("王芳") : uc.labelCompanyNum.Text != "");
+                        shown = new[] { uc.panelGoldLevel.Visible ? "VIP" : "普通", uc.lblManageer.Text, uc.labelNormalHint1.Text, uc.labelCompanyNum.Text };
+                    }
+                });
+                return shown;
+            };
+
+            string[] vip = open("bidder02", "电子签章");
+            Assert.Equal("VIP", vip[0]);
+            Assert.Equal("   客户经理：王芳", vip[1]);
+
+            string[] normal = open("bidder01", "文件上传");
+            Assert.Equal("普通", normal[0]);
+            Assert.Equal("如果您在上传过程中存有顾虑\n\n\n投标过程中需要咨询其他细节问题", normal[2]);
+            Assert.Equal(server.Store.MemberLevels.Count(m => m.IsShowVip == 0).ToString(), normal[3]);
         }
     }
 }

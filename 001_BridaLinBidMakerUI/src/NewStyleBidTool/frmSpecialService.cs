@@ -3,17 +3,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using BridaLin.Common.Utility;
 using BridaLin.IBLL;
-using BridaLin.IBLL.Interactive;
-using BridaLin.IBLL.ParseWord;
 using BridaLin.Model;
 using BridaLin.Proxy.Utility;
 using BridaLin.QueryDTO;
-using BridaLin.QueryDTO.BidFile;
-using BridaLin.QueryDTO.StructureBid;
 using BridaLin.ViewModel;
 
 namespace BridaLin.BidMaker.UI.NewStyleBidTool
 {
+    using Control = System.Windows.Forms.Control;
+
     /// <summary>
     /// 专人服务申请
     /// </summary>

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using BridaLin.Model;
 using BridaLin.Model.Synchronous;
 using BridaLin.Proxy.Utility;
+using BridaLin.QueryDTO;
 using BridaLin.ViewModel;
 using VELTATEC.Model.Synchronous;
 
@@ -46,6 +47,14 @@ namespace BridaLin.Interface.Utility
         public static bool RevertBidFile(string bidSectionID, string isPrePart, string companyId)
         {
             return ServiceClient.Post<bool>(Service, "RevertBidFile", bidSectionID, isPrePart, companyId);
+        }
+
+        /// <summary>
+        /// 意见反馈：返回平台的XML应答（operDesc为结果说明）
+        /// </summary>
+        public static string SetOpinionCollect(OpinionCollectDto dto)
+        {
+            return ServiceClient.Post<string>(Service, "SetOpinionCollect", dto);
         }
     }
 

@@ -6,6 +6,7 @@ namespace BridaLin.Model
     public class UserInfoModel
     {
         public string Companyid { get; set; }
+        public string Department { get; set; }
         public string EnterpriseID { get; set; }
         public string LoginId { get; set; }
         public string LoginType { get; set; }
