@@ -31,6 +31,7 @@ namespace BridaLin.BidMaker.UI
             this.components = new System.ComponentModel.Container();
             this.pnlTop = new System.Windows.Forms.Panel();
             this.lblUser = new System.Windows.Forms.Label();
+            this.lblAdvise = new System.Windows.Forms.Label();
             this.lblTitle = new System.Windows.Forms.Label();
             this.pnlContent = new System.Windows.Forms.Panel();
             this.ucTenderProject1 = new BridaLin.BidMaker.UI.ucTenderProject();
@@ -43,6 +44,7 @@ namespace BridaLin.BidMaker.UI
             // 
             this.pnlTop.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(131)))), ((int)(((byte)(255)))));
             this.pnlTop.Controls.Add(this.lblUser);
+            this.pnlTop.Controls.Add(this.lblAdvise);
             this.pnlTop.Controls.Add(this.lblTitle);
             this.pnlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTop.Location = new System.Drawing.Point(0, 0);
@@ -60,6 +62,20 @@ namespace BridaLin.BidMaker.UI
             this.lblUser.Size = new System.Drawing.Size(400, 50);
             this.lblUser.TabIndex = 1;
             this.lblUser.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblAdvise
+            // 
+            this.lblAdvise.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblAdvise.Dock = System.Windows.Forms.DockStyle.Right;
+            this.lblAdvise.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblAdvise.ForeColor = System.Drawing.Color.White;
+            this.lblAdvise.Location = new System.Drawing.Point(544, 0);
+            this.lblAdvise.Name = "lblAdvise";
+            this.lblAdvise.Size = new System.Drawing.Size(80, 50);
+            this.lblAdvise.TabIndex = 2;
+            this.lblAdvise.Text = "意见反馈";
+            this.lblAdvise.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblAdvise.Click += new System.EventHandler(this.lblAdvise_Click);
             // 
             // lblTitle
             // 
@@ -121,6 +137,7 @@ namespace BridaLin.BidMaker.UI
         private System.Windows.Forms.Panel pnlTop;
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Label lblUser;
+        private System.Windows.Forms.Label lblAdvise;
         private System.Windows.Forms.Panel pnlContent;
         private BridaLin.BidMaker.UI.ucTenderProject ucTenderProject1;
         private System.Windows.Forms.Timer timer1;

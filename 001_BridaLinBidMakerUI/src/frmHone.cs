@@ -11,6 +11,7 @@ namespace BridaLin.BidMaker.UI
     public partial class frmHone : Form
     {
         private ucLoading loading = new ucLoading();
+        private frmAdvise advise = null;
 
         public frmHone()
         {
@@ -34,6 +35,21 @@ namespace BridaLin.BidMaker.UI
         private void ucTenderProject1_AfterChoseProject(object sender, EventArgs e)
         {
             this.Text = "优质采投标工具   " + GlobalVariableEx.CurrentBidsection.tenderProjectName + "（" + GlobalVariableEx.CurrentBidsection.tenderProjectCode + "）";
+        }
+
+        /// <summary>
+        /// 意见反馈：提交成功后窗体隐藏，再次打开时沿用
+        /// </summary>
+        private void lblAdvise_Click(object sender, EventArgs e)
+        {
+            if (advise == null || advise.IsDisposed)
+            {
+                advise = new frmAdvise();
+                advise.StartPosition = FormStartPosition.CenterParent;
+                advise.Owner = this;
+            }
+            advise.Show();
+            advise.Activate();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

@@ -141,5 +141,35 @@ namespace BidMaker.Tests
             Assert.Equal("如果您在上传过程中存有顾虑\n\n\n投标过程中需要咨询其他细节问题", normal[2]);
             Assert.Equal(server.Store.MemberLevels.Count(m => m.IsShowVip == 0).ToString(), normal[3]);
         }
+
+        [Fact]
+        public void FeedbackFromHeaderRefusesEmptyTextAndHidesAfterServerAcceptsIt()
+        {
+            ServerHost server = TestEnvironment.Server;
+            int before = server.Store.Opinions.Count;
+            List<string> messages = new List<string>();
+            bool hiddenAfterSubmit = false;
+            string textAfterSubmit = null;
+            ProjectList.Open("bidder01", messages, (hone, list) =>
+            {
+                Label header = Ui.Find<Label>(hone, "lblAdvise");
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(header, new object[] { EventArgs.Empty });
+                frmAdvise advise = Application.OpenForms.OfType<frmAdvise>().Single(f => f.Visible);
+                Button submit = Ui.Find<Button>(advise, "btnSubmit");
+                TextBox opinion = Ui.Find<TextBox>(advise, "txtOpinion");
+                opinion.Text = "   ";
+                submit.PerformClick();
+                Assert.True(advise.Visible);
+                opinion.Text = "希望增加批量导出功能";
+                submit.PerformClick();
+                hiddenAfterSubmit = !advise.Visible;
+                textAfterSubmit = opinion.Text;
+            });
+            Assert.Equal(new[] { "建议不能为空！", "提交成功，感谢您的反馈" }, messages.ToArray());
+            Assert.True(hiddenAfterSubmit);
+            Assert.Equal("", textAfterSubmit);
+            BridaLin.QueryDTO.OpinionCollectDto kept = server.Store.Opinions.Skip(before).Single();
+            Assert.Equal(new[] { "希望增加批量导出功能", "5", "张伟", "P019" }, new[] { kept.Suggest, kept.sType, kept.ByMan, kept.MethodCode });
+        }
     }
 }
