@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BidMaker.Server;
@@ -170,6 +171,41 @@ namespace BidMaker.Tests
             Assert.Equal("", textAfterSubmit);
             BridaLin.QueryDTO.OpinionCollectDto kept = server.Store.Opinions.Skip(before).Single();
             Assert.Equal(new[] { "希望增加批量导出功能", "5", "张伟", "P019" }, new[] { kept.Suggest, kept.sType, kept.ByMan, kept.MethodCode });
+        }
+
+        [Fact]
+        public void EvaluationPageSignsTheChosenReplyAndRefusesSendingItUnsealed()
+        {
+            Assert.NotNull(TestEnvironment.Server);
+            GlobalVariableEx.CurrentProject = new TenderViewModel { AgencyId = "A001" };
+            string reply = Path.Combine(Path.GetTempPath(), "询标函回复.pdf");
+            File.Copy(SignPage.BidPdf(), reply, true);
+            List<string> messages = new List<string>();
+            string shown = null;
+            Ui.Run(() =>
+            {
+                using (Form host = new Form())
+                {
+                    ucInquiryCtrl page = new ucInquiryCtrl { Dock = DockStyle.Fill };
+                    host.Controls.Add(page);
+                    host.Show();
+                    ProjectList.AnswerMessages(messages);
+                    Ui.When(f => f is frmInquiryBidFileSign && messages.Contains("加载完成"), sign =>
+                    {
+                        Ui.Find<Button>(sign, "buttonUpload").PerformClick();
+                        SignPage.EnterPin("123456");
+                        Ui.Find<Button>(sign, "goSign").PerformClick();
+                        Ui.Find<Button>(sign, "buttonUpload").PerformClick();
+                    });
+                    ImportPage.Choosing(reply, () => Ui.Find<Button>(page, "btnChooseReply").PerformClick());
+                    shown = Ui.Find<Label>(page, "lblReplyFile").Text;
+                }
+            });
+            Assert.Equal(new[] { "加载完成", "询标函回复文件未签章，请签章！", "确定发送回复文件？\n如需添加附件，请先添加附件" }, messages.ToArray());
+            Assert.Equal("已签章的回复文件：" + reply, shown);
+            AxHWPOSTILLib.AxHWPostil saved = new AxHWPOSTILLib.AxHWPostil();
+            saved.LoadFile(reply);
+            Assert.Equal(1, saved.GetNoteNum(3));
         }
     }
 }

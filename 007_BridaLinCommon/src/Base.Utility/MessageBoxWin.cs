@@ -28,7 +28,7 @@ namespace BridaLin.Base.Utility
         /// <summary>
         /// 询问，确定返回true
         /// </summary>
-        public static bool ShowQuestion(string msg, Form owner)
+        public static bool ShowQuestion(string msg, Form owner = null)
         {
             return ShowQuestion(msg, ConfirmButtonType.OkCancel, false, owner);
         }

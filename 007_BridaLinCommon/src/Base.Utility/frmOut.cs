@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace BridaLin.Control.Utility
+namespace BridaLin.Base.Utility
 {
     /// <summary>
     /// 带标题栏的窗体：标题由SetTitle设置，点击关闭按钮关闭

@@ -1,4 +1,4 @@
-namespace BridaLin.Control.Utility
+namespace BridaLin.Base.Utility
 {
     partial class frmOut
     {
