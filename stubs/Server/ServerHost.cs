@@ -149,6 +149,21 @@ namespace BidMaker.Server
                     Store.PaidFees.Add(JsonConvert.DeserializeObject<PlatformFeeModel>(body));
                     Write(response, "true", Encoding.UTF8);
                 }
+                else if (path == "test/TenderFileChanged")
+                {
+                    // A test (or a try by hand) changes a section's tender file: {"BidSectionID":..,"NewTenderFileChangeId":..}.
+                    JObject change = JObject.Parse(body);
+                    Section section = Store.Section((string)change["BidSectionID"]);
+                    if (section == null)
+                    {
+                        response.StatusCode = 404;
+                    }
+                    else
+                    {
+                        section.NewTenderFileChangeId = (string)change["NewTenderFileChangeId"] ?? Guid.NewGuid().ToString();
+                        Write(response, "true", Encoding.UTF8);
+                    }
+                }
                 else
                 {
                     response.StatusCode = 404;
