@@ -36,6 +36,7 @@ namespace BidMaker.Server
             Register(TenderFiles);
             Register(new MaterialListBLL(Store));
             Register(new BidFileKeysBLL(Store));
+            Register(new BidderSigninOpenDataBLL(Store));
             Register(new LoginExBLL(Store));
             Register(new MemberLevelBLL(Store));
             services["Synchronous"] = Synchronous;
@@ -163,6 +164,16 @@ namespace BidMaker.Server
                         section.NewTenderFileChangeId = (string)change["NewTenderFileChangeId"] ?? Guid.NewGuid().ToString();
                         Write(response, "true", Encoding.UTF8);
                     }
+                }
+                else if (path == "test/MoveOpening")
+                {
+                    // Only a test (or a try by hand) moves a section's deadline and opening time
+                    // (minutes from the server's start), so that the opening can follow an upload.
+                    Section moved = JsonConvert.DeserializeObject<Section>(body);
+                    Section section = Store.Section(moved.BidSectionID);
+                    section.SubmitEndMinutes = moved.SubmitEndMinutes;
+                    section.OpenMinutes = moved.OpenMinutes;
+                    Write(response, "true", Encoding.UTF8);
                 }
                 else
                 {
