@@ -13,7 +13,6 @@ using BridaLin.Model;
 using BridaLin.Model.Word;
 using BridaLin.Proxy.Utility;
 using BridaLin.QueryDTO;
-using BridaLin.QueryDTO.BidFile;
 using BridaLin.ViewModel;
 using BridaLin.Word.Utility;
 using System.IO;
@@ -26,6 +25,8 @@ using BridaLin.BidMaker.UI.Ctls;
 using BridaLin.BidMaker.UI.NewStyleBidTool;
 namespace BridaLin.BidMaker.UI.UserControls
 {
+    using Control = System.Windows.Forms.Control;
+
     public partial class ucMain : UserControl
     {
         public event Action<object, EventArgs> GoHomePage;
