@@ -38,6 +38,7 @@ namespace BidMaker.Server
             Register(new BidFileKeysBLL(Store));
             Register(new BidderSigninOpenDataBLL(Store));
             Register(new LoginExBLL(Store));
+            Register(new MemberLevelBLL(Store));
             services["Synchronous"] = Synchronous;
             listener.Prefixes.Add(BaseAddress + "/");
         }
@@ -158,6 +159,21 @@ namespace BidMaker.Server
                     section.SubmitEndMinutes = moved.SubmitEndMinutes;
                     section.OpenMinutes = moved.OpenMinutes;
                     Write(response, "true", Encoding.UTF8);
+                }
+                else if (path == "test/TenderFileChanged")
+                {
+                    // A test (or a try by hand) changes a section's tender file: {"BidSectionID":..,"NewTenderFileChangeId":..}.
+                    JObject change = JObject.Parse(body);
+                    Section section = Store.Section((string)change["BidSectionID"]);
+                    if (section == null)
+                    {
+                        response.StatusCode = 404;
+                    }
+                    else
+                    {
+                        section.NewTenderFileChangeId = (string)change["NewTenderFileChangeId"] ?? Guid.NewGuid().ToString();
+                        Write(response, "true", Encoding.UTF8);
+                    }
                 }
                 else
                 {
