@@ -182,6 +182,109 @@ namespace BridaLin.Word.Utility
         }
 
         /// <summary>
+        /// 按标题拆分Word文档：从指定大纲级别的标题起，到下一个同级或更高级标题前为一章，
+        /// 各章以章节名称命名另存为.doc文件
+        /// </summary>
+        /// <param name="docPath">Word文件路径</param>
+        /// <param name="outDir">章节文件目录</param>
+        /// <param name="level">标题大纲级别（2：标题2）</param>
+        /// <param name="chapters">章节列表：各章节先按名称、再按顺序对应标题，保留原章节信息；
+        /// 未对应标题的章节不变，多出的标题追加为新章节</param>
+        /// <returns>章节列表</returns>
+        public static List<FileChapterVM> Split(string docPath, string outDir, int level, List<FileChapterVM> chapters = null)
+        {
+            List<FileChapterVM> result = chapters == null ? new List<FileChapterVM>() : new List<FileChapterVM>(chapters);
+            try
+            {
+                Document doc = new Document(docPath);
+                List<Node> nodes = BodyNodes(doc);
+                List<int> starts = Enumerable.Range(0, nodes.Count).Where(i => HeadingLevel(nodes[i]) == level).ToList();
+                List<string> names = starts.Select(i => nodes[i].ToString(SaveFormat.Text).Trim()).ToList();
+                FileChapterVM[] owners = new FileChapterVM[starts.Count];
+                foreach (bool byName in new[] { true, false })
+                {
+                    for (int c = 0; c < result.Count; c++)
+                    {
+                        int index = byName ? names.IndexOf((result[c].ChapterName ?? "").Trim()) : c;
+                        if (index >= 0 && index < owners.Length && owners[index] == null && !owners.Contains(result[c]))
+                            owners[index] = result[c];
+                    }
+                }
+                Directory.CreateDirectory(outDir);
+                HashSet<string> files = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                for (int k = 0; k < starts.Count; k++)
+                {
+                    if (owners[k] == null)
+                    {
+                        owners[k] = new FileChapterVM
+                        {
+                            ChapterID = Guid.NewGuid().ToString(),
+                            ChapterName = names[k],
+                            SortNum = result.Count == 0 ? 1 : result.Max(c => c.SortNum) + 1,
+                            IsTransform = "未转换",
+                            IsCreate = "未生成",
+                            IsSign = "未签章",
+                            IsMust = 1,
+                            IsUseSign = 1
+                        };
+                        result.Add(owners[k]);
+                    }
+                    string fileName = new string((owners[k].ChapterName ?? "").Trim().Select(c => char.IsControl(c) || "\\/:*?\"<>|".IndexOf(c) >= 0 ? '_' : c).ToArray());
+                    if (!files.Add(fileName))
+                    {
+                        fileName += "_" + (k + 1);
+                        files.Add(fileName);
+                    }
+                    owners[k].FileDir = outDir;
+                    owners[k].FilePath = Path.Combine(outDir, fileName + ".doc");
+                    int end = starts[k] + 1;
+                    while (end < nodes.Count && HeadingLevel(nodes[end]) > level)
+                        end++;
+                    Document part = doc.Clone();
+                    List<Node> partNodes = BodyNodes(part);
+                    for (int i = 0; i < partNodes.Count; i++)
+                    {
+                        if (i < starts[k] || i >= end)
+                            partNodes[i].Remove();
+                    }
+                    foreach (Section section in part.Sections.ToArray())
+                    {
+                        if (section.Body.GetChildNodes(NodeType.Any, false).Count == 0)
+                            section.Remove();
+                    }
+                    part.Save(owners[k].FilePath, SaveFormat.Doc);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteException(ex);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 文档各节正文中的段落、表格等节点
+        /// </summary>
+        private static List<Node> BodyNodes(Document doc)
+        {
+            List<Node> nodes = new List<Node>();
+            foreach (Section section in doc.Sections)
+            {
+                nodes.AddRange(section.Body.GetChildNodes(NodeType.Any, false).Cast<Node>());
+            }
+            return nodes;
+        }
+
+        /// <summary>
+        /// 节点的标题级别（1~9），非标题为10以上
+        /// </summary>
+        private static int HeadingLevel(Node node)
+        {
+            Paragraph paragraph = node as Paragraph;
+            return paragraph == null ? int.MaxValue : (int)paragraph.ParagraphFormat.OutlineLevel + 1;
+        }
+
+        /// <summary>
         /// 表格行各单元格的文字
         /// </summary>
         internal static List<string> CellTexts(Row row)

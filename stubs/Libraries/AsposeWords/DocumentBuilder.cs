@@ -124,6 +124,8 @@ namespace Aspose.Words
     public class ParagraphFormat
     {
         public ParagraphAlignment Alignment { get; set; }
+
+        public OutlineLevel OutlineLevel { get; set; }
     }
 
     /// <summary>

@@ -37,7 +37,14 @@ namespace Aspose.Words
 
     public enum NodeType
     {
+        Any = 0,
         Table = 5
+    }
+
+    public enum OutlineLevel
+    {
+        Level1 = 0,
+        BodyText = 9
     }
 }
 
