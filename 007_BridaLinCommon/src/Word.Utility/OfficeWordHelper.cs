@@ -188,8 +188,8 @@ namespace BridaLin.Word.Utility
         /// <param name="docPath">Word文件路径</param>
         /// <param name="outDir">章节文件目录</param>
         /// <param name="level">标题大纲级别（2：标题2）</param>
-        /// <param name="chapters">章节列表：各章节先按名称、再按顺序对应标题，保留原章节信息；
-        /// 未对应标题的章节不变，多出的标题追加为新章节</param>
+        /// <param name="chapters">章节列表：按名称对应标题的章节保留原章节信息，
+        /// 未对应标题的章节不变，其余标题追加为新章节</param>
         /// <returns>章节列表</returns>
         public static List<FileChapterVM> Split(string docPath, string outDir, int level, List<FileChapterVM> chapters = null)
         {
@@ -200,18 +200,8 @@ namespace BridaLin.Word.Utility
                 List<Node> nodes = BodyNodes(doc);
                 List<int> starts = Enumerable.Range(0, nodes.Count).Where(i => HeadingLevel(nodes[i]) == level).ToList();
                 List<string> names = starts.Select(i => nodes[i].ToString(SaveFormat.Text).Trim()).ToList();
-                FileChapterVM[] owners = new FileChapterVM[starts.Count];
-                foreach (bool byName in new[] { true, false })
-                {
-                    for (int c = 0; c < result.Count; c++)
-                    {
-                        int index = byName ? names.IndexOf((result[c].ChapterName ?? "").Trim()) : c;
-                        if (index >= 0 && index < owners.Length && owners[index] == null && !owners.Contains(result[c]))
-                            owners[index] = result[c];
-                    }
-                }
+                FileChapterVM[] owners = names.Select(n => result.FirstOrDefault(c => (c.ChapterName ?? "").Trim() == n)).ToArray();
                 Directory.CreateDirectory(outDir);
-                HashSet<string> files = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                 for (int k = 0; k < starts.Count; k++)
                 {
                     if (owners[k] == null)
@@ -230,11 +220,6 @@ namespace BridaLin.Word.Utility
                         result.Add(owners[k]);
                     }
                     string fileName = new string((owners[k].ChapterName ?? "").Trim().Select(c => char.IsControl(c) || "\\/:*?\"<>|".IndexOf(c) >= 0 ? '_' : c).ToArray());
-                    if (!files.Add(fileName))
-                    {
-                        fileName += "_" + (k + 1);
-                        files.Add(fileName);
-                    }
                     owners[k].FileDir = outDir;
                     owners[k].FilePath = Path.Combine(outDir, fileName + ".doc");
                     int end = starts[k] + 1;
@@ -246,11 +231,6 @@ namespace BridaLin.Word.Utility
                     {
                         if (i < starts[k] || i >= end)
                             partNodes[i].Remove();
-                    }
-                    foreach (Section section in part.Sections.ToArray())
-                    {
-                        if (section.Body.GetChildNodes(NodeType.Any, false).Count == 0)
-                            section.Remove();
                     }
                     part.Save(owners[k].FilePath, SaveFormat.Doc);
                 }
