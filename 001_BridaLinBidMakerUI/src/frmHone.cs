@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using BridaLin.Base.Utility;
 using BridaLin.BidMaker.UI.NewStyleBidTool;
+using BridaLin.BidMaker.UI.UserControls;
 
 namespace BridaLin.BidMaker.UI
 {
@@ -12,10 +13,13 @@ namespace BridaLin.BidMaker.UI
     {
         private ucLoading loading = new ucLoading();
         private frmAdvise advise = null;
+        private ucMain main = null;
+        private string title;
 
         public frmHone()
         {
             InitializeComponent();
+            title = this.Text;
             if (GlobalVariableEx.CurrentUser != null)
             {
                 this.lblUser.Text = GlobalVariableEx.CurrentUser.UserCompany;
@@ -35,6 +39,28 @@ namespace BridaLin.BidMaker.UI
         private void ucTenderProject1_AfterChoseProject(object sender, EventArgs e)
         {
             this.Text = "优质采投标工具   " + GlobalVariableEx.CurrentBidsection.tenderProjectName + "（" + GlobalVariableEx.CurrentBidsection.tenderProjectCode + "）";
+            main = new ucMain();
+            main.Dock = DockStyle.Fill;
+            main.GoHomePage += (s, args) => GoHomePage();
+            this.ucTenderProject1.Visible = false;
+            this.pnlContent.Controls.Add(main);
+            main.BringToFront();
+        }
+
+        /// <summary>
+        /// 返回首页：释放工作区（其计时器随之停止），重新加载项目列表
+        /// </summary>
+        private void GoHomePage()
+        {
+            if (main != null)
+            {
+                this.pnlContent.Controls.Remove(main);
+                main.Dispose();
+                main = null;
+            }
+            this.Text = title;
+            this.ucTenderProject1.Visible = true;
+            this.ucTenderProject1.LoadProject();
         }
 
         /// <summary>
@@ -64,6 +90,7 @@ namespace BridaLin.BidMaker.UI
                 return;
             }
             QuitForm quitForm = new QuitForm("系统提示", "确定退出系统？", ConfirmButtonType.双按钮, false, false, this);
+            quitForm.gotoHomePage += GoHomePage;
             quitForm.ShowDialog();
             e.Cancel = !quitForm.result;
         }

@@ -140,6 +140,7 @@ namespace BidMaker.Server
         public string TenderName { get; set; }
         public string OpenAddress { get; set; }
         public int? OpenMinutes { get; set; }
+        public int OpenDecipheringTime { get; set; }
         public int? SubmitEndMinutes { get; set; }
         public string IsPrePart { get; set; }
         public int IsSecondBid { get; set; }

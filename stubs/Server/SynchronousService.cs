@@ -257,6 +257,7 @@ namespace BidMaker.Server
                 IsPrePart = s.IsPrePart,
                 IsSecondBid = s.IsSecondBid,
                 IsUseCA = s.IsUseCA,
+                OpenDecipheringTime = s.OpenDecipheringTime,
                 NewTenderFileChangeId = s.NewTenderFileChangeId,
                 TenderKey = s.TenderKey,
                 TenderGuid = FileHelp.Encrypt(s.TenderGuid, store.FileKeyPara),

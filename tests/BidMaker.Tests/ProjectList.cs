@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BidMaker.Server;
 using BridaLin.BidMaker.UI;
+using BridaLin.BidMaker.UI.UserControls;
 using BridaLin.Model;
 using BridaLin.ViewModel;
 using DevExpress.XtraGrid;
@@ -61,9 +62,10 @@ namespace BidMaker.Tests
 
         /// <summary>
         /// Enters a section from a fresh download, with its platform fee marked paid by the test
-        /// call, and acts while the main window is open.
+        /// call, and acts while the main window is open; the workspace that frmHone opens is hidden
+        /// unless asked for, so that a page test shows its page the way the workspace does.
         /// </summary>
-        public static void Enter(string loginId, string bidSectionID, List<string> messages, Action<frmHone> act)
+        public static void Enter(string loginId, string bidSectionID, List<string> messages, Action<frmHone> act, bool workspace = false)
         {
             UserInfoModel user = TestEnvironment.Server.Store.Users.First(u => u.LoginId == loginId);
             MarkFeePaid(bidSectionID, user.Companyid);
@@ -71,6 +73,10 @@ namespace BidMaker.Tests
             Open(loginId, messages, (hone, list) =>
             {
                 ClickEnter(list, bidSectionID);
+                if (!workspace)
+                {
+                    Field<Panel>(hone, "pnlContent").Controls.OfType<ucMain>().ToList().ForEach(main => main.Visible = false);
+                }
                 act(hone);
             });
         }

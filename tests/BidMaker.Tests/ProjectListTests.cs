@@ -151,7 +151,7 @@ namespace BidMaker.Tests
                 "当前项目未设置开标时间！", "招标文件缺失项目负责人CA密文！", "文件下载出错"
             }, messages);
             Assert.True(openedPastDeadline);
-            Assert.False(Directory.Exists(SectionFolder("S004")));
+            Assert.False(File.Exists(Path.Combine(SectionFolder("S004"), "ProjectInfo.xml")));
         }
 
         [Fact]

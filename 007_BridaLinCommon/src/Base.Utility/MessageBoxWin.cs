@@ -34,6 +34,14 @@ namespace BridaLin.Base.Utility
         }
 
         /// <summary>
+        /// 询问，确定返回true
+        /// </summary>
+        public static bool ShowQuestion(string msg, ConfirmButtonType buttonType, Form owner = null)
+        {
+            return ShowQuestion(msg, buttonType, false, owner);
+        }
+
+        /// <summary>
         /// 询问，确定返回true；isWarning为警告图标
         /// </summary>
         public static bool ShowQuestion(string msg, ConfirmButtonType buttonType, bool isWarning, Form owner)

@@ -110,5 +110,28 @@ namespace BridaLin.Base.Utility
             this.Cursor = Cursors.Hand;
             this.TextImageRelation = TextImageRelation.ImageBeforeText;
         }
+
+        public Color BaseColor
+        {
+            get { return this.BackColor; }
+            set { this.BackColor = value; }
+        }
+
+        public Color HoverColor { get; set; } = Color.FromArgb(46, 131, 255);
+
+        private Color foreColor;
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            foreColor = this.ForeColor;
+            this.ForeColor = HoverColor;
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            this.ForeColor = foreColor;
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 
 namespace BridaLin.Common.Utility
 {
@@ -13,10 +14,19 @@ namespace BridaLin.Common.Utility
         public delegate void InvokeHandler();
 
         /// <summary>
-        /// 在控件所在线程上执行
+        /// 在控件所在线程上执行；控件已释放（如已返回首页）时不再执行。后台线程先等控件句柄创建完成
+        /// （Mono在创建句柄的过程中即引发Load，此时控件尚未记下其线程，调用会在后台线程上直接执行）
         /// </summary>
         public static void SafeInvoke(this System.Windows.Forms.Control control, InvokeHandler handler)
         {
+            if (Thread.CurrentThread.IsThreadPoolThread)
+            {
+                SpinWait.SpinUntil(() => control.InvokeRequired || control.IsDisposed, 10000);
+            }
+            if (control.IsDisposed || control.Disposing)
+            {
+                return;
+            }
             if (control.InvokeRequired)
             {
                 control.Invoke(handler);

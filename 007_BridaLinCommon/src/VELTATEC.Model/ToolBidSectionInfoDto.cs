@@ -34,6 +34,10 @@ namespace VELTATEC.Model.Synchronous
         /// 电子全流程项目：1
         /// </summary>
         public int? IsUseCA { get; set; }
+        /// <summary>
+        /// 开标后的解密时长（分钟）
+        /// </summary>
+        public int OpenDecipheringTime { get; set; }
         public string NewTenderFileChangeId { get; set; }
         public string TenderGuid { get; set; }
         public string TenderKey { get; set; }
