@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BidMaker.Server;
 using BridaLin.BidMaker.UI;
 using BridaLin.BidMaker.UI.NewStyleBidTool;
+using BridaLin.BidMaker.UI.UserControls;
 using BridaLin.Model;
 using BridaLin.ViewModel;
 using Xunit;
@@ -110,6 +111,194 @@ namespace BidMaker.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+        }
+
+        private static ucMain Workspace(frmHone hone)
+        {
+            return ProjectList.Field<Panel>(hone, "pnlContent").Controls.OfType<ucMain>().SingleOrDefault();
+        }
+
+        private static List<UINode> NodeBar(ucMain main)
+        {
+            return ProjectList.Field<ucNodePage>(main, "nodePage").Controls[0].Controls.Cast<UINode>().ToList();
+        }
+
+        private static string[] States(ucMain main)
+        {
+            return NodeBar(main).Select(n => ((SystemNodeVM)n.Tag).SysNodeName + ":" + (int)ProjectList.Field<BidFlowNodeState>(n, "nodeStage")).ToArray();
+        }
+
+        [Fact]
+        public void EnteringShowsTheWorkspaceWithItsNodesAndCountdownAndGoingHomeReloadsTheList()
+        {
+            List<string> messages = new List<string>();
+            string title = null, countdown = null;
+            string[] states = null;
+            bool specialService = false, serviceShown = false, homeShowsList = false, disposed = false, stayedOpen = false;
+            ProjectList.Enter("bidder01", "S001", messages, hone =>
+            {
+                ucMain main = Workspace(hone);
+                title = hone.Text;
+                Pump(() => ProjectList.Field<Label>(main, "lblCurrentTime").Text.Contains("还有"));
+                specialService = ProjectList.Field<Button>(main, "btnSpecialService").Visible;
+                countdown = ProjectList.Field<Label>(main, "lblCurrentTime").Text;
+                states = States(main);
+                Ui.When(f => f is frmSpecialService, service =>
+                {
+                    serviceShown = true;
+                    service.Close();
+                });
+                ProjectList.Field<Button>(main, "btnSpecialService").PerformClick();
+                ProjectList.Field<Button>(main, "btnToHomepage").PerformClick();
+                disposed = main.IsDisposed && Workspace(hone) == null;
+                homeShowsList = ProjectList.Field<ucTenderProject>(hone, "ucTenderProject1").Visible && hone.Text == "优质采投标工具";
+
+                Ui.When(f => f is BridaLin.Control.Utility.ThreeItemMessage, m => Ui.Find<Button>(m, "btnSecond").PerformClick());
+                ProjectList.ClickEnter(ProjectList.Field<ucTenderProject>(hone, "ucTenderProject1"), "S001");
+                Ui.When(f => f is QuitForm, quit => ProjectList.Call(quit, typeof(QuitForm), "lblGoHomePage_Click", null, EventArgs.Empty));
+                hone.Close();
+                stayedOpen = hone.Visible && Workspace(hone) == null;
+            }, workspace: true);
+            Assert.Equal("优质采投标工具   市政道路改造工程（ZB2026-001）", title);
+            Assert.True(specialService);
+            Assert.True(serviceShown);
+            Assert.StartsWith("距投标文件递交截止时间还有", countdown);
+            Assert.Equal(new[] { "文件编辑:1", "评标办法索引:0", "电子签章:0", "文件上传:0", "远程开标:0", "评标结果:0" }, states);
+            Assert.True(File.Exists(Path.Combine(ProjectList.SectionFolder("S001"), "SysNodes.xml")));
+            Assert.True(disposed);
+            Assert.True(homeShowsList);
+            Assert.True(stayedOpen);
+        }
+
+        [Fact]
+        public void SectionKindsGetTheirNodesAndAChangedTenderFileSendsTheBidderHome()
+        {
+            List<string> messages = new List<string>();
+            Section twoStage = TestEnvironment.Server.Store.Section("S002");
+            string[] twoStageNodes = null, prequalNodes = null;
+            string prequalImport = null;
+            bool specialService = true, wentHome = false;
+            try
+            {
+                ProjectList.Enter("bidder02", "S002", messages, hone =>
+                {
+                    ucMain main = Workspace(hone);
+                    Pump(() => !ProjectList.Field<Button>(main, "btnSpecialService").Visible);
+                    specialService = ProjectList.Field<Button>(main, "btnSpecialService").Visible;
+                    twoStageNodes = GlobalVariableEx.lstSystemNode.Select(n => n.Level + n.SysNodeName).ToArray();
+                    twoStage.NewTenderFileChangeId = "CHG-2";
+                    ProjectList.Call(main, typeof(ucMain), "timer2_Tick", null, EventArgs.Empty);
+                    wentHome = main.IsDisposed && ProjectList.Field<ucTenderProject>(hone, "ucTenderProject1").Visible;
+                }, workspace: true);
+            }
+            finally
+            {
+                twoStage.NewTenderFileChangeId = "CHG-1";
+                TestEnvironment.Server.Store.PaidFees.RemoveAll(f => f.BidSectionID == "S002" && f.CompanyId == "C0002");
+                BridaLin.Common.Utility.IOHelper.DeleteDirectory(ProjectList.SectionFolder("S002"));
+            }
+            ProjectList.Enter("bidder01", "S003", messages, hone =>
+            {
+                ucMain main = Workspace(hone);
+                prequalNodes = NodeBar(main).Select(n => ((SystemNodeVM)n.Tag).SysNodeName).ToArray();
+                prequalImport = ProjectList.Field<Button>(main, "btnImportBidFile").Text;
+            }, workspace: true);
+            Assert.False(specialService);
+            Assert.Equal(new[] { "1文件编辑", "1评标办法索引", "1电子签章", "1文件上传", "1远程开标", "1评标结果" }, twoStageNodes.Where(n => n[0] == '1').ToArray());
+            Assert.Subset(new HashSet<string>(twoStageNodes), new HashSet<string> { "2技术标投标文件签章", "2商务标投标文件签章", "2商务标文件解密", "2查看商务标结果" });
+            Assert.True(wentHome);
+            Assert.Equal(new[] { "文件编辑", "评标办法索引", "电子签章", "文件上传", "资格预审申请文件开启", "资格预审评审" }, prequalNodes);
+            Assert.Equal("导入资格预审申请文件", prequalImport);
+        }
+
+        [Fact]
+        public void OpenedSectionIsRestoredUpToTheEvaluationPage()
+        {
+            List<string> messages = new List<string>();
+            string[] states = null;
+            bool evaluationShown = false;
+            ProjectList.Enter("bidder01", "S004", messages, hone =>
+            {
+                ucMain main = Workspace(hone);
+                Panel content = ProjectList.Field<Panel>(main, "panelContent");
+                Pump(() => content.Controls.OfType<ucInquiryCtrl>().Any());
+                evaluationShown = content.Controls.OfType<ucInquiryCtrl>().Any(c => c.Visible);
+                states = States(main);
+            }, workspace: true);
+            Assert.True(evaluationShown);
+            Assert.Equal(new[] { "文件编辑:2", "评标办法索引:2", "电子签章:2", "文件上传:2", "远程开标:2", "评标结果:2" }, states);
+        }
+
+        /// <summary>
+        /// A copy of the draft with one text replaced in one of its files.
+        /// </summary>
+        private static string DraftWith(string draft, string file, string from, string to)
+        {
+            string copy = Path.Combine(ImportPage.Input, file + "改.bzcTemp");
+            File.Copy(draft, copy, true);
+            using (System.IO.Compression.ZipArchive zip = System.IO.Compression.ZipFile.Open(copy, System.IO.Compression.ZipArchiveMode.Update))
+            {
+                System.IO.Compression.ZipArchiveEntry entry = zip.Entries.First(e => e.Name == file);
+                string text;
+                using (StreamReader reader = new StreamReader(entry.Open()))
+                {
+                    text = reader.ReadToEnd();
+                }
+                string name = entry.FullName;
+                entry.Delete();
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(name).Open()))
+                {
+                    writer.Write(text.Replace(from, to));
+                }
+            }
+            return copy;
+        }
+
+        [Fact]
+        public void HeaderButtonsShowTheTenderFileAndExportAndImportTheDraft()
+        {
+            List<string> messages = new List<string>();
+            string draft = Path.Combine(ImportPage.Input, "草稿.bzcTemp");
+            File.Delete(draft);
+            bool viewShown = false, reopened = false, restored = false;
+            ProjectList.Enter("bidder01", "S001", messages, hone =>
+            {
+                ucMain main = Workspace(hone);
+                Panel content = ProjectList.Field<Panel>(main, "panelContent");
+                Ui.When(f => f is frmTendFileView && !Application.OpenForms.OfType<BridaLin.Common.Utility.frmWaiting>().Any(w => w.Visible), view =>
+                {
+                    viewShown = true;
+                    view.Close();
+                });
+                ProjectList.Field<Button>(main, "btnCheckTenderFile").PerformClick();
+
+                Ui.When(Ui.IsFileDialog, dialog => Ui.SaveAs(dialog, draft));
+                ProjectList.Field<Button>(main, "btnExportBidFile").PerformClick();
+
+                Button import = ProjectList.Field<Button>(main, "btnImportBidFile");
+                string broken = Path.Combine(ImportPage.Input, "损坏.bzcTemp");
+                File.WriteAllText(broken, "not a zip");
+                ImportPage.Choosing(broken, import.PerformClick);
+                ImportPage.Choosing(DraftWith(draft, "ProjectInfo.xml", "S001", "S002"), import.PerformClick);
+                ImportPage.Choosing(DraftWith(draft, "BidInfo.xml", "C0001", "C0002"), import.PerformClick);
+                string openList = Path.Combine(ProjectList.SectionFolder("S001"), "OpenList.xml");
+                File.Delete(openList);
+                ucBidFileImport before = content.Controls.OfType<ucBidFileImport>().Single();
+                ImportPage.Choosing(draft, import.PerformClick);
+                restored = File.Exists(openList);
+                reopened = content.Controls.OfType<ucBidFileImport>().Single() != before;
+            }, workspace: true);
+            Assert.True(viewShown);
+            Assert.Equal(new[]
+            {
+                "保存成功！",
+                "您正在导入已保存的投标文件,是否覆盖当前正在编辑的文件内容？", "解压文件异常！", "导入失败！",
+                "您正在导入已保存的投标文件,是否覆盖当前正在编辑的文件内容？", "投标文件标段信息与该项目的标段不一致，不允许导入！", "导入失败！",
+                "您正在导入已保存的投标文件,是否覆盖当前正在编辑的文件内容？", "用户信息不一致，不允许导入！", "导入失败！",
+                "您正在导入已保存的投标文件,是否覆盖当前正在编辑的文件内容？"
+            }, messages);
+            Assert.True(restored);
+            Assert.True(reopened);
         }
 
         [Fact]

@@ -1434,6 +1434,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                         MessageBoxWin.ShowTip("解压文件异常！", ConfirmButtonType.OK, FindForm());
                     });
                     IsSuccess = false;
+                    return;
                 }
                 #endregion
 
@@ -1496,6 +1497,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                         MessageBoxWin.ShowTip("该投标文件不符合要求！", ConfirmButtonType.OK, this.FindForm());
                     });
                     IsSuccess = false;
+                    return;
                 }
                 string DocTempDir = newDocTempDir;
                 // Files are copied into the section's working folder only after all identity
