@@ -35,10 +35,10 @@ namespace BridaLin.BidMaker.UI
             // 
             this.lblNodeName.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblNodeName.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.lblNodeName.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lblNodeName.Location = new System.Drawing.Point(0, 50);
+            this.lblNodeName.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblNodeName.Location = new System.Drawing.Point(0, 34);
             this.lblNodeName.Name = "lblNodeName";
-            this.lblNodeName.Size = new System.Drawing.Size(130, 28);
+            this.lblNodeName.Size = new System.Drawing.Size(96, 26);
             this.lblNodeName.TabIndex = 0;
             this.lblNodeName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -52,7 +52,7 @@ namespace BridaLin.BidMaker.UI
             this.DoubleBuffered = true;
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "UINode";
-            this.Size = new System.Drawing.Size(130, 78);
+            this.Size = new System.Drawing.Size(96, 60);
             this.ResumeLayout(false);
 
         }

@@ -284,7 +284,7 @@ namespace BidMaker.Server
                 SubmitEndDate = store.Text(s.SubmitEndMinutes, "yyyy-MM-dd HH:mm"),
                 IsPreQual = s.IsPrePart,
                 strBidStatus = open <= now ? "已开标" : "编制中",
-                BidStatus = open <= now ? "3" : store.At(s.SubmitEndMinutes) <= now ? "2" : "1",
+                BidStatus = open.HasValue && open.Value.AddMinutes(s.OpenDecipheringTime) <= now ? "3" : store.At(s.SubmitEndMinutes) <= now ? "2" : "1",
                 _ToolBidSectionDto = new ToolBidSectionInfoDto { TenderName = s.TenderName, IsPrePart = s.IsPrePart }
             };
         }
