@@ -24,8 +24,18 @@ namespace BidMaker.Tests
         /// </summary>
         public static void ImportAndFill(Form host, string pdf)
         {
-            Flag("IsImportEditable", true);
             ucBidFileImport page = OpenPage(host);
+            Fill(page, pdf);
+            host.Controls.Remove(page.Parent);
+        }
+
+        /// <summary>
+        /// Imports the bid PDF into each stage of a shown import page and fills every empty
+        /// opening-list item of each stage.
+        /// </summary>
+        public static void Fill(ucBidFileImport page, string pdf)
+        {
+            Flag("IsImportEditable", true);
             foreach (ucImportFile panel in ImportPanels(page))
             {
                 Choosing(pdf, () => Click(panel, "btn_ImportBidFile"));
@@ -47,7 +57,6 @@ namespace BidMaker.Tests
                     }
                 }
             }
-            host.Controls.Remove(page.Parent);
         }
 
         /// <summary>

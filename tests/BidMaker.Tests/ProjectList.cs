@@ -34,16 +34,16 @@ namespace BidMaker.Tests
         /// <summary>
         /// Opens the main window as the program does for the seeded user (null: nobody logged in)
         /// and acts on its project list once it has loaded; message boxes are recorded and answered
-        /// with their first button (OK).
+        /// with their first button (OK), or with Cancel where decline says so.
         /// </summary>
-        public static void Open(string loginId, List<string> messages, Action<frmHone, ucTenderProject> act)
+        public static void Open(string loginId, List<string> messages, Action<frmHone, ucTenderProject> act, Func<string, bool> decline = null)
         {
             GlobalVariableEx.CurrentUser = TestEnvironment.Server.Store.Users.FirstOrDefault(u => u.LoginId == loginId);
             GlobalVariableEx.CurrentProject = null;
             GlobalVariableEx.CurrentBidsection = null;
             Ui.Run(() =>
             {
-                AnswerMessages(messages);
+                AnswerMessages(messages, decline);
                 Ui.When(Ui.IsIdleMainWindow, hone =>
                 {
                     try
@@ -65,7 +65,7 @@ namespace BidMaker.Tests
         /// call, and acts while the main window is open; the workspace that frmHone opens is hidden
         /// unless asked for, so that a page test shows its page the way the workspace does.
         /// </summary>
-        public static void Enter(string loginId, string bidSectionID, List<string> messages, Action<frmHone> act, bool workspace = false)
+        public static void Enter(string loginId, string bidSectionID, List<string> messages, Action<frmHone> act, bool workspace = false, Func<string, bool> decline = null)
         {
             UserInfoModel user = TestEnvironment.Server.Store.Users.First(u => u.LoginId == loginId);
             MarkFeePaid(bidSectionID, user.Companyid);
@@ -78,16 +78,18 @@ namespace BidMaker.Tests
                     Field<Panel>(hone, "pnlContent").Controls.OfType<ucMain>().ToList().ForEach(main => main.Visible = false);
                 }
                 act(hone);
-            });
+            }, decline);
         }
 
-        public static void AnswerMessages(List<string> messages)
+        public static void AnswerMessages(List<string> messages, Func<string, bool> decline = null)
         {
             Ui.When(Ui.IsMessageBox, box =>
             {
-                messages.Add(Ui.MessageOf(box));
-                AnswerMessages(messages);
-                box.Controls.OfType<Button>().First().PerformClick();
+                string message = Ui.MessageOf(box);
+                messages.Add(message);
+                AnswerMessages(messages, decline);
+                List<Button> buttons = box.Controls.OfType<Button>().ToList();
+                (decline != null && decline(message) ? buttons.Single(b => b.Text == "Cancel") : buttons.First()).PerformClick();
             });
         }
 

@@ -1270,7 +1270,7 @@ namespace BridaLin.BidMaker.UI.UserControls
         //刷新进度条节点状态
         void openbid_RefreshLevelOneNode()
         {
-            RefreshUI();
+            this.SafeInvoke(RefreshUI);
         }
 
         /// <summary>
