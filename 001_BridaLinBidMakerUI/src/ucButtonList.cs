@@ -43,8 +43,8 @@ namespace BridaLin.BidMaker.UI
                 btn.Tag = item;
                 btn.Enabled = item.IsEnable;
                 btn.Font = Font;
-                btn.Size = new Size(TextRenderer.MeasureText(item.BtnName, Font).Width + 30, 30);
-                btn.Margin = new Padding(5, 4, 5, 4);
+                btn.Size = new Size(TextRenderer.MeasureText(item.BtnName, Font).Width + 16, 30);
+                btn.Margin = new Padding(3, 4, 3, 4);
                 btn.Click += btn_Click;
                 flpButtons.Controls.Add(btn);
             }

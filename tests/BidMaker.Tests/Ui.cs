@@ -118,11 +118,13 @@ namespace BidMaker.Tests
         }
 
         /// <summary>
-        /// The main window, once nothing else (such as a waiting form) is open over it.
+        /// The main window, once its Load has ended (Mono marks it loaded then; a waiting form that
+        /// Load shows may not be visible yet) and nothing else is open over it.
         /// </summary>
         public static bool IsIdleMainWindow(Form form)
         {
-            return form is BridaLin.BidMaker.UI.frmHone && Application.OpenForms.Cast<Form>().All(f => f == form || !f.Visible);
+            return form is BridaLin.BidMaker.UI.frmHone && (bool)typeof(Form).GetField("is_loaded", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)
+                && Application.OpenForms.Cast<Form>().All(f => f == form || !f.Visible);
         }
 
         public static bool IsFileDialog(Form form)
