@@ -44,7 +44,7 @@ namespace BidMaker.Tests
             Ui.Run(() =>
             {
                 AnswerMessages(messages, decline);
-                Ui.When(Ui.IsIdleMainWindow, hone =>
+                Ui.When(f => Ui.IsIdleMainWindow(f) && (GlobalVariableEx.CurrentUser == null || Rows(Field<ucTenderProject>(f, "ucTenderProject1")) != null), hone =>
                 {
                     try
                     {

@@ -80,8 +80,13 @@ namespace BidMaker.Tests
 
         private static T Shown<T>(ucMain main) where T : Control
         {
+            Panel content = Field<Panel>(main, "panelContent");
+            for (int i = 0; i < 40 && content.Controls.OfType<T>().Count() != 1; i++)
+            {
+                SignPage.Settle();
+            }
             SignPage.Settle();
-            return Field<Panel>(main, "panelContent").Controls.OfType<T>().Single();
+            return content.Controls.OfType<T>().Single();
         }
 
         /// <summary>
