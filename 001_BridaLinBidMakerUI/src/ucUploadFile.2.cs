@@ -591,7 +591,10 @@ namespace BridaLin.BidMaker.UI
                             });
                             return;
                         }
-                        MessageBoxWin.Show("文件上传成功");
+                        _frmWaiting.SafeInvoke(() =>
+                        {
+                            MessageBoxWin.Show("文件上传成功");
+                        });
 
                         GlobalVariableEx.IsUploadFile = true;
                     }

@@ -53,6 +53,8 @@ namespace BidMaker.Tests
                 }
                 finally
                 {
+                    error = error ?? actError;
+                    actError = null;
                     foreach (System.Windows.Forms.Timer timer in timers)
                     {
                         timer.Dispose();
@@ -78,6 +80,13 @@ namespace BidMaker.Tests
         private static readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
 
         /// <summary>
+        /// The first failure of an action on a window. Mono's message loop does not catch what a
+        /// timer's tick throws, so it is kept here and the loop goes on until the body's windows
+        /// close; Run throws it afterwards.
+        /// </summary>
+        private static Exception actError;
+
+        /// <summary>
         /// The windows acted on, so that two waits never act on the same window.
         /// </summary>
         private static readonly HashSet<Form> handled = new HashSet<Form>();
@@ -97,7 +106,14 @@ namespace BidMaker.Tests
                     timer.Stop();
                     timer.Dispose();
                     handled.Add(form);
-                    act(form);
+                    try
+                    {
+                        act(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        actError = actError ?? ex;
+                    }
                 }
             };
             timer.Start();
