@@ -199,5 +199,30 @@ namespace BidMaker.Tests
             });
             Assert.Equal(new[] { (int)SysNodeState.办结, (int)SysNodeState.办结, (int)BidFlowNodeState.Handling }, states);
         }
+
+        [Fact]
+        public void PrequalificationResultTipsBeforeSignInAndDecryptionThenListsTheBidder()
+        {
+            bool tipBefore = false, tipAfter = true;
+            List<PublishBidder> rows = null;
+            WithOpeningPage("S003", (hone, ctrl) =>
+            {
+                UCNewPreOpenResult before = new UCNewPreOpenResult();
+                hone.Controls.Add(before);
+                tipBefore = Field<Label>(before, "lblTips").Visible;
+                hone.Controls.Remove(before);
+                SignIn(ctrl);
+                Decrypt(ctrl);
+                UCNewPreOpenResult after = Shown<UCNewPreOpenResult>(ctrl);
+                tipAfter = Field<Label>(after, "lblTips").Visible;
+                rows = Field<DevExpress.XtraGrid.GridControl>(after, "gridBidderList").DataSource as List<PublishBidder>;
+            });
+            Assert.True(tipBefore, string.Join("|", messages));
+            Assert.False(tipAfter, string.Join("|", messages));
+            PublishBidder row = rows.Single();
+            Assert.Equal(GlobalVariableEx.CurrentUser.UserCompany, row.BidderName);
+            Assert.NotNull(row.UpLoadTime);
+            Assert.Equal(new[] { "已签到", "已递交", "解密成功" }, new[] { row.IssignDescription, row.UploadDescription, row.DecryptDescription });
+        }
     }
 }
