@@ -31,7 +31,9 @@ namespace BidMaker.Server
             ReceivedFiles = new Dictionary<string, byte[]>();
             Attachments = new List<AttachmentVM>();
             Relations = new List<BidderAttachmentRelationVM>();
-            BidFileKeys = new List<BidFileKeysVM>();
+            SeededUploads uploads = Load<SeededUploads>("uploads.json");
+            BidFileKeys = uploads.BidFileKeys;
+            OpenLists = uploads.OpenLists;
             PlatformBidFiles = new List<PlatformBidFile>();
         }
 
@@ -68,7 +70,7 @@ namespace BidMaker.Server
         /// </summary>
         public List<BidFileKeysDto> Signins { get; private set; } = new List<BidFileKeysDto>();
 
-        public List<DecryptedOpenList> OpenLists { get; private set; } = new List<DecryptedOpenList>();
+        public List<DecryptedOpenList> OpenLists { get; private set; }
 
         public List<BidderSigninOpenDataVM> ConfirmedResults { get; private set; } = new List<BidderSigninOpenDataVM>();
 
@@ -158,6 +160,16 @@ namespace BidMaker.Server
         public string BidderID { get; set; }
         public string FileTitle { get; set; }
         public List<OpenListResultVM> Values { get; set; }
+    }
+
+    /// <summary>
+    /// Other bidders' uploads as the seed holds them: their file keys and the opening-list values
+    /// of their decrypted files.
+    /// </summary>
+    public class SeededUploads
+    {
+        public List<BidFileKeysVM> BidFileKeys { get; set; }
+        public List<DecryptedOpenList> OpenLists { get; set; }
     }
 
     public class CaBinding

@@ -120,6 +120,7 @@ namespace BidMaker.Tests
             Assert.True(eval, string.Join("|", messages));
             Assert.Contains("解密成功！", messages);
             Assert.Contains(store.ConfirmedResults, r => r.BidderID == "C0001" && r.OpenBidType == (int)OpenBidFileType.技术标与商务标);
+            Assert.Equal(new[] { "广州市城建设计院有限公司", "深圳市华建工程有限公司" }, record.Rows.Cast<DataRow>().Select(r => r["投标人"]));
             string row = record.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)).Single(r => r.StartsWith(GlobalVariableEx.CurrentUser.UserCompany + ","));
             Assert.DoesNotContain(",,", row);
         }
