@@ -7,18 +7,13 @@ dotnet build BidMaker.sln -nologo -v q || exit 1
 out=tests/BidMaker.Tests/bin/Debug/net48
 rm -f "$out/TestResults.xml"
 export MONO_IOMAP=all
-# Mono's libgdiplus now and then crashes natively and leaves the process hanging: such a run
-# (no TestResults.xml) is stopped by the timeout and run once more.
-runner=(timeout -k 10 1200 mono "$out/xunit.console.exe" "$out/BidMaker.Tests.dll" -noappdomain -parallel none -xml "$out/TestResults.xml")
-for attempt in 1 2; do
-    if [ -n "${DISPLAY:-}" ]; then
-        "${runner[@]}"
-    else
-        xvfb-run -a -s "-screen 0 1280x800x24" "${runner[@]}"
-    fi
-    rc=$?
-    [ -f "$out/TestResults.xml" ] && break
-done
+runner=(mono "$out/xunit.console.exe" "$out/BidMaker.Tests.dll" -noappdomain -parallel none -xml "$out/TestResults.xml")
+if [ -n "${DISPLAY:-}" ]; then
+    "${runner[@]}"
+else
+    xvfb-run -a -s "-screen 0 1280x800x24" "${runner[@]}"
+fi
+rc=$?
 if [ ! -f "$out/TestResults.xml" ]; then
     echo "0 passed, 1 failed"
     exit 1

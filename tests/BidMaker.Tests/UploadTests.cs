@@ -80,10 +80,7 @@ namespace BidMaker.Tests
                 Ui.Find<TextBox>(f, "txtLoginId").Text = GlobalVariableEx.CurrentUser.LoginId;
                 Ui.Find<Button>(f, "btnOK").PerformClick();
             });
-            string copy = saveTo ?? Path.Combine(Path.GetTempPath(), "未加密副本.bzc");
-            // An existing file would make Mono's save dialog ask before overwriting it.
-            File.Delete(copy);
-            Ui.When(Ui.IsFileDialog, dialog => Ui.SaveAs(dialog, copy));
+            Ui.When(Ui.IsFileDialog, dialog => Ui.SaveAs(dialog, saveTo ?? Path.Combine(Path.GetTempPath(), "未加密副本.bzc")));
         }
 
         private static void Click(ucUploadFile page, string button)
