@@ -608,6 +608,7 @@ namespace BridaLin.BidMaker.UI
                 FieldInfo fieldInfo = typeof(GridView).GetField("scrollInfo", BindingFlags.Instance | BindingFlags.NonPublic);
                 DevExpress.XtraGrid.Scrolling.ScrollInfo scrollInfo = (DevExpress.XtraGrid.Scrolling.ScrollInfo)fieldInfo.GetValue(bandedGridView2);
                 int width = viewInfo.ViewRects.IndicatorWidth;
+                width += bandedGridView2.VisibleColumns.Sum(c => c.Width);
                 if (scrollInfo.VScrollVisible)
                     width += scrollInfo.VScrollSize;
                 int height = viewInfo.CalcRealViewHeight(new Rectangle(0, 0, this.plFileHistry.Width, this.plFileHistry.Height));

@@ -12,6 +12,8 @@ using BridaLin.ViewModel;
 using CryptoKitLib;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DocumentFormat.OpenXml.Packaging;
 using Xunit;
 using static BidMaker.Tests.ProjectList;
@@ -233,6 +235,7 @@ namespace BidMaker.Tests
         {
             List<BidderAttachmentRelationVM> withdrawn = null;
             bool reverted = false;
+            int width = 0, needed = 0;
             WithUploadPage("S001", page =>
             {
                 ucUploadFile stale = Open(page.FindForm());
@@ -242,12 +245,17 @@ namespace BidMaker.Tests
                 Answering();
                 ClickCell(Field<GridControl>(page, "gridControl1"), 0, Field<GridColumn>(page, "gcRollback"));
                 withdrawn = Rows(page, "gridControl2");
+                Application.DoEvents();
+                BandedGridView history = Field<BandedGridView>(page, "bandedGridView2");
+                width = Field<GridControl>(page, "gridControl2").Width;
+                needed = ((GridViewInfo)history.GetViewInfo()).ViewRects.IndicatorWidth + history.VisibleColumns.Sum(c => c.Width);
                 Click(stale, "btnUpload");
             });
             Assert.Contains("必须撤销文件后才能上传！", messages);
             Assert.Contains("文件撤回成功", messages);
             Assert.True(reverted);
             Assert.Equal("已撤销", withdrawn.Single().IsSubmitDescription);
+            Assert.True(width >= needed, "the history grid is " + width + " wide, its indicator and columns " + needed);
             Assert.Equal(2, messages.Count(m => m == "文件上传成功"));
             Assert.Single(Attachments());
         }

@@ -65,7 +65,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         public int BandPanelRowHeight { get; set; }
 
-        internal override List<GridColumn> VisibleColumns
+        public override List<GridColumn> VisibleColumns
         {
             get { return Bands.Where(b => b.Visible).SelectMany(b => b.Columns).Where(c => c.Visible).Cast<GridColumn>().ToList(); }
         }

@@ -436,7 +436,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return GridControl != null ? GridControl.List : null; }
         }
 
-        internal virtual List<GridColumn> VisibleColumns
+        public virtual List<GridColumn> VisibleColumns
         {
             get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); }
         }
