@@ -6,10 +6,12 @@ using BridaLin.BidMaker.UI;
 using BridaLin.BidMaker.UI.Ctls;
 using BridaLin.Model;
 using BridaLin.ViewModel;
+using DocumentFormat.OpenXml.Packaging;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Xunit;
 using static BidMaker.Tests.ProjectList;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace BidMaker.Tests
 {
@@ -18,6 +20,8 @@ namespace BidMaker.Tests
     /// </summary>
     public static class SignPage
     {
+        private static readonly string[] PageTexts = { "Bid letter", "Quotation", "Technical proposal", "Qualifications" };
+
         /// <summary>
         /// A four-page bid document whose second page holds the word "Quotation".
         /// </summary>
@@ -29,12 +33,35 @@ namespace BidMaker.Tests
                 Document document = new Document();
                 PdfWriter.GetInstance(document, stream);
                 document.Open();
-                foreach (string text in new[] { "Bid letter", "Quotation", "Technical proposal", "Qualifications" })
+                foreach (string text in PageTexts)
                 {
                     document.NewPage();
                     document.Add(new Paragraph(text));
                 }
                 document.Close();
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// The same four pages as a Word document, which the import page turns into the stage PDF
+        /// with LibreOffice (its text drawn through embedded subset fonts, as in bidders' files).
+        /// </summary>
+        public static string BidDocx()
+        {
+            string path = Path.Combine(ImportPage.Input, "投标书（四页）.docx");
+            using (WordprocessingDocument doc = WordprocessingDocument.Create(path, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                W.Body body = new W.Body();
+                for (int page = 0; page < PageTexts.Length; page++)
+                {
+                    W.Run run = new W.Run();
+                    if (page > 0)
+                        run.Append(new W.Break { Type = W.BreakValues.Page });
+                    run.Append(new W.Text(PageTexts[page]));
+                    body.Append(new W.Paragraph(run));
+                }
+                doc.AddMainDocumentPart().Document = new W.Document(body);
             }
             return path;
         }

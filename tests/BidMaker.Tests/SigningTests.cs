@@ -27,9 +27,9 @@ namespace BidMaker.Tests
         /// Enters the section, imports and fills its bid files, generates the bid PDFs as ucMain
         /// does on 去索引页码 and acts on the sign page it then shows.
         /// </summary>
-        private void WithSignPage(string loginId, string bidSectionID, Action<ucNewSignBidFileEx> act)
+        private void WithSignPage(string loginId, string bidSectionID, Action<ucNewSignBidFileEx> act, string bidFile = null)
         {
-            string pdf = BidPdf();
+            string pdf = bidFile ?? BidPdf();
             Enter(loginId, bidSectionID, messages, hone =>
             {
                 ImportPage.ImportAndFill(hone, pdf);
@@ -152,7 +152,7 @@ namespace BidMaker.Tests
                 Ui.Find<Button>(search, "btnSearch").PerformClick();
                 page = Viewer(sign).CurrPage;
                 search.Close();
-            });
+            }, BidDocx());
             Assert.Equal(1, page);
         }
 
