@@ -27,32 +27,19 @@ namespace BidMaker.Tests
         private readonly List<string> messages = new List<string>();
         private readonly Store store = TestEnvironment.Server.Store;
         private readonly Section section = TestEnvironment.Server.Store.Section("S001");
-        private readonly int? submitEnd, open;
 
         public WorkspaceFlowTests()
         {
-            submitEnd = section.SubmitEndMinutes;
-            open = section.OpenMinutes;
             Dispose();
         }
 
         /// <summary>
         /// Removes the bidder's uploads, sign-ins, decryptions and confirmations and puts back the
-        /// section's deadline and opening time.
+        /// sections' deadlines and opening times, as the opening tests do.
         /// </summary>
         public void Dispose()
         {
-            new UploadTests().Dispose();
-            lock (store)
-            {
-                store.Signins.RemoveAll(s => s.BidderID == "C0001");
-                store.OpenLists.RemoveAll(o => o.BidderID == "C0001");
-                store.ConfirmedResults.RemoveAll(r => r.BidderID == "C0001");
-            }
-            section.SubmitEndMinutes = submitEnd;
-            section.OpenMinutes = open;
-            GlobalVariableEx.DecryptState = 0;
-            GlobalVariableEx.SigninState = 0;
+            new OpeningTests().Dispose();
             GlobalVariableEx.IsUploadFile = false;
         }
 
