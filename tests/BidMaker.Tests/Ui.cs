@@ -100,7 +100,17 @@ namespace BidMaker.Tests
             timers.Add(timer);
             timer.Tick += (s, e) =>
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !handled.Contains(f) && match(f));
+                Form form;
+                try
+                {
+                    form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !handled.Contains(f) && match(f));
+                }
+                catch (InvalidOperationException)
+                {
+                    // A worker opened or closed a form while the list was read. Mono's timer that
+                    // throws from its tick never fires again, so the next tick looks again.
+                    return;
+                }
                 if (form != null)
                 {
                     timer.Stop();
