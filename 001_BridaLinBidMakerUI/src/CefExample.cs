@@ -15,7 +15,9 @@ namespace BridaLin.BidMaker.UI
             {
 
                 var settings = new CefSettings();
+#if DEBUG
                 settings.RemoteDebuggingPort = 8088;
+#endif
                 settings.CefCommandLineArgs.Add("enable-media-stream", "enable-media-stream"); //Enable WebRTC
                 settings.LogSeverity = LogSeverity.Verbose;
                 // When initialization fails inside a renderer subprocess (started with
@@ -35,7 +37,7 @@ namespace BridaLin.BidMaker.UI
             }
             catch (Exception ex)
             {
-
+                BridaLin.Common.Utility.LogHelper.WriteException(ex);
             }
         }
     }

@@ -34,8 +34,6 @@ namespace BridaLin.BidMaker.UI
 
         void ILifeSpanHandler.OnBeforeClose(IWebBrowser browser)
         {
-            // This shuts down CEF itself, not only this browser.
-            Cef.Shutdown();
             browser.Dispose();
         }
 

@@ -80,7 +80,7 @@ namespace BridaLin.BidMaker.UI
                     {
                         if (System.IO.File.Exists(filePath.Replace("_New.exe", ".exe")))
                         {
-                            System.Diagnostics.Process[] p = System.Diagnostics.Process.GetProcessesByName("AutoUpdate.exe");
+                            System.Diagnostics.Process[] p = System.Diagnostics.Process.GetProcessesByName("AutoUpdate");
                             foreach (var item in p)
                             {
                                 item.Kill();
@@ -94,7 +94,7 @@ namespace BridaLin.BidMaker.UI
                     {
                         if (System.IO.File.Exists(filePath.Replace("_New.exe", ".exe")))
                         {
-                            System.Diagnostics.Process[] p = System.Diagnostics.Process.GetProcessesByName("valberix.exe");
+                            System.Diagnostics.Process[] p = System.Diagnostics.Process.GetProcessesByName("valberix");
                             foreach (var item in p)
                             {
                                 item.Kill();
@@ -156,6 +156,7 @@ namespace BridaLin.BidMaker.UI
             {
                 CSharp.Common.LogManager.Instance.Log(ex);
             }
+            GC.KeepAlive(_mutex);
         }
 
         public static bool CheckUpdate()
@@ -215,12 +216,12 @@ namespace BridaLin.BidMaker.UI
                     for (int ini = 0; ini < xNodes.Count; ini++)
                     {
                         string nodeVersion = xNodes.Item(ini).Attributes["Ver"].Value.Trim();
-                        if (string.IsNullOrEmpty(maxVersion) || nodeVersion.CompareTo(maxVersion) > 0)
+                        if (string.IsNullOrEmpty(maxVersion) || new Version(nodeVersion).CompareTo(new Version(maxVersion)) > 0)
                         {
                             lstVersion.Add(nodeVersion);
                         }
                     }
-                    string version = lstVersion.OrderByDescending(l => l).FirstOrDefault();
+                    string version = lstVersion.OrderByDescending(l => new Version(l)).FirstOrDefault();
                     if (currentVersion == version)
                     {
                         flag = true;
@@ -233,6 +234,7 @@ namespace BridaLin.BidMaker.UI
             }
             catch(Exception ex)
             {
+                LogHelper.WriteException(ex);
                 flag = false;
             }
             return flag;
@@ -274,7 +276,6 @@ namespace BridaLin.BidMaker.UI
         /// <param name="e">事件</param>
         static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
-            CefSharp.Cef.Shutdown();
             LogVM logs = new LogVM();
             logs.Message = Convert.ToString(e.Exception);
             logs.AppName = "BridaLin.BidMaker.UI";

@@ -99,7 +99,7 @@ namespace BridaLin.BidMaker.UI
         {
             // The form has no border of its own, so a 1 px BorderColor frame is drawn on the body
             // panel.
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, this.BorderColor, 1, ButtonBorderStyle.Solid, this.BorderColor,
+            ControlPaint.DrawBorder(e.Graphics, this.pnlBody.ClientRectangle, this.BorderColor, 1, ButtonBorderStyle.Solid, this.BorderColor,
                 1, ButtonBorderStyle.Solid, this.BorderColor, 1, ButtonBorderStyle.Solid, this.BorderColor, 1, ButtonBorderStyle.Solid);
         }
 

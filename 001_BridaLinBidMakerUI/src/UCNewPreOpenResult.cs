@@ -118,6 +118,7 @@ namespace BridaLin.BidMaker.UI
             // ShowDialog blocks until the waiting form closes, so the sort and binding below run
             // on the UI thread after the worker has filled lstBidder.
             _waiting.ShowDialog(this);
+            if (lstBidder == null) return;
             lstBidder = lstBidder.OrderBy(item => item.SortNumber).ToList();
             this.SafeInvoke(() =>
             {

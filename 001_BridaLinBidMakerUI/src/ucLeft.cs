@@ -35,6 +35,11 @@ namespace BridaLin.BidMaker.UI
         /// </summary>
         public void Init(OperationMenuType emStep, ArrayList al, bool IsSelect = true, bool IsNeedAll = false)
         {
+            for (int i = pnlTopSub.Controls.Count - 1; i >= 0; i--)
+            {
+                toolTip1.SetToolTip(pnlTopSub.Controls[i], null);
+                pnlTopSub.Controls[i].Dispose();
+            }
             pnlTopSub.Controls.Clear();
 
             // With the download button on, every row shifts down 30 px to clear it.
@@ -173,15 +178,15 @@ namespace BridaLin.BidMaker.UI
         /// </summary>
         public void InitializationState()
         {
-            // Resets every icon and label in the panel but keeps the stored selection, so the next
-            // click or ChoseItem resets that pair again.
+            // Resets every icon and row label in the panel (the download button keeps its colours)
+            // but keeps the stored selection, so the next click or ChoseItem resets that pair again.
             foreach (var item in this.pnlTopSub.Controls)
             {
                 if (item is PictureBox)
                 {
                     (item as PictureBox).Image = BridaLin.BidMaker.UI.Properties.Resources.NotStart;
                 }
-                if (item is Label)
+                if (item is Label && (item as Label).Name != "lblDownAllFile")
                 {
                     (item as Label).ForeColor = Color.Black;
                 }

@@ -47,6 +47,11 @@ namespace BridaLin.BidMaker.UI
 
         public void Init()
         {
+            for (int i = pnlTopSub.Controls.Count - 1; i >= 0; i--)
+            {
+                toolTip1.SetToolTip(pnlTopSub.Controls[i], null);
+                pnlTopSub.Controls[i].Dispose();
+            }
             pnlTopSub.Controls.Clear();
             int space = 40;
             var index = 0;
@@ -71,7 +76,7 @@ namespace BridaLin.BidMaker.UI
             { ditSign, ditParsePackage, ditReportImported };
 
             //是否包含二阶段（GlobalVariableEx.CurrentBidsection.IsSecondBid == 1）
-            if (GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)
+            if (GlobalVariableEx.CurrentBidsection != null && GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)
             {
                 ditParsePackage = new DictionaryEntry("解密一阶段文件", 7);
                 ditReportImported = new DictionaryEntry("确认一阶段结果", 9);

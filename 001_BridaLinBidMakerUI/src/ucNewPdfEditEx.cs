@@ -62,16 +62,20 @@ namespace BridaLin.BidMaker.UI
 
                 axHWPostil1.ShowDefMenu = 0;
                 axHWPostil1.ShowToolBar = 0;
-                // A wheel turn down also moves panel1 down one step, until the value reaches 100.
+                // A wheel turn also moves panel1 one step its way, within the scroll range.
                 panel1.MouseWheel += (a, b) =>
                 {
-                    if (b.Delta < 0 && panel1.VerticalScroll.Value < 100)
+                    if (b.Delta < 0 && panel1.VerticalScroll.Value < panel1.VerticalScroll.Maximum)
                     {
                         panel1.VerticalScroll.Value += 1;
                     }
+                    else if (b.Delta > 0 && panel1.VerticalScroll.Value > panel1.VerticalScroll.Minimum)
+                    {
+                        panel1.VerticalScroll.Value -= 1;
+                    }
                 };
             }
-            catch { }
+            catch (Exception e) { LogHelper.WriteException(e); }
         }
 
         /// <summary>
@@ -437,7 +441,10 @@ namespace BridaLin.BidMaker.UI
             catch (Exception)
             {
                 MessageBox.Show("打开Word文档出错");
-                p.Kill();
+                if (p != null && !p.HasExited)
+                {
+                    p.Kill();
+                }
             }
         }
 
@@ -469,7 +476,7 @@ namespace BridaLin.BidMaker.UI
                 frmTips frm = sender as frmTips;
                 frm.Hide();
                 // The opening-list entries are read from the Word file into OpenListResult.xml
-                // next to the chapter file. This runs before the Word processes are killed.
+                // next to the chapter file. This runs before the editor process is killed.
                 if (_file != null && _file.FileChapterType == (int)FileChapterType.投标文件格式)
                 {
                     string checkResult = string.Empty;
@@ -480,15 +487,9 @@ namespace BridaLin.BidMaker.UI
                         MessageBoxWin.ShowTip(checkResult, ConfirmButtonType.CancelButton,owner);
                     }
                 }
-                Process[] process = Process.GetProcessesByName("WINWORD");
-                for (int i = 0; i < process.Length; i++)
+                if (p != null && !p.HasExited)
                 {
-                    process[i].Kill();
-                }
-                process = Process.GetProcessesByName("wps");
-                for (int i = 0; i < process.Length; i++)
-                {
-                    process[i].Kill();
+                    p.Kill();
                 }
 
                 // The viewer's document is closed before the PDF is deleted. The PDF is then
@@ -523,6 +524,7 @@ namespace BridaLin.BidMaker.UI
             catch (Exception ex)
             {
                 e.Cancel = false;
+                LogHelper.WriteException(ex);
             }
         }
 

@@ -33,7 +33,7 @@ namespace BridaLin.BidMaker.UI
             }
             catch (Exception ex)
             {
-               
+                LogHelper.WriteException(ex);
             }
         }
 
@@ -144,7 +144,14 @@ namespace BridaLin.BidMaker.UI
                         lab.Enabled = true;
                         // The sender is this label. Its Tag ("tehBid" or "BusinessBid") picks the
                         // case in ClickAction.
-                        ClickAction(null, (sender as Label).Tag);
+                        try
+                        {
+                            ClickAction(null, (sender as Label).Tag);
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHelper.WriteException(ex);
+                        }
                     }
                 };
                 lab.Cursor = Cursors.Hand;

@@ -197,10 +197,11 @@ namespace BridaLin.BidMaker.UI
                         }
                         CreateFilePath = Path.Combine(CreateFilesPath, "BasicBid", "投标文件.pdf");
                         //判断是不是使用ca
-                        if (CommonHelperEx.getIsUseCAByAgencyID())
+                        bool isUseCA = CommonHelperEx.getIsUseCAByAgencyID();
+                        if (isUseCA)
                         {
                             //创建签名列表
-                            CreateOpenListDoc(AnnounceType.BidLetter, CreateFilePath, ref bidLetterDir);
+                            res = CreateOpenListDoc(AnnounceType.BidLetter, CreateFilePath, ref bidLetterDir);
                         }
                         //生成一阶段投标文件
                         MergeBidFile(BidLetterSource, bidLetterDir, CreateFilePath);
@@ -216,7 +217,14 @@ namespace BridaLin.BidMaker.UI
                                 IOHelper.CopyFileTo(files[i], destXml);
                             }
                         }
-
+                        if (isUseCA && !res)
+                        {
+                            waiting.SafeInvoke(() =>
+                            {
+                                waiting.Close();
+                            });
+                            return;
+                        }
                     }
                     else
                     {
@@ -322,9 +330,17 @@ namespace BridaLin.BidMaker.UI
                             res = CreateOpenListDoc(AnnounceType.Business, BusinessOutFile_Tech, ref OpenList_OutPutDocPath_Bos);
                         }
                         MergeBidFile(businessDirPath, OpenList_OutPutDocPath_Bos, BusinessOutFile_Tech);
-                        if (isUseCA && !res) return;
+                        if (isUseCA && !res)
+                        {
+                            waiting.SafeInvoke(() =>
+                            {
+                                waiting.Close();
+                            });
+                            return;
+                        }
                     }
-                    // res becomes true only when every step above finished without throwing.
+                    // res becomes true only when every step above finished without throwing and,
+                    // with CA, the confirmation letter was made.
                     res = true;
                 }
                 catch (Exception ex)
@@ -523,9 +539,10 @@ namespace BridaLin.BidMaker.UI
             }
             catch (Exception ex)
             {
-                // Any failure is swallowed. The method returns false and OpenListDocPath keeps its
+                // Any failure is logged. The method returns false and OpenListDocPath keeps its
                 // earlier value.
                 res = false;
+                LogHelper.WriteException(ex);
             }
             return res;
         }

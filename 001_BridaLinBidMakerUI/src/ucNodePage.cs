@@ -65,6 +65,7 @@ namespace BridaLin.BidMaker.UI
             }
             catch (Exception ex)
             {
+                BridaLin.Common.Utility.LogHelper.WriteException(ex);
             }
         }
 

@@ -73,6 +73,7 @@ namespace BridaLin.BidMaker.UI
                 // The unit falls back to 元 whenever OpenList.xml exists, before the null check, so
                 // a list without QuoteUnit does not inherit an earlier section's unit.
                 GlobalVariableEx.CurrentBidsection.Unit = "元";
+                this.lblUnit.Text = "元";
                 if (ol == null)
                     return;
 
@@ -128,6 +129,7 @@ namespace BridaLin.BidMaker.UI
         {
             if (dt == null)
                 return null;
+            gridc.ViewCollection.Remove(gridView);
             gridView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             // This clone only defines which columns are built. FieldID is removed from it so it is
             // not shown, but it stays in dt so the save handler can read it.

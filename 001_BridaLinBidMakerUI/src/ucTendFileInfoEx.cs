@@ -122,8 +122,9 @@ namespace BridaLin.BidMaker.UI
         {
             try
             {
-                // Only one step view is kept in the right panel. If no step ID matches the key,
-                // the panel stays empty.
+                // Only one step view is kept in the right panel; the earlier one is disposed. If no
+                // step ID matches the key, the panel stays empty.
+                this.splitContainer1.Panel2.Controls.Cast<System.Windows.Forms.Control>().ToList().ForEach(c => c.Dispose());
                 this.splitContainer1.Panel2.Controls.Clear();
 
                 #region 评标办法
@@ -190,7 +191,7 @@ namespace BridaLin.BidMaker.UI
                     string xmlFileName = System.IO.Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID, "EvalMethod.xml");
                     method = XMLHelp.LoadFromXml<EvalMethodVM>(xmlFileName);
                 }
-                if (method != null)
+                if (method != null && method.EvalStepList != null)
                 {
                     int index = 0;
                     method.EvalStepList = method.EvalStepList.OrderBy(item => item.SortNumber).ToList();
@@ -263,6 +264,7 @@ namespace BridaLin.BidMaker.UI
                 {
                     // Also shown when FirstLoad runs without an imported file.
                     MessageBoxWin.Show("请先导入招标文件！");
+                    _frmWaiting.Dispose();
                     return;
                 }
             }
@@ -280,7 +282,8 @@ namespace BridaLin.BidMaker.UI
         /// </summary>
         public void LoadContent()
         {
-            // Clears the earlier panel so that repeated visits to the tab do not stack panels.
+            // Disposes the earlier panel so that repeated visits to the tab do not stack panels.
+            tpProjectInfo.Controls.Cast<System.Windows.Forms.Control>().ToList().ForEach(c => c.Dispose());
             tpProjectInfo.Controls.Clear();
             frmWaiting _frmWaiting = new frmWaiting(false, 30000);
             _frmWaiting.SetProgressText("正在加载请稍候...");
@@ -295,6 +298,7 @@ namespace BridaLin.BidMaker.UI
                     if (!File.Exists(this.XmlBookMark))
                     {
                         MessageBoxWin.Show("书签XML文件未找到!");
+                        _frmWaiting.SafeInvoke(() => { _frmWaiting.Close(); _frmWaiting.Dispose(); });
                         return;
                     }
 
@@ -303,6 +307,7 @@ namespace BridaLin.BidMaker.UI
                     if (lsNode == null)
                     {
                         MessageBoxWin.Show("文件信息读取失败!");
+                        _frmWaiting.SafeInvoke(() => { _frmWaiting.Close(); _frmWaiting.Dispose(); });
                         return;
                     }
 
@@ -485,21 +490,23 @@ namespace BridaLin.BidMaker.UI
                 // does nothing.
                 if (!string.IsNullOrEmpty(this.axHWPostil1.PathName))
                 {
-                    System.Windows.Forms.SaveFileDialog save = new System.Windows.Forms.SaveFileDialog();
-                    save.Filter = string.Format("招标文件|*{0}", ".pdf");
-                    save.FileName = "招标文件.pdf";
-                    if (GlobalVariableEx.CurrentBidsection != null
-                        && !string.IsNullOrEmpty(GlobalVariableEx.CurrentBidsection.tenderProjectCode))
+                    using (System.Windows.Forms.SaveFileDialog save = new System.Windows.Forms.SaveFileDialog())
                     {
-                        // The project code is added to the suggested name when there is one.
-                        save.FileName = "招标文件（" + GlobalVariableEx.CurrentBidsection.tenderProjectCode + "）.pdf";
-                    }
-                    if (save.ShowDialog(this) != DialogResult.OK)
-                        return;
+                        save.Filter = string.Format("招标文件|*{0}", ".pdf");
+                        save.FileName = "招标文件.pdf";
+                        if (GlobalVariableEx.CurrentBidsection != null
+                            && !string.IsNullOrEmpty(GlobalVariableEx.CurrentBidsection.tenderProjectCode))
+                        {
+                            // The project code is added to the suggested name when there is one.
+                            save.FileName = "招标文件（" + GlobalVariableEx.CurrentBidsection.tenderProjectCode + "）.pdf";
+                        }
+                        if (save.ShowDialog(this) != DialogResult.OK)
+                            return;
 
-                    // Copies the file the viewer has open and overwrites any existing target.
-                    System.IO.File.Copy(this.axHWPostil1.PathName, save.FileName, true);
-                    MessageBoxWin.Show("导出成功!");
+                        // Copies the file the viewer has open and overwrites any existing target.
+                        System.IO.File.Copy(this.axHWPostil1.PathName, save.FileName, true);
+                        MessageBoxWin.Show("导出成功!");
+                    }
                 }
             }
             catch (Exception ex)
@@ -550,10 +557,8 @@ namespace BridaLin.BidMaker.UI
         }
         private void repositoryItemHyperLinkEdit1_Click(object sender, EventArgs e)
         {
-            List<FileAttachVM> gridList = this.gridControl1.DataSource as List<FileAttachVM>;
-            // The focused row handle is used as an index into the list, which assumes the grid
-            // rows stay in list order.
-            FileAttachVM att = gridList[this.bandedGridView1.FocusedRowHandle];
+            // The view maps the focused row handle to its record, whatever the sort or filter.
+            FileAttachVM att = this.bandedGridView1.GetRow(this.bandedGridView1.FocusedRowHandle) as FileAttachVM;
             #region 文件下载
             using (SaveFileDialog fileDialog = new SaveFileDialog())
             {

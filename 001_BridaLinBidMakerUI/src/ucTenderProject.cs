@@ -293,7 +293,8 @@ namespace BridaLin.BidMaker.UI
                             MessageBoxWin.ShowTip("文件下载出错", ConfirmButtonType.OKOnly, this.FindForm());
                             return;
                         }
-                        // bidSection is non-null here because the branch condition required it.
+                        // The freshly unpacked copy, not the stale one read before, gets the new change id.
+                        bidSection = tenderfilepath.LoadFromXml<ToolBidSectionInfoDto>() ?? bidSection;
                         bidSection.NewTenderFileChangeId = GlobalVariableEx.CurrentBidsection.NewTenderFileChangeId;
                         tenderfilepath.SaveToXML(bidSection);
                     }
@@ -327,12 +328,9 @@ namespace BridaLin.BidMaker.UI
                                 MessageBoxWin.ShowTip("文件下载出错", ConfirmButtonType.OKOnly, this.FindForm());
                                 return;
                             }
-                            if (bidSection == null)
+                            if (File.Exists(tenderfilepath))
                             {
-                                if (File.Exists(tenderfilepath))
-                                {
-                                    bidSection = tenderfilepath.LoadFromXml<ToolBidSectionInfoDto>();
-                                }
+                                bidSection = tenderfilepath.LoadFromXml<ToolBidSectionInfoDto>();
                             }
                             if (bidSection!=null)
                             {
@@ -370,8 +368,8 @@ namespace BridaLin.BidMaker.UI
         /// <returns></returns>
         private bool CheckIsUpload()
         {
-            // Starts empty so that a failed query reads as nothing uploaded.
             List<BidderAttachmentRelationVM> attLst = new List<BidderAttachmentRelationVM>();
+            Exception error = null;
             frmWaiting _waiting = new frmWaiting(true);
             _waiting.DoAction += (BackgroundWorker bkw) =>
             {
@@ -387,10 +385,11 @@ namespace BridaLin.BidMaker.UI
                         BidderID = GlobalVariableEx.CurrentUser.Companyid,
                     }).ToList();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     // On failure the waiting form is closed from the worker and the exception is
-                    // dropped, so attLst stays empty.
+                    // rethrown below, so a failed query is never read as nothing uploaded.
+                    error = ex;
                     _waiting.SafeInvoke(() =>
                     {
                         _waiting.Close();
@@ -399,6 +398,7 @@ namespace BridaLin.BidMaker.UI
                 }
             };
             _waiting.ShowDialog(this.FindForm());
+            if (error != null) throw error;
             // Only attachments whose IsRevert is 0 or null count. A section whose uploads were all
             // reverted is treated as not uploaded.
             if (attLst != null && attLst.Count > 0 && attLst.Where(a => a.IsRevert == 0 || a.IsRevert == null).Count() > 0)
@@ -493,8 +493,7 @@ namespace BridaLin.BidMaker.UI
                        new DictionaryEntry("全部","0"),
                        new DictionaryEntry("未开标","1"),
                        new DictionaryEntry("今日开标","2"),
-                       new DictionaryEntry("根据当前部门查询","3"),
-                       new DictionaryEntry("全部","0")
+                       new DictionaryEntry("根据当前部门查询","3")
                     };
             cmbSearch.Properties.DataSource = AL_TemporaryCounselorInfoCode;
             cmbSearch.Properties.ShowHeader = false;
@@ -1067,20 +1066,28 @@ namespace BridaLin.BidMaker.UI
                 Label lbl = new Label() { Font = new System.Drawing.Font("微软雅黑", 13F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134))) };
                 lbl.Text = time;
                 r1.Height = lbl.Height;
+                lbl.Font.Dispose();
+                lbl.Dispose();
 
                 Rectangle r2 = e.Bounds;
                 // The countdown is drawn 8 pixels below the top of the cell, under the date.
                 r2.Location = new Point(e.Bounds.X, r1.Y + 8);
 
-                e.Appearance.DrawString(e.Cache, val, r1, new SolidBrush(Color.Black));
+                e.Appearance.DrawString(e.Cache, val, r1, Brushes.Black);
                 if (time == "已截止")
                 {
-                    e.Appearance.DrawString(e.Cache, time, r2, new SolidBrush(Color.FromArgb(148, 147, 152)));
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(148, 147, 152)))
+                    {
+                        e.Appearance.DrawString(e.Cache, time, r2, brush);
+                    }
 
                 }
                 else
                 {
-                    e.Appearance.DrawString(e.Cache, time, r2, new SolidBrush(Color.FromArgb(254, 102, 58)));
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(254, 102, 58)))
+                    {
+                        e.Appearance.DrawString(e.Cache, time, r2, brush);
+                    }
 
                 }
 

@@ -51,10 +51,8 @@ namespace BridaLin.BidMaker.UI
                     lblNodataTip.Visible = true;
                     // Keeps the empty-data tip 20 pixels narrower than the upload panel as it
                     // resizes.
-                    pnlUpload.SizeChanged += (a, b) =>
-                    {
-                        lblNodataTip.Width = pnlUpload.Width - 20;
-                    };
+                    pnlUpload.SizeChanged -= pnlUpload_SizeChanged;
+                    pnlUpload.SizeChanged += pnlUpload_SizeChanged;
 
                     plFileHistry.Visible = false;
                     plFileHistry.Dock = DockStyle.Bottom;
@@ -146,18 +144,24 @@ namespace BridaLin.BidMaker.UI
                         ShowTips(false);
                         gridControl1.DataSource = null;
                         lblNodataTip.Visible = true;
-                        pnlUpload.SizeChanged += (a, b) =>
-                        {
-                            lblNodataTip.Width = pnlUpload.Width - 20;
-                        };
+                        pnlUpload.SizeChanged -= pnlUpload_SizeChanged;
+                        pnlUpload.SizeChanged += pnlUpload_SizeChanged;
                     }
                     // Grid sizing waits for the history grid's Load event.
-                    gridControl2.Load += (a, b) =>
-                    {
-                        UpdateGridSize();
-                    };
+                    gridControl2.Load -= gridControl2_Load;
+                    gridControl2.Load += gridControl2_Load;
                 }
             });
+        }
+
+        private void pnlUpload_SizeChanged(object sender, EventArgs e)
+        {
+            lblNodataTip.Width = pnlUpload.Width - 20;
+        }
+
+        private void gridControl2_Load(object sender, EventArgs e)
+        {
+            UpdateGridSize();
         }
 
         /// <summary>
@@ -601,10 +605,16 @@ namespace BridaLin.BidMaker.UI
                     catch (Exception ex)
                     {
                         LogHelper.WriteException(ex);
+                        res = false;
+                        _frmWaiting.SafeInvoke(() =>
+                        {
+                            MessageBoxWin.ShowTip("上传数据保存失败,请重新上传!", ConfirmButtonType.Close, FindForm());
+                        });
                     }
                 };
                 _frmWaiting.ShowInTaskbar = false;
                 _frmWaiting.ShowDialog(this);
+                _frmWaiting.Dispose();
 
                 // The list is reloaded only after a successful save. A copy of the archive then
                 // goes to DocumentTemp under the section ID and "BidFilesCreate".

@@ -143,6 +143,7 @@ namespace BridaLin.BidMaker.UI
                 }
             };
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         #endregion
@@ -218,11 +219,6 @@ namespace BridaLin.BidMaker.UI
                 BidInfo bidInfo = XMLHelp.LoadFromXml<BidInfo>(bidInfoPath);
                 if (bidInfo.BidderID != GlobalVariableEx.CurrentUser.Companyid)
                 {
-                    this.SafeInvoke(() =>
-                    {
-                        var frm = this.FindForm();
-                        MessageBoxWin.ShowTip("用户信息不一致，不允许导入！", ConfirmButtonType.OK, frm);
-                    });
                     return new Tuple<bool, string>(false, "与登录信息不一致");
                 }
 
@@ -406,6 +402,7 @@ namespace BridaLin.BidMaker.UI
 
             frmPassWord frm = new frmPassWord(null);
             var result = frm.ShowDialog(this);
+            frm.Dispose();
             if (result != DialogResult.OK)
             {
                 msg = "";
@@ -503,6 +500,7 @@ namespace BridaLin.BidMaker.UI
 
             };
             frm1.ShowDialog(this);
+            frm1.Dispose();
             msg = ErrMessage;
             return IsSuccess;
         }
@@ -517,6 +515,7 @@ namespace BridaLin.BidMaker.UI
         {
             frmUserLogin frm = new frmUserLogin();
             var result = frm.ShowDialog(this);
+            frm.Dispose();
             if (result != DialogResult.OK)
             {
                 return false;
@@ -603,6 +602,7 @@ namespace BridaLin.BidMaker.UI
 
             };
             frm1.ShowDialog(this);
+            frm1.Dispose();
             msg = ErrMessage;
             return IsSuccess;
         }

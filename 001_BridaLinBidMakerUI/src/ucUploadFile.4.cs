@@ -96,14 +96,17 @@ namespace BridaLin.BidMaker.UI
                         }
                         catch (Exception ex)
                         {
-                            // Failures inside the worker are only logged. The user sees the
-                            // waiting form close with no message.
+                            // Failures inside the worker are logged and shown; the waiting form
+                            // closes itself when the worker ends.
                             LogHelper.WriteException(ex);
-                            waiting.Close();
-                            waiting.Dispose();
+                            this.SafeInvoke(() =>
+                            {
+                                MessageBoxWin.ShowTip("保存失败", ConfirmButtonType.Ok, this.FindForm());
+                            });
                         }
                     };
                     waiting.ShowDialog();
+                    waiting.Dispose();
                 }
             }
             catch (Exception ex)
@@ -505,6 +508,7 @@ namespace BridaLin.BidMaker.UI
             }
             BridaLin.BidMaker.UI.UserControls.ucReceipt frmReceipt = new BridaLin.BidMaker.UI.UserControls.ucReceipt(receiptInfo);
             frmReceipt.ShowDialog(this);
+            frmReceipt.Dispose();
 
         }
         #endregion

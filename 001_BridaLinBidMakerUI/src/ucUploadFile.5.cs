@@ -23,7 +23,7 @@ namespace BridaLin.BidMaker.UI
         {
             var defaultFileName = CommonHelperEx.GetDefaultFileName();
             var saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "word 文档(*.doc)|*.doc|All files (*.*)|*.*";
+            saveFileDialog.Filter = "zip 压缩文件(*.zip)|*.zip|All files (*.*)|*.*";
             saveFileDialog.FilterIndex = 1;
             saveFileDialog.RestoreDirectory = true;
             saveFileDialog.FileName = defaultFileName.Replace(".pdf", ".zip");
@@ -57,6 +57,7 @@ namespace BridaLin.BidMaker.UI
                     }
                 };
                 waitingForm.ShowDialog();
+                waitingForm.Dispose();
             }
             else if (GlobalVariableEx.CurrentBidsection.IsSecondBid== 1)
             {
@@ -89,6 +90,7 @@ namespace BridaLin.BidMaker.UI
                     }
                 };
                 waitingForm.ShowDialog();
+                waitingForm.Dispose();
             }
         }
 
@@ -162,6 +164,7 @@ namespace BridaLin.BidMaker.UI
                     });
                 };
                 frmwating.ShowDialog();
+                frmwating.Dispose();
             }
             catch (Exception ex)
             {

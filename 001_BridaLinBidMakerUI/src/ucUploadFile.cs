@@ -107,6 +107,7 @@ namespace BridaLin.BidMaker.UI
                 // Cancelling the password dialog aborts the revert.
                 if (frmPwd.ShowDialog(this) != DialogResult.OK)
                 {
+                    frmPwd.Dispose();
                     return;
                 }
                 var unifiedUserDto = new UnifiedUserDTO()
@@ -161,6 +162,10 @@ namespace BridaLin.BidMaker.UI
                     // a message.
                     LogHelper.WriteException(ex);
                     return;
+                }
+                finally
+                {
+                    frmPwd.Dispose();
                 }
 
             }
@@ -277,6 +282,7 @@ namespace BridaLin.BidMaker.UI
                 }
                 ucReceipt frmView = new ucReceipt(receiptInfo);
                 frmView.ShowDialog(this);
+                frmView.Dispose();
             }
             else
             {
@@ -384,6 +390,7 @@ namespace BridaLin.BidMaker.UI
                 {
                     UploadFile();
                 }
+                frm.Dispose();
             }
             else
             {

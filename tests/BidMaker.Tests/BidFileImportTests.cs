@@ -121,6 +121,9 @@ namespace BidMaker.Tests
             string attachment = Stage("S001", "OneStageSection", "附件.pdf");
             string newAttachment = Path.Combine(Directory.CreateDirectory(Path.Combine(Input, "new")).FullName, "附件.pdf");
             File.WriteAllText(newAttachment, "%PDF-1.4 新附件");
+            string sameName = Path.Combine(Input, "new", "投标文件.pdf");
+            File.Copy(Pdf("投标书.pdf"), sameName, true);
+            File.AppendAllText(sameName, "%同名附件");
             List<string> names = null;
             string previewTitle = null, previewed = null;
             BidFileList saved = null;
@@ -131,6 +134,7 @@ namespace BidMaker.Tests
                 ucImportFile panel = ImportPanels(page).Single();
                 Choosing(Pdf("投标书.pdf"), () => Click(panel, "btn_ImportBidFile"));
                 Choosing(Pdf("附件.pdf"), () => Click(panel, "btnAddAttach"));
+                Choosing(sameName, () => Click(panel, "btnAddAttach"));
                 names = Rows(panel).Select(r => r.FileName).ToList();
 
                 Ui.When(f => f is FrmPdfView, view =>
@@ -156,6 +160,30 @@ namespace BidMaker.Tests
             Assert.Equal(2, saved.lstBidFileAttr.Count);
             Assert.False(attachmentLeft);
             Assert.Equal(new[] { "投标文件只允许重新上传,不允许删除！", "是否确认删除?" }, messages);
+        }
+
+        [Fact]
+        public void UnreadableOpeningListCopyLeavesTheListEmpty()
+        {
+            string copy = Stage("S001", "OneStageSection", "OpenList.xml");
+            int shown = -1;
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler failed = (sender, e) => thrown = e.Exception;
+            Application.ThreadException += failed;
+            try
+            {
+                WithPage("bidder01", "S001", page => shown = ProjectList.Field<Panel>(OpenList(page), "pnlMain").Controls.Count, () =>
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                    File.WriteAllText(copy, "<OpeningList>");
+                });
+            }
+            finally
+            {
+                Application.ThreadException -= failed;
+            }
+            Assert.Null(thrown);
+            Assert.Equal(0, shown);
         }
 
         [Fact]

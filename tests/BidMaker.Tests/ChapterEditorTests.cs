@@ -177,6 +177,21 @@ namespace BidMaker.Tests
         }
 
         [Fact]
+        public void TheWheelTurnedUpScrollsTheMenusUp()
+        {
+            List<int> values = new List<int>();
+            WithEditor("S002", (hone, edit) =>
+            {
+                Panel menus = Field<Panel>(edit, "panel1");
+                menus.Height = 60;
+                menus.VerticalScroll.Value = 5;
+                Call(menus, typeof(Control), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                values.Add(menus.VerticalScroll.Value);
+            });
+            Assert.True(values.Single() < 5);
+        }
+
+        [Fact]
         public void ImportingADocxMakesTheChapterADocWithItsPdf()
         {
             string shown = null;
@@ -295,6 +310,23 @@ namespace BidMaker.Tests
             }, hone => ImportPage.ImportAndFill(hone, ImportPage.Pdf("投标文件.pdf")));
             Assert.Equal(new[] { Stage("S002", "TechnologySection", "投标文件（技术标）.pdf"), Stage("S002", "BusinessSection", "投标文件（商务标）.pdf") }, shown);
             Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void ThePreviewOfABusinessBidWithNoChapterListKeepsTheShownBid()
+        {
+            List<string> shown = new List<string>();
+            WithEditor("S002", (hone, edit) =>
+            {
+                File.Delete(Stage("S002", "BusinessSection", GlobalVariableEx.XmlFileChapter));
+                ucNewPdfView view = CommonHelperEx.getInstance<ucNewPdfView, Panel>((Panel)edit.Parent, DockStyle.Fill, true);
+                AxHWPostil viewer = Field<AxHWPostil>(view, "axHWPostil1");
+                shown.Add(viewer.PathName);
+                Label business = Field<Panel>(view, "pnlNode").Controls.OfType<Label>().Single(l => l.Text == "商务标投标文件");
+                Call(business, typeof(Control), "OnClick", EventArgs.Empty);
+                shown.Add(viewer.PathName);
+            });
+            Assert.Equal(shown[0], shown[1]);
         }
     }
 }

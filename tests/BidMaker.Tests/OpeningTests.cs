@@ -225,5 +225,27 @@ namespace BidMaker.Tests
             Assert.NotNull(row.UpLoadTime);
             Assert.Equal(new[] { "已签到", "已递交", "解密成功" }, new[] { row.IssignDescription, row.UploadDescription, row.DecryptDescription });
         }
+
+        [Fact]
+        public void PrequalificationResultWithTheServerUnreachableLoadsWithoutAList()
+        {
+            string address = BridaLin.ServiceLib.Utility.ServiceConfig.ToolAzureAddr;
+            object rows = "";
+            Enter("bidder01", "S003", messages, hone =>
+            {
+                BridaLin.ServiceLib.Utility.ServiceConfig.ToolAzureAddr = "http://127.0.0.1:9";
+                UCNewPreOpenResult result = new UCNewPreOpenResult();
+                try
+                {
+                    hone.Controls.Add(result);
+                }
+                finally
+                {
+                    BridaLin.ServiceLib.Utility.ServiceConfig.ToolAzureAddr = address;
+                }
+                rows = Field<DevExpress.XtraGrid.GridControl>(result, "gridBidderList").DataSource;
+            });
+            Assert.Null(rows);
+        }
     }
 }

@@ -173,16 +173,19 @@ namespace BidMaker.Tests
                     Assert.True(File.Exists(Path.Combine(SectionFolder("S001"), "mine.txt")));
 
                     section.NewTenderFileChangeId = "CHG-2";
+                    section.TenderKey = "KEY-S001-2";
                     ClickEnter(list, "S001");
                 });
             }
             finally
             {
                 section.NewTenderFileChangeId = "CHG-1";
+                section.TenderKey = "KEY-S001";
             }
             Assert.Equal(new[] { "发现招标文件有更新，将下载最新招标文件，您需要重新编制投标文件！" }, messages);
             Assert.False(File.Exists(Path.Combine(SectionFolder("S001"), "mine.txt")));
             Assert.Contains("CHG-2", File.ReadAllText(Path.Combine(SectionFolder("S001"), "ProjectInfo.xml")));
+            Assert.Contains("KEY-S001-2", File.ReadAllText(Path.Combine(SectionFolder("S001"), "ProjectInfo.xml")));
         }
 
         private static void IOHelperReset()

@@ -1,8 +1,11 @@
 using System;
+using System.Collections;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using BridaLin.Base.Utility;
 using BridaLin.BidMaker.UI;
+using BridaLin.Model;
 using CefSharp;
 using Microsoft.Win32;
 using Xunit;
@@ -58,6 +61,41 @@ namespace BidMaker.Tests
         }
 
         [Fact]
+        public void QuitFormFrameIsDrawnRoundTheBodyWhateverIsRepainted()
+        {
+            Ui.Run(() =>
+            {
+                using (QuitForm form = new QuitForm("系统提示", "确定退出系统？"))
+                using (Bitmap bitmap = new Bitmap(320, 166))
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                {
+                    typeof(QuitForm).GetMethod("pnlForm_Paint", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { Ui.Find<Panel>(form, "pnlBody"), new PaintEventArgs(graphics, new Rectangle(50, 50, 20, 20)) });
+                    Assert.Equal(form.BorderColor.ToArgb(), bitmap.GetPixel(0, 60).ToArgb());
+                    Assert.NotEqual(form.BorderColor.ToArgb(), bitmap.GetPixel(50, 60).ToArgb());
+                }
+            });
+        }
+
+        [Fact]
+        public void LeftMenuResetKeepsTheDownloadButtonColours()
+        {
+            Color kept = Color.Empty, after = Color.Black;
+            Ui.Run(() =>
+            {
+                using (ucLeft menu = new ucLeft())
+                {
+                    menu.Init(OperationMenuType.FileInfo, new ArrayList { new DictionaryEntry("投标函", 1) }, true, true);
+                    Label download = Ui.Find<Label>(menu, "lblDownAllFile");
+                    kept = download.ForeColor;
+                    menu.InitializationState();
+                    after = download.ForeColor;
+                }
+            });
+            Assert.Equal(kept, after);
+        }
+
+        [Fact]
         public void ListedPopupOpensOutsideEmbeddedBrowser()
         {
             ILifeSpanHandler handler = new LifeSpanHandler();
@@ -72,6 +110,30 @@ namespace BidMaker.Tests
             finally
             {
                 GlobalVariableEx.ListURL.Remove("/bin/true");
+            }
+        }
+
+        [Fact]
+        public void ClosingBrowserKeepsEngineRunning()
+        {
+            Cef.Initialize(new CefSettings());
+            try
+            {
+                ((ILifeSpanHandler)new LifeSpanHandler()).OnBeforeClose(new Browser());
+                Assert.True(Cef.IsInitialized);
+            }
+            finally
+            {
+                Cef.Shutdown();
+            }
+        }
+
+        private class Browser : IWebBrowser
+        {
+            public string Address => "about:blank";
+
+            public void Dispose()
+            {
             }
         }
 

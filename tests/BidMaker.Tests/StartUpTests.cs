@@ -136,6 +136,43 @@ namespace BidMaker.Tests
         }
 
         [Fact]
+        public void UpdateVersionsAreComparedAsNumbers()
+        {
+            var server = TestEnvironment.Server;
+            string list = server.Store.DataFile("UpdateList.xml");
+            string saved = File.ReadAllText(list);
+            File.WriteAllText(list, saved.Replace("0.9.0.0", "1.9.0.0").Replace("\"1.0.0.0\"", "\"1.10.0.0\""));
+            try
+            {
+                TestEnvironment.PointAt(server.BaseAddress, "1.10.0.0");
+                Assert.Equal(new[] { "frmHone" }, Start(null, TestEnvironment.LoginArgument("bidder01")));
+            }
+            finally
+            {
+                File.WriteAllText(list, saved);
+                TestEnvironment.PointAt(server.BaseAddress);
+            }
+        }
+
+        [Fact]
+        public void UiThreadCrashKeepsEmbeddedBrowser()
+        {
+            var server = TestEnvironment.Server;
+            CefSharp.Cef.Initialize(new CefSharp.CefSettings());
+            try
+            {
+                typeof(frmHone).Assembly.GetType("BridaLin.BidMaker.UI.Program")
+                    .GetMethod("Application_ThreadException", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new InvalidOperationException("crash")) });
+                Assert.True(CefSharp.Cef.IsInitialized);
+            }
+            finally
+            {
+                CefSharp.Cef.Shutdown();
+            }
+        }
+
+        [Fact]
         public void CrashesAreLoggedRemotelyAndLocally()
         {
             var server = TestEnvironment.Server;

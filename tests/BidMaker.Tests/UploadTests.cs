@@ -216,6 +216,36 @@ namespace BidMaker.Tests
         }
 
         [Fact]
+        public void RecordsTheServerFailsToSaveAreReportedAndNoCopyIsOffered()
+        {
+            string copy = Path.Combine(Path.GetTempPath(), "投标文件未保存.bzc");
+            File.Delete(copy);
+            WithUploadPage("S001", page =>
+            {
+                // A broken key record makes the server's save of the upload records throw.
+                lock (store)
+                {
+                    store.BidFileKeys.Add(null);
+                }
+                try
+                {
+                    Answering(copy);
+                    Field<Button>(page, "btnUpload").PerformClick();
+                }
+                finally
+                {
+                    lock (store)
+                    {
+                        store.BidFileKeys.Remove(null);
+                    }
+                }
+            });
+            Assert.Equal(new[] { "上传数据保存失败,请重新上传!" }, messages);
+            Assert.False(File.Exists(copy));
+            Assert.Empty(Attachments());
+        }
+
+        [Fact]
         public void UnpaidFeeStopsTheUpload()
         {
             WithUploadPage("S001", page =>

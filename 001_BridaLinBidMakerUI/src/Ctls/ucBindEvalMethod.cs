@@ -61,7 +61,13 @@ namespace BridaLin.BidMaker.UI.Ctls
 			{
 				this._Vi.SetDisplayText(text);
 				this._Vi.Appearance.Font = font;
-				return ((IHeightAdaptable)this._Vi).CalcHeight(new DevExpress.Utils.Drawing.GraphicsCache(this._Editor.CreateGraphics()), width);
+				using (Graphics graphics = this._Editor.CreateGraphics())
+				{
+					using (DevExpress.Utils.Drawing.GraphicsCache cache = new DevExpress.Utils.Drawing.GraphicsCache(graphics))
+					{
+						return ((IHeightAdaptable)this._Vi).CalcHeight(cache, width);
+					}
+				}
 			}
 		}
 
@@ -763,7 +769,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 		{
 			int nodeHeight = 24;
 			TreeList tl = sender as TreeList;
-			System.Drawing.Font areFont = new System.Drawing.Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			using (System.Drawing.Font areFont = new System.Drawing.Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 0))
 			using (RepositoryItemMemoEdit ri = new RepositoryItemMemoEdit())
 			{
 				using (MemoEditViewInfo vi = ri.CreateViewInfo() as MemoEditViewInfo)
@@ -1013,6 +1019,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 			layoutControlItem1.TextVisible = false;
 			this.activeTreeList.ExpandAll();
 			((ISupportInitialize)this.navBarControl1).EndInit();
+			this.navBarControl1.ResumeLayout(false);
 			base.ResumeLayout(false);
 		}
 

@@ -135,6 +135,11 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
                 string strPdf = Path.Combine(Path.GetDirectoryName(axHWPostil1.PathName), Path.GetFileNameWithoutExtension(axHWPostil1.PathName) + ".pdf");
 
                 int aa = axHWPostil1.SaveTo(strPdf, "pdf", 1);
+                if (aa == 0)
+                {
+                    MessageBoxWin.ShowTip("回复文件保存失败，请重试！", this);
+                    return;
+                }
 
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
 

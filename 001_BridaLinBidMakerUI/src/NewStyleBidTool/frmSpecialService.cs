@@ -127,7 +127,7 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
                             ucSpecialService1.labelCompanyNum.Text = bll.GetPlusAccountsNum().ToString();
                         }));
                     }
-                });
+                }).ContinueWith(t => LogHelper.WriteException(t.Exception), System.Threading.Tasks.TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception ex)
             {

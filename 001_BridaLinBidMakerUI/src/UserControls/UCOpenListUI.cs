@@ -208,6 +208,15 @@ namespace BridaLin.BidMaker.UI.UserControls
 
                 OpeningList serverModel = XMLHelp.LoadFromXml<OpeningList>(openListDir_Copy);
 
+                // The unit defaults to 元 on every load and is replaced only by a non-empty
+                // QuoteUnit from the list.
+                GlobalVariableEx.CurrentBidsection.Unit = "元";
+
+                if (serverModel == null || serverModel.BidItems==null)
+                {
+                    return;
+                }
+
                 if ((GlobalVariableEx.CurrentBidsection != null) && (GlobalVariableEx.CurrentBidsection.IsSecondBid == 1))
                 {
                     // The fix-up below is skipped only when IsTwoStage is nonzero and both
@@ -285,15 +294,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                     bidItemList = serverModel.BidItems.Where(item => item.AnnounceType == AnnounceType.开标).ToList();
                 }
 
-                // The unit defaults to 元 on every load and is replaced only by a non-empty
-                // QuoteUnit from the list.
-                GlobalVariableEx.CurrentBidsection.Unit = "元";
-
                 //添加报价的货币单位
-                if (serverModel == null || serverModel.BidItems==null)
-                {
-                    return;
-                }
                 if (!string.IsNullOrEmpty(serverModel.QuoteUnit))
                 {
                     GlobalVariableEx.CurrentBidsection.Unit = serverModel.QuoteUnit;
@@ -482,6 +483,7 @@ namespace BridaLin.BidMaker.UI.UserControls
             if (dt == null)
                 return null;
 
+            this.gridc.ViewCollection.Remove(this.gridView);
             this.gridView = new BandedGridView();
             // The clone is used only to decide which columns to build. FieldID and FieldName get
             // no grid column, but the full table is bound, so the change handler can still read

@@ -93,13 +93,13 @@ namespace BridaLin.BidMaker.UI.UserControls
 
                 string currentDir = GetCurrentDirPath();
                 string copyProjFileName = Path.Combine(currentDir, Path.GetFileName(oFile.FileName));
-                File.Copy(oFile.FileName, copyProjFileName, true);
 
                 string FileNameTemp = Path.GetFileNameWithoutExtension(copyProjFileName);
-                // Entries are compared by name without extension, and the main document is listed
-                // under its display name. So an attachment named "投标文件.pdf" is not listed when the
-                // main entry is "投标文件".
-                if (lstBidFileAttr.Where(item => item.FileName == FileNameTemp).Any()) return;
+                // Entries are compared by name without extension and by path, before the copy, so
+                // a file that would replace a listed one (such as the main document's PDF under its
+                // display name) is neither copied nor listed.
+                if (lstBidFileAttr.Where(item => item.FileName == FileNameTemp || item.FilePath == copyProjFileName).Any()) return;
+                File.Copy(oFile.FileName, copyProjFileName, true);
 
                 BidFileAttr bAttr = new BidFileAttr();
                 bAttr.BidFileID = System.Guid.NewGuid().ToString();
@@ -321,6 +321,7 @@ namespace BridaLin.BidMaker.UI.UserControls
             // ShowDialog blocks until the worker ends, so the File.Exists check below sees the
             // finished PDF.
             frm.ShowDialog();
+            frm.Dispose();
 
             // A re-upload has already overwritten the same PDF path, so only the import time
             // changes. BidFileInfo must be non-null and present in the list, or the lookup and
@@ -461,6 +462,7 @@ namespace BridaLin.BidMaker.UI.UserControls
             frm.ShowInTaskbar = false;
             frm.MaximizeBox = true;
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         /// <summary>

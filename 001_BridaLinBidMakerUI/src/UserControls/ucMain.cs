@@ -304,6 +304,7 @@ namespace BridaLin.BidMaker.UI.UserControls
             }
             FinishSysNode(systemNodeVM);
 
+            ReleaseResource();
             panelContent.Controls.Clear();
             panelCheck.Visible = true;
             var ucBindEvalMthd = CommonHelperEx.getInstance<ucBindEvalMethod, Panel>(this.panelContent, DockStyle.Fill, true);
@@ -460,8 +461,9 @@ namespace BridaLin.BidMaker.UI.UserControls
                     });
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogHelper.WriteException(ex);
             }
         }
 
@@ -1375,6 +1377,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                 };
                 _frmWaiting.ShowInTaskbar = false;
                 _frmWaiting.ShowDialog(this);
+                _frmWaiting.Dispose();
                 // Any early return in AnalysisBidFile leaves IsSuccess false, so a rejected
                 // package also shows the failure tip.
                 if (!IsSuccess)
@@ -2270,6 +2273,7 @@ namespace BridaLin.BidMaker.UI.UserControls
 
                 };
                 _frmWaiting.ShowDialog();
+                _frmWaiting.Dispose();
             }
             catch (Exception ex)
             {

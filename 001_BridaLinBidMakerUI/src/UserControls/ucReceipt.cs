@@ -28,6 +28,7 @@ namespace BridaLin.BidMaker.UI.UserControls
         public ucReceipt(ReceiptInfo receipt)
         {
             InitializeComponent();
+            this.btnPint.Enabled = false;
             receInfo = receipt;
             this.Padding = new Padding(1);
             // IsPrePart "1" selects the prequalification receipt title; any other value, including

@@ -363,6 +363,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 GridControl.LayoutChanged();
         }
 
+        public object GetRow(int rowHandle)
+        {
+            IList list = List;
+            return list == null || rowHandle < 0 || rowHandle >= list.Count ? null : list[rowHandle];
+        }
+
         public System.Data.DataRow GetDataRow(int rowHandle)
         {
             IList list = List;
