@@ -62,11 +62,9 @@ namespace BridaLin.BidMaker.UI.Ctls
 				this._Vi.SetDisplayText(text);
 				this._Vi.Appearance.Font = font;
 				using (Graphics graphics = this._Editor.CreateGraphics())
+				using (DevExpress.Utils.Drawing.GraphicsCache cache = new DevExpress.Utils.Drawing.GraphicsCache(graphics))
 				{
-					using (DevExpress.Utils.Drawing.GraphicsCache cache = new DevExpress.Utils.Drawing.GraphicsCache(graphics))
-					{
-						return ((IHeightAdaptable)this._Vi).CalcHeight(cache, width);
-					}
+					return ((IHeightAdaptable)this._Vi).CalcHeight(cache, width);
 				}
 			}
 		}
