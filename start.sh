@@ -4,7 +4,7 @@
 # platform's page makes for a seeded user (bidder01 unless another LoginId is given).
 set -eu
 cd "$(dirname "$0")"
-ui=001_BridaLinBidMakerUI/bin/Debug/net48
+ui=BridaLin.BidMaker.UI/bin/Debug/net48
 srv=stubs/Server/bin/Debug/net48
 if [ ! -f "$ui/BridaLin.BidMaker.UI.exe" ] || [ ! -f "$srv/BidMaker.Server.exe" ]; then
     dotnet build BidMaker.sln -nologo -v q

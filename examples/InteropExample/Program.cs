@@ -1,7 +1,7 @@
-// The interop parts 002 to 005 on the stand-ins of their COM controls (stubs/Libraries): events of
-// the licence client and of the PDF viewer through the parts' own event providers, and of the
-// viewer's ActiveX wrapper through its multicaster; a PDF opened, paged and closed; a seal made and
-// read back; the licence check refused.
+// The interop libraries LICREGCLIENTLib, MAKESEALV6Lib, AxGallaVo and GallaVo on the stand-ins of
+// their COM controls (stubs/Libraries): events of the licence client and of the PDF viewer through
+// the parts' own event providers, and of the viewer's ActiveX wrapper through its multicaster; a
+// PDF opened, paged and closed; a seal made and read back; the licence check refused.
 using System;
 using System.IO;
 using System.Runtime.InteropServices.ComTypes;

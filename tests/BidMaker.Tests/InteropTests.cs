@@ -14,7 +14,7 @@ using Xunit;
 namespace BidMaker.Tests
 {
     /// <summary>
-    /// The interop parts 002 to 006 on the stand-ins of their COM controls, events going through
+    /// The interop libraries on the stand-ins of their COM controls, events going through
     /// the parts' own event providers and sink helpers.
     /// </summary>
     public class InteropTests
