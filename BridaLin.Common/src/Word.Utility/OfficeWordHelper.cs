@@ -87,17 +87,17 @@ namespace BridaLin.Word.Utility
                     if (table.Rows.Count < 2)
                         continue;
                     List<string> header = CellTexts(table.Rows[1]);
-                    int name = header.IndexOf("评审因素");
-                    int content = header.FindIndex(h => h == "评审标准" || h == "评分标准");
-                    int score = header.IndexOf("分值");
-                    if (name < 0 || content < 0)
+                    int nameColumn = header.IndexOf("评审因素");
+                    int contentColumn = header.FindIndex(h => h == "评审标准" || h == "评分标准");
+                    int scoreColumn = header.IndexOf("分值");
+                    if (nameColumn < 0 || contentColumn < 0)
                         continue;
                     int sort = model.EvalStepList.Count + 1;
                     EvalStepVM step = new EvalStepVM
                     {
                         StepID = "STEP" + sort.ToString("00"),
                         StepName = CellTexts(table.Rows[0]).First(),
-                        StepType = (int)(score < 0 ? StepType.FirValReview : StepType.BidLevelScore),
+                        StepType = (int)(scoreColumn < 0 ? StepType.FirValReview : StepType.BidLevelScore),
                         SortNumber = sort,
                         ConformItemList = new List<EvalConformItemVM>(),
                         TechnologyItemList = new List<TechnologyItemVM>()
@@ -105,17 +105,17 @@ namespace BridaLin.Word.Utility
                     for (int i = 2; i < table.Rows.Count; i++)
                     {
                         List<string> cells = CellTexts(table.Rows[i]);
-                        if (cells.Count <= Math.Max(Math.Max(name, content), score) || string.IsNullOrEmpty(cells[name]))
+                        if (cells.Count <= Math.Max(Math.Max(nameColumn, contentColumn), scoreColumn) || string.IsNullOrEmpty(cells[nameColumn]))
                             continue;
-                        EvalItemVM item = score < 0 ? (EvalItemVM)new EvalConformItemVM() : new TechnologyItemVM { Score = cells[score] };
+                        EvalItemVM item = scoreColumn < 0 ? (EvalItemVM)new EvalConformItemVM() : new TechnologyItemVM { Score = cells[scoreColumn] };
                         item.SortNumber = i - 1;
                         item.ID = step.StepID + "-" + item.SortNumber;
                         item.ItemParentID = "0";
-                        item.ItemName = cells[name];
-                        item.ItemContent = cells[content];
+                        item.ItemName = cells[nameColumn];
+                        item.ItemContent = cells[contentColumn];
                         item.Level = 1;
                         item.IsCatalog = 0;
-                        if (score < 0)
+                        if (scoreColumn < 0)
                             step.ConformItemList.Add((EvalConformItemVM)item);
                         else
                             step.TechnologyItemList.Add((TechnologyItemVM)item);
@@ -153,17 +153,17 @@ namespace BridaLin.Word.Utility
                     if (table.Rows.Count == 0)
                         continue;
                     List<string> header = CellTexts(table.Rows[0]);
-                    int code = header.IndexOf("资料编号");
-                    int name = header.IndexOf("资料名称");
-                    if (code < 0 || name < 0)
+                    int codeColumn = header.IndexOf("资料编号");
+                    int nameColumn = header.IndexOf("资料名称");
+                    if (codeColumn < 0 || nameColumn < 0)
                         continue;
                     found = true;
                     foreach (Row row in table.Rows.Skip(1))
                     {
                         List<string> cells = CellTexts(row);
-                        if (cells.Count > Math.Max(code, name))
+                        if (cells.Count > Math.Max(codeColumn, nameColumn))
                         {
-                            list.Add(new MaterialListVM { MaterialCode = cells[code], MaterialName = cells[name] });
+                            list.Add(new MaterialListVM { MaterialCode = cells[codeColumn], MaterialName = cells[nameColumn] });
                         }
                     }
                 }
