@@ -119,19 +119,19 @@ namespace BridaLin.Base.Utility
 
         public Color HoverColor { get; set; } = Color.FromArgb(46, 131, 255);
 
-        private Color foreColor;
+        private Color normalForeColor;
 
         protected override void OnMouseEnter(EventArgs e)
         {
             base.OnMouseEnter(e);
-            foreColor = this.ForeColor;
+            normalForeColor = this.ForeColor;
             this.ForeColor = HoverColor;
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
-            this.ForeColor = foreColor;
+            this.ForeColor = normalForeColor;
         }
     }
 }
