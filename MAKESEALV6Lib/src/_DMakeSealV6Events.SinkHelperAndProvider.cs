@@ -25,20 +25,20 @@ namespace MAKESEALV6Lib
 
         private void Init()
         {
-            IConnectionPoint tmp = null;
-            Guid g = new Guid("4E0C520F-AECA-41CA-BC04-2C7EC77A1F7C");
+            IConnectionPoint connectionPoint = null;
+            Guid eventInterfaceId = new Guid("4E0C520F-AECA-41CA-BC04-2C7EC77A1F7C");
             // A failing HRESULT, such as no connection point for this GUID, surfaces as a
             // COMException.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public _DMakeSealV6Events_EventProvider(Object obj)
+        public _DMakeSealV6Events_EventProvider(Object container)
         {
-            // The cast throws InvalidCastException if obj does not implement
+            // The cast throws InvalidCastException if container does not implement
             // IConnectionPointContainer. The connection point stays unresolved until Init runs.
-            m_ConnectionPointContainer = (IConnectionPointContainer)obj;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         partial void Finalize();
