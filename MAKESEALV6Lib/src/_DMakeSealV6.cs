@@ -283,8 +283,8 @@ namespace MAKESEALV6Lib
 		string SOFSignSealFile([MarshalAs(UnmanagedType.BStr)] string pcSealID, [MarshalAs(UnmanagedType.BStr)] string pcCertID, [MarshalAs(UnmanagedType.BStr)] string pcInFile, int lFlag);
 
 		/// <summary>
-		/// Width and height come back as plain ints. The interface itself defines no unit or error
-		/// value for them.
+		/// Width and height come back as plain ints, -1 on failure (as MakeSealV6Class notes); no
+		/// unit is given for them.
 		/// </summary>
 		[DispId(100)]
 		int SOFGetSealWidth([MarshalAs(UnmanagedType.BStr)] string pcSealSignID);

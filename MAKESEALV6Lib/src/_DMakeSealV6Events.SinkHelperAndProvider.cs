@@ -46,7 +46,8 @@ namespace MAKESEALV6Lib
         public void Dispose()
         {
             Finalize();
-            // Keeps the cleanup from running again during finalization.
+            // Finalize has no body (no sink is ever advised: the event interface has no events),
+            // so the call above compiles to nothing; it is no finalizer either.
             GC.SuppressFinalize(this);
         }
     }
