@@ -32,7 +32,7 @@ namespace LICREGCLIENTLib
         /// </summary>
         public void MonitorError(int lErrCode, string strErrMsg)
         {
-            if ((m_MonitorErrorDelegate != null))
+            if (m_MonitorErrorDelegate != null)
             {
                 m_MonitorErrorDelegate(lErrCode, strErrMsg);
             }
@@ -43,7 +43,7 @@ namespace LICREGCLIENTLib
         /// </summary>
         public void LicAdded(string strLicID, string strLicValue, string strLicCreateDate, string strLicUpdateDate, string strLicUser, string strLicAdmin)
         {
-            if ((m_LicAddedDelegate != null))
+            if (m_LicAddedDelegate != null)
             {
                 m_LicAddedDelegate(strLicID, strLicValue, strLicCreateDate, strLicUpdateDate, strLicUser, strLicAdmin);
             }
@@ -53,7 +53,7 @@ namespace LICREGCLIENTLib
         /// </summary>
         public void LicDeleted(string strLicID)
         {
-            if ((m_LicDeletedDelegate != null))
+            if (m_LicDeletedDelegate != null)
             {
                 m_LicDeletedDelegate(strLicID);
             }
@@ -64,7 +64,7 @@ namespace LICREGCLIENTLib
         /// </summary>
         public void LicUpdated(string strLicID, string strLicUpdateDate, int lLicUpdateTime)
         {
-            if ((m_LicUpdatedDelegate != null))
+            if (m_LicUpdatedDelegate != null)
             {
                 m_LicUpdatedDelegate(strLicID, strLicUpdateDate, lLicUpdateTime);
             }
@@ -130,7 +130,7 @@ namespace LICREGCLIENTLib
             // If this lookup throws, m_ConnectionPoint stays null and the exception reaches the
             // caller of add_. The next add_ call then tries Init again.
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             // A fresh list each time Init runs. Init only runs while m_ConnectionPoint is null,
             // which is also when the old list has been set to null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -151,7 +151,7 @@ namespace LICREGCLIENTLib
                 // Locking on this makes the Init check, Advise and list insert one step, so two
                 // threads adding handlers at once cannot both run Init.
                 System.Threading.Monitor.Enter(this, ref tempLockTaken);
-                if ((m_ConnectionPoint == null))
+                if (m_ConnectionPoint == null)
                 {
                     Init();
                 }
@@ -186,23 +186,22 @@ namespace LICREGCLIENTLib
             try
             {
                 System.Threading.Monitor.Enter(this);
-                if ((m_aEventSinkHelpers != null))
+                if (m_aEventSinkHelpers != null)
                 {
                     // The count is read once. This is safe because the loop breaks right after
                     // RemoveAt, before any index past the shortened list is read.
                     int tempCount = m_aEventSinkHelpers.Count;
                     int tempIndex = 0;
-                    if ((0 < tempCount))
+                    if (0 < tempCount)
                     {
-                        for (; (tempIndex 
-                                    < tempCount); tempIndex = (tempIndex + 1))
+                        for (; tempIndex < tempCount; tempIndex++)
                         {
-                            _DLicRegClientEvents_SinkHelper tempSinkHelper = ((_DLicRegClientEvents_SinkHelper)(m_aEventSinkHelpers[tempIndex]));
+                            _DLicRegClientEvents_SinkHelper tempSinkHelper = (_DLicRegClientEvents_SinkHelper)m_aEventSinkHelpers[tempIndex];
                             // Helpers made for other events have a null MonitorError delegate and
                             // are skipped, even when they hold an equal handler for their own
                             // event.
-                            if ((((tempSinkHelper.m_MonitorErrorDelegate != null) 
-                                        && tempSinkHelper.m_MonitorErrorDelegate.Equals(handler)) == true))
+                            if (tempSinkHelper.m_MonitorErrorDelegate != null
+                                && tempSinkHelper.m_MonitorErrorDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(tempIndex);
                                 // The stored cookie tells the connection point which of the
@@ -210,7 +209,7 @@ namespace LICREGCLIENTLib
                                 m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                                 // Other helpers, for any of the four events, still depend on the
                                 // connection point, so it stays open.
-                                if ((tempCount > 1))
+                                if (tempCount > 1)
                                 {
                                     break;
                                 }
@@ -244,7 +243,7 @@ namespace LICREGCLIENTLib
             try
             {
                 System.Threading.Monitor.Enter(this, ref tempLockTaken);
-                if ((m_ConnectionPoint == null))
+                if (m_ConnectionPoint == null)
                 {
                     Init();
                 }
@@ -272,22 +271,21 @@ namespace LICREGCLIENTLib
             try
             {
                 System.Threading.Monitor.Enter(this);
-                if ((m_aEventSinkHelpers != null))
+                if (m_aEventSinkHelpers != null)
                 {
                     int tempCount = m_aEventSinkHelpers.Count;
                     int tempIndex = 0;
-                    if ((0 < tempCount))
+                    if (0 < tempCount)
                     {
-                        for (; (tempIndex 
-                                    < tempCount); tempIndex = (tempIndex + 1))
+                        for (; tempIndex < tempCount; tempIndex++)
                         {
-                            _DLicRegClientEvents_SinkHelper tempSinkHelper = ((_DLicRegClientEvents_SinkHelper)(m_aEventSinkHelpers[tempIndex]));
-                            if ((((tempSinkHelper.m_LicAddedDelegate != null) 
-                                        && tempSinkHelper.m_LicAddedDelegate.Equals(handler)) == true))
+                            _DLicRegClientEvents_SinkHelper tempSinkHelper = (_DLicRegClientEvents_SinkHelper)m_aEventSinkHelpers[tempIndex];
+                            if (tempSinkHelper.m_LicAddedDelegate != null
+                                && tempSinkHelper.m_LicAddedDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(tempIndex);
                                 m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                                if ((tempCount > 1))
+                                if (tempCount > 1)
                                 {
                                     break;
                                 }
@@ -316,7 +314,7 @@ namespace LICREGCLIENTLib
             try
             {
                 System.Threading.Monitor.Enter(this, ref tempLockTaken);
-                if ((m_ConnectionPoint == null))
+                if (m_ConnectionPoint == null)
                 {
                     Init();
                 }
@@ -344,22 +342,21 @@ namespace LICREGCLIENTLib
             try
             {
                 System.Threading.Monitor.Enter(this);
-                if ((m_aEventSinkHelpers != null))
+                if (m_aEventSinkHelpers != null)
                 {
                     int tempCount = m_aEventSinkHelpers.Count;
                     int tempIndex = 0;
-                    if ((0 < tempCount))
+                    if (0 < tempCount)
                     {
-                        for (; (tempIndex 
-                                    < tempCount); tempIndex = (tempIndex + 1))
+                        for (; tempIndex < tempCount; tempIndex++)
                         {
-                            _DLicRegClientEvents_SinkHelper tempSinkHelper = ((_DLicRegClientEvents_SinkHelper)(m_aEventSinkHelpers[tempIndex]));
-                            if ((((tempSinkHelper.m_LicDeletedDelegate != null) 
-                                        && tempSinkHelper.m_LicDeletedDelegate.Equals(handler)) == true))
+                            _DLicRegClientEvents_SinkHelper tempSinkHelper = (_DLicRegClientEvents_SinkHelper)m_aEventSinkHelpers[tempIndex];
+                            if (tempSinkHelper.m_LicDeletedDelegate != null
+                                && tempSinkHelper.m_LicDeletedDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(tempIndex);
                                 m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                                if ((tempCount > 1))
+                                if (tempCount > 1)
                                 {
                                     break;
                                 }
@@ -388,7 +385,7 @@ namespace LICREGCLIENTLib
             try
             {
                 System.Threading.Monitor.Enter(this, ref tempLockTaken);
-                if ((m_ConnectionPoint == null))
+                if (m_ConnectionPoint == null)
                 {
                     Init();
                 }
@@ -416,22 +413,21 @@ namespace LICREGCLIENTLib
             try
             {
                 System.Threading.Monitor.Enter(this);
-                if ((m_aEventSinkHelpers != null))
+                if (m_aEventSinkHelpers != null)
                 {
                     int tempCount = m_aEventSinkHelpers.Count;
                     int tempIndex = 0;
-                    if ((0 < tempCount))
+                    if (0 < tempCount)
                     {
-                        for (; (tempIndex 
-                                    < tempCount); tempIndex = (tempIndex + 1))
+                        for (; tempIndex < tempCount; tempIndex++)
                         {
-                            _DLicRegClientEvents_SinkHelper tempSinkHelper = ((_DLicRegClientEvents_SinkHelper)(m_aEventSinkHelpers[tempIndex]));
-                            if ((((tempSinkHelper.m_LicUpdatedDelegate != null) 
-                                        && tempSinkHelper.m_LicUpdatedDelegate.Equals(handler)) == true))
+                            _DLicRegClientEvents_SinkHelper tempSinkHelper = (_DLicRegClientEvents_SinkHelper)m_aEventSinkHelpers[tempIndex];
+                            if (tempSinkHelper.m_LicUpdatedDelegate != null
+                                && tempSinkHelper.m_LicUpdatedDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(tempIndex);
                                 m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                                if ((tempCount > 1))
+                                if (tempCount > 1)
                                 {
                                     break;
                                 }
@@ -456,7 +452,7 @@ namespace LICREGCLIENTLib
         /// </summary>
         public _DLicRegClientEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
         /// <summary>
         /// Runs the provider's Finalize logic now. Suppressing finalization afterwards stops the
