@@ -470,7 +470,7 @@ namespace LICREGCLIENTLib
     /// the outgoing event interface as a null-terminated list.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
     [System.Runtime.InteropServices.GuidAttribute("9582D6B0-377B-4498-B93B-A4DA0AD7288F")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("LICREGCLIENTLib._DLicRegClientEvents\0\0")]
@@ -573,13 +573,13 @@ namespace LICREGCLIENTLib
         public virtual extern void AboutBox();
     }
     /// <summary>
-    /// Dispatch-only interface (InterfaceType 2 is InterfaceIsIDispatch), so calls go through
+    /// Dispatch-only interface (InterfaceIsIDispatch), so calls go through
     /// IDispatch by ID. Declaration order does not matter here, but every DispId must stay as it is
     /// and match LicRegClientClass.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("F83CDF18-ADFA-4A5E-A223-5DFAE6E42546")]
     public interface _DLicRegClient
     {
@@ -676,8 +676,8 @@ namespace LICREGCLIENTLib
     /// parameter list must keep its order and types.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.GuidAttribute("F3EDBE19-9C74-4E9F-ADCA-008FB7BD2105")]
     public interface _DLicRegClientEvents
     {
