@@ -455,8 +455,8 @@ namespace LICREGCLIENTLib
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
         /// <summary>
-        /// Runs the provider's Finalize logic now. Suppressing finalization afterwards stops the
-        /// garbage collector from running it a second time.
+        /// Runs the provider's cleanup, Finalize. That is a plain private method, not a finalizer,
+        /// so the garbage collector never runs it; SuppressFinalize follows the providers' pattern.
         /// </summary>
         public void Dispose()
         {
