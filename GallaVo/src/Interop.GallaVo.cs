@@ -42,19 +42,19 @@ namespace GallaVo
         /// </summary>
         internal _DGGZYPDFViewerEvents_SinkHelper()
         {
-            m_dwCookie = (0);
-            m_OnTORNEZAPdfViewerLoadDelegate = (null);
-            m_OnTORNEZAPdfOpenedDelegate = (null);
-            m_OnTORNEZAPdfSignCompleteDelegate = (null);
-            m_AfterControlReadyDelegate = (null);
-            m_AfterOpenFileDelegate = (null);
-            m_AfterCloseFileDelegate = (null);
-            m_AfterSignPDFDelegate = (null);
-            m_AfterDelSignatureDelegate = (null);
-            m_AfterAddCommentDelegate = (null);
-            m_AfterDelCommentDelegate = (null);
-            m_AfterUpdateCommentInfoDelegate = (null);
-            m_BeforeMobileSignDelegate = (null);
+            m_dwCookie = 0;
+            m_OnTORNEZAPdfViewerLoadDelegate = null;
+            m_OnTORNEZAPdfOpenedDelegate = null;
+            m_OnTORNEZAPdfSignCompleteDelegate = null;
+            m_AfterControlReadyDelegate = null;
+            m_AfterOpenFileDelegate = null;
+            m_AfterCloseFileDelegate = null;
+            m_AfterSignPDFDelegate = null;
+            m_AfterDelSignatureDelegate = null;
+            m_AfterAddCommentDelegate = null;
+            m_AfterDelCommentDelegate = null;
+            m_AfterUpdateCommentInfoDelegate = null;
+            m_BeforeMobileSignDelegate = null;
         }
 
         /// <summary>
@@ -201,8 +201,8 @@ namespace GallaVo
                     // The cookie must be stored on the sink before the sink is listed, because
                     // removal passes exactly this cookie to Unadvise. Without it the connection
                     // could not be dropped.
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_OnTORNEZAPdfViewerLoadDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_OnTORNEZAPdfViewerLoadDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -217,7 +217,7 @@ namespace GallaVo
                     // The count covers sinks of all events, not only this one. So the last-sink
                     // release below happens only when no other event has a subscriber either.
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     // An empty but non-null list also returns early, so the do-while body never
                     // indexes an empty list.
                     if (0 >= count)
@@ -253,8 +253,8 @@ namespace GallaVo
                                     // m_ConnectionPoint would touch a released object, so the
                                     // field is nulled in the same step.
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 // Only the first matching sink is removed. The remaining
@@ -286,8 +286,8 @@ namespace GallaVo
                     // Advise must finish before the sink is listed. If it throws, nothing is added
                     // and the sink is simply dropped.
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_OnTORNEZAPdfOpenedDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_OnTORNEZAPdfOpenedDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -298,7 +298,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -315,8 +315,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -343,8 +343,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_OnTORNEZAPdfSignCompleteDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_OnTORNEZAPdfSignCompleteDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -355,7 +355,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -372,8 +372,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -400,8 +400,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterControlReadyDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterControlReadyDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -412,7 +412,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -429,8 +429,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -457,8 +457,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterOpenFileDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterOpenFileDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -469,7 +469,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -486,8 +486,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -514,8 +514,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterCloseFileDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterCloseFileDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -526,7 +526,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -543,8 +543,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -571,8 +571,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterSignPDFDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterSignPDFDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -583,7 +583,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -600,8 +600,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -628,8 +628,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterDelSignatureDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterDelSignatureDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -640,7 +640,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -657,8 +657,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -685,8 +685,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterAddCommentDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterAddCommentDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -697,7 +697,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -714,8 +714,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -742,8 +742,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterDelCommentDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterDelCommentDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -754,7 +754,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -771,8 +771,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -799,8 +799,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterUpdateCommentInfoDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterUpdateCommentInfoDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -811,7 +811,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -828,8 +828,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -857,8 +857,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_BeforeMobileSignDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_BeforeMobileSignDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -869,7 +869,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -886,8 +886,8 @@ namespace GallaVo
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
