@@ -170,7 +170,7 @@ namespace GallaVo
             // If the container does not expose this interface, the call fails here and the add
             // that triggered Init does not complete.
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            m_ConnectionPoint = (IConnectionPoint) ppCP;
+            m_ConnectionPoint = ppCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -234,8 +234,7 @@ namespace GallaVo
                             // Delegate equality compares target and method. Removing a handler
                             // that was never added matches nothing, and the loop ends without
                             // changing anything.
-                            if (((_DGGZYPDFViewerEvents_OnTORNEZAPdfViewerLoadEventHandler)
-                                 aEventSinkHelper.m_OnTORNEZAPdfViewerLoadDelegate).Equals(value))
+                            if (aEventSinkHelper.m_OnTORNEZAPdfViewerLoadDelegate.Equals(value))
                             {
                                 // The sink is taken off the list before Unadvise. If Unadvise
                                 // throws, the sink is already gone, and no later removal can retry
@@ -307,8 +306,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_OnTORNEZAPdfOpenedDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_OnTORNEZAPdfOpenedEventHandler)
-                                 aEventSinkHelper.m_OnTORNEZAPdfOpenedDelegate).Equals(value))
+                            if (aEventSinkHelper.m_OnTORNEZAPdfOpenedDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -364,8 +362,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_OnTORNEZAPdfSignCompleteDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_OnTORNEZAPdfSignCompleteEventHandler)
-                                 aEventSinkHelper.m_OnTORNEZAPdfSignCompleteDelegate).Equals(value))
+                            if (aEventSinkHelper.m_OnTORNEZAPdfSignCompleteDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -421,8 +418,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterControlReadyDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterControlReadyEventHandler)
-                                 aEventSinkHelper.m_AfterControlReadyDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterControlReadyDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -478,8 +474,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterOpenFileDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterOpenFileEventHandler)
-                                 aEventSinkHelper.m_AfterOpenFileDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterOpenFileDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -535,8 +530,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterCloseFileDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterCloseFileEventHandler)
-                                 aEventSinkHelper.m_AfterCloseFileDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterCloseFileDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -592,8 +586,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterSignPDFDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterSignPDFEventHandler)
-                                 aEventSinkHelper.m_AfterSignPDFDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterSignPDFDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -649,8 +642,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterDelSignatureDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterDelSignatureEventHandler)
-                                 aEventSinkHelper.m_AfterDelSignatureDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterDelSignatureDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -706,8 +698,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterAddCommentDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterAddCommentEventHandler)
-                                 aEventSinkHelper.m_AfterAddCommentDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterAddCommentDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -763,8 +754,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterDelCommentDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterDelCommentEventHandler)
-                                 aEventSinkHelper.m_AfterDelCommentDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterDelCommentDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -820,8 +810,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterUpdateCommentInfoDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterUpdateCommentInfoEventHandler)
-                                 aEventSinkHelper.m_AfterUpdateCommentInfoDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterUpdateCommentInfoDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -878,8 +867,7 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_BeforeMobileSignDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_BeforeMobileSignEventHandler)
-                                 aEventSinkHelper.m_BeforeMobileSignDelegate).Equals(value))
+                            if (aEventSinkHelper.m_BeforeMobileSignDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
