@@ -131,12 +131,12 @@ namespace GallaVo
         /// The only callback carrying data. The argument is passed through unchanged and may be
         /// null or any COM-marshalled value.
         /// </summary>
-        public void BeforeMobileSign([In] object a)
+        public void BeforeMobileSign([In] object spCheckInfo)
         {
             // The delegate is read twice, once for the check and once for the call. A field
             // cleared between the two would throw, but the provider never clears it after Advise.
             if (m_BeforeMobileSignDelegate != null)
-                m_BeforeMobileSignDelegate(a);
+                m_BeforeMobileSignDelegate(spCheckInfo);
         }
     }
 
