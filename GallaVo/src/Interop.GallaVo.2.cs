@@ -297,8 +297,9 @@ namespace GallaVo
         public virtual extern short TORNEZAAppendSignData([MarshalAs(UnmanagedType.BStr)] string strSignatureData);
         
         /// <summary>
-        /// Dispatch IDs jump from 54 to 112 here; the gap is part of the control's interface and
-        /// must not be closed when members are added or reordered.
+        /// Dispatch IDs jump from 54 to 112 here; 100 to 111 are the properties, declared in the
+        /// other part of this class. The numbers are the control's and must not be closed up when
+        /// members are added or reordered.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(112)]

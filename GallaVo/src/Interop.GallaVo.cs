@@ -897,8 +897,8 @@ namespace GallaVo
         }
 
         /// <summary>
-        /// Finalize runs the cleanup first. SuppressFinalize then stops the garbage collector from
-        /// running it a second time.
+        /// Runs the cleanup. Finalize here is a plain private method, not a destructor, so the
+        /// garbage collector never calls it; SuppressFinalize has nothing of this class to stop.
         /// </summary>
         public void Dispose()
         {
