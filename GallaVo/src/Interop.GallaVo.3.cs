@@ -7,9 +7,9 @@ namespace GallaVo
     /// <summary>
     /// Dispatch-only source interface: the viewer raises events by DISPID through
     /// IDispatch::Invoke, so the DispId values, not member order or names, must match the type
-    /// library. TypeLibType 0x1000 is the dispatchable flag.
+    /// library.
     /// </summary>
-    [ComImport, TypeLibType(0x1000), Guid("20582FC1-5712-491E-B08A-E3CE4B75CFC9"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("20582FC1-5712-491E-B08A-E3CE4B75CFC9"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DGGZYPDFViewerEvents
     {
         /// <summary>
