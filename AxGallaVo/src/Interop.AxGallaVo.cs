@@ -86,7 +86,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("SealSize", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -94,7 +94,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("SealSize", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -108,7 +108,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PageCount", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -116,7 +116,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PageCount", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -130,7 +130,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintTimeStamp", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -138,7 +138,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintTimeStamp", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -152,7 +152,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintESeal", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -160,7 +160,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintESeal", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -173,7 +173,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("CurPage", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -181,7 +181,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("CurPage", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -195,7 +195,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("CurrentFilePath", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -203,7 +203,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("CurrentFilePath", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -217,7 +217,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("Version", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -225,7 +225,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("Version", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -239,7 +239,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DispToolBar", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -247,7 +247,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DispToolBar", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -261,7 +261,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintEnable", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -269,7 +269,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintEnable", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -282,7 +282,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("BookMarkEnable", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -290,7 +290,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("BookMarkEnable", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -303,7 +303,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("Status", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -311,7 +311,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("Status", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -325,7 +325,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("FileBase64", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -333,7 +333,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("FileBase64", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -355,10 +355,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfViewerLoad, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -372,10 +372,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfViewerLoad, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -392,10 +392,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfOpened, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -406,10 +406,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfOpened, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -424,10 +424,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfSignComplete, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -438,10 +438,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfSignComplete, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -456,10 +456,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterControlReady, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -470,10 +470,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterControlReady, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -488,10 +488,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterOpenFile, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -502,10 +502,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterOpenFile, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -520,10 +520,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterCloseFile, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -534,10 +534,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterCloseFile, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -552,10 +552,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterSignPDF, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -566,10 +566,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterSignPDF, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -584,10 +584,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterDelSignature, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -598,10 +598,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterDelSignature, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -616,10 +616,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterAddComment, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -630,10 +630,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterAddComment, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -648,10 +648,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterDelComment, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -662,10 +662,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterDelComment, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -680,10 +680,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterUpdateCommentInfo, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -694,10 +694,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterUpdateCommentInfo, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -714,10 +714,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     _DGGZYPDFViewerEvents_BeforeMobileSignEventHandler updated;
-                    updated = ((_DGGZYPDFViewerEvents_BeforeMobileSignEventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (_DGGZYPDFViewerEvents_BeforeMobileSignEventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.beforeMobileSign, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -728,10 +728,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     _DGGZYPDFViewerEvents_BeforeMobileSignEventHandler updated;
-                    updated = ((_DGGZYPDFViewerEvents_BeforeMobileSignEventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (_DGGZYPDFViewerEvents_BeforeMobileSignEventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.beforeMobileSign, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -741,7 +741,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAPdfSave()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfSave", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -755,7 +755,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZASetSignMode(short isPwSign)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetSignMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -765,7 +765,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetPreSignatureData()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetPreSignatureData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -775,7 +775,7 @@ namespace AxGallaVo
         
         public virtual bool TORNEZASameFileMergeSignature(string fileName, string signInfo)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASameFileMergeSignature", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -785,7 +785,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetHashSignatureData(string hashDataInfo)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetHashSignatureData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -799,7 +799,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual void TORNEZASetKeyHandle(int keyHandle)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetKeyHandle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -812,7 +812,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAKeyWordSign3(string szKeyWord, string pages, string indexes)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign3", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -822,7 +822,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetSignatureInfo1(int hKey)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetSignatureInfo1", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -832,7 +832,7 @@ namespace AxGallaVo
 
         public virtual void TORNEZAUseTimeStamp(short isUseTimeStamp)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAUseTimeStamp", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -841,7 +841,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetPreSignatureDatas()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetPreSignatureDatas", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -855,7 +855,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAMergePDF(string pDFFile1, string pDFFile2, string outPDF)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAMergePDF", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -869,7 +869,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAMergePDFs(string pDFFiles, string outPDF)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAMergePDFs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -879,7 +879,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZASetVidoPath(string vidoPath, string vidoName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetVidoPath", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -889,7 +889,7 @@ namespace AxGallaVo
         
         public virtual void TORNEZASetFindText(string findTxt)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetFindText", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -898,7 +898,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAFindTextNext()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAFindTextNext", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -908,7 +908,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAFindTextPrev()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAFindTextPrev", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -921,7 +921,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAAddComment(short nPageIndex, short nXPos, short nYPos, string strContent, string strAuthor)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAAddComment", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -935,7 +935,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAPrintPdf2(int lCopies)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPrintPdf2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -945,7 +945,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZASetUseTmn(int isUseTmn)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetUseTmn", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -959,7 +959,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual int TORNEZAInsertESealByFace(string sfzh, string sfzName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESealByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -969,7 +969,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAInsertMoreESealByFace(string sfzh, string sfzName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertMoreESealByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -979,7 +979,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAInsertQFESealByFace(string sfzh, string sfzName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertQFESealByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -989,7 +989,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAPagePosSignByFace(string sfzh, string sfzName, short page, short x, short y)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPagePosSignByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -999,7 +999,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAKeyWordSign3ByFace(string sfzh, string sfzName, string szKeyWord, string pages, string indexes)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign3ByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1009,7 +1009,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAInsertESealQR()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1019,7 +1019,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAInsertMoreESealQR()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertMoreESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1029,7 +1029,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAInsertContinueESealQR()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertContinueESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1039,7 +1039,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAInsertQFESealQR()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertQFESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1049,7 +1049,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAPagePosSignQR(short page, short x, short y)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPagePosSignQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1059,7 +1059,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAKeyWordSign3QR(string szKeyWord, string pages, string indexes)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign3QR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1072,7 +1072,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual void TORNEZASetKeyWordPosAdjust(short xAdjust, short yAdust)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetKeyWordPosAdjust", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1081,7 +1081,7 @@ namespace AxGallaVo
         
         public virtual int TORNEZAGetFileSize()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetFileSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1095,7 +1095,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual void AboutBox()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("AboutBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1104,7 +1104,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAOpenPdf()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1117,7 +1117,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAOpenPdfByPath(string szFilePath, short iType)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdfByPath", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1127,7 +1127,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAOpenPdfByStream(string action)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdfByStream", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1141,7 +1141,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAOpenPdfByFileBase64(string base64Data)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdfByFileBase64", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1151,7 +1151,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAPdfSaveAs()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfSaveAs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1161,7 +1161,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAClosePdf()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAClosePdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1171,7 +1171,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAPrintPdf()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPrintPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1181,7 +1181,7 @@ namespace AxGallaVo
         
         public virtual short GGZYFWPrintPdf(string userName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GGZYFWPrintPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1191,7 +1191,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAPrintRealPdf()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPrintRealPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1201,7 +1201,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAPdfZoomLarge()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfZoomLarge", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1211,7 +1211,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAPdfZoomSmall()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfZoomSmall", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1221,7 +1221,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAPdfRotateRight()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfRotateRight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1231,7 +1231,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAPdfRotateLeft()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfRotateLeft", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1245,7 +1245,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAGoToPage(short pageNo)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGoToPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1255,7 +1255,7 @@ namespace AxGallaVo
         
         public virtual void GoToNextPage()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GoToNextPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1264,7 +1264,7 @@ namespace AxGallaVo
         
         public virtual void GoToPrevPage()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GoToPrevPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1273,7 +1273,7 @@ namespace AxGallaVo
         
         public virtual void GoToFirstPage()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GoToFirstPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1282,7 +1282,7 @@ namespace AxGallaVo
         
         public virtual void GoToLastPage()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GoToLastPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1295,7 +1295,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short CallWebJs(object scriptCallback)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CallWebJs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1309,7 +1309,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual void setOnGGZYPDFOpened(object openedCallback)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("setOnGGZYPDFOpened", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1318,7 +1318,7 @@ namespace AxGallaVo
 
         public virtual void setOnTORNEZAPdfSignComplete(object signCompleteCallback)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("setOnTORNEZAPdfSignComplete", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1331,7 +1331,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual bool HttpInit()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpInit", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1341,7 +1341,7 @@ namespace AxGallaVo
         
         public virtual bool HttpAddPostString(string filedName, string fieldValue)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1351,7 +1351,7 @@ namespace AxGallaVo
         
         public virtual bool HttpAddPostFile(string fieldName, string fileName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1361,7 +1361,7 @@ namespace AxGallaVo
         
         public virtual bool HttpAddPostCurrFile(string filedName, string reserved)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostCurrFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1375,7 +1375,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual bool HttpPost(string url, string cookie)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpPost", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1385,7 +1385,7 @@ namespace AxGallaVo
         
         public virtual bool HttpInit2()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpInit2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1395,7 +1395,7 @@ namespace AxGallaVo
         
         public virtual bool HttpAddPostString2(string fieldName, string fieldValue)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostString2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1405,7 +1405,7 @@ namespace AxGallaVo
         
         public virtual bool HttpAddPostFile2(string fieldName, string fileName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostFile2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1415,7 +1415,7 @@ namespace AxGallaVo
         
         public virtual bool HttpAddPostCurrFile2(string fieldName, string fileName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostCurrFile2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1428,7 +1428,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual bool HttpPost2(string url, string cookie)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpPost2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1438,7 +1438,7 @@ namespace AxGallaVo
 
         public virtual short TORNEZAInsertESeal()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1448,7 +1448,7 @@ namespace AxGallaVo
 
         public virtual short TORNEZAInsertMoreESeal()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertMoreESeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1458,7 +1458,7 @@ namespace AxGallaVo
 
         public virtual short TORNEZAInsertQFESeal()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertQFESeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1468,7 +1468,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAInsertHW()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertHW", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1478,7 +1478,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZABatchVerify()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZABatchVerify", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1488,7 +1488,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZASysSet()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASysSet", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1498,7 +1498,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAIsPdfSigned()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAIsPdfSigned", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1508,7 +1508,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAInsertESealByKeyWord(string szKeyWord)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESealByKeyWord", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1518,7 +1518,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAKeyWordSign(string keyWord)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1528,7 +1528,7 @@ namespace AxGallaVo
         
         public virtual short Test()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("Test", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1538,7 +1538,7 @@ namespace AxGallaVo
         
         public virtual void TORNEZAPdfTest()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfTest", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1547,7 +1547,7 @@ namespace AxGallaVo
         
         public virtual void TORNEZAShowToolBarButton(short nIndex, bool bShow)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAShowToolBarButton", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1556,7 +1556,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetVersion()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetVersion", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1566,7 +1566,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAGetPageCount()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetPageCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1576,7 +1576,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAGetCurrentPageNo()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetCurrentPageNo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1586,7 +1586,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetFilePath()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetFilePath", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1596,7 +1596,7 @@ namespace AxGallaVo
         
         public virtual bool TORNEZAGoToBookMark(string strBookMark)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGoToBookMark", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1606,7 +1606,7 @@ namespace AxGallaVo
         
         public virtual void TORNEZAShowBookmark(bool bShow)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAShowBookmark", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1615,7 +1615,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetKeyID()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetKeyID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1625,7 +1625,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAReadSealInfoBase64()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAReadSealInfoBase64", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1638,7 +1638,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual void TORNEZAInitTimeStampParameter(string strURL, string strUserName, string strPassword)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInitTimeStampParameter", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1647,7 +1647,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetSignatureData()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetSignatureData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1660,7 +1660,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAAppendSignData(string strSignatureData)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAAppendSignData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1670,7 +1670,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGenQRPic(string qRInfo)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGenQRPic", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1680,7 +1680,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZASearchKeyWord(string keyWord)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASearchKeyWord", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1690,7 +1690,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAShowSignature(bool fShow)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAShowSignature", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1700,7 +1700,7 @@ namespace AxGallaVo
         
         public virtual short TORNEZAPagePosSign(short page, short x, short y)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPagePosSign", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1710,7 +1710,7 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetSignatureInfo()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetSignatureInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1723,7 +1723,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAPdfSaveAs2(string filePath)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfSaveAs2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1774,7 +1774,7 @@ namespace AxGallaVo
             // throws InvalidActiveXStateException rather than failing here.
             try
             {
-                this.ocx = ((GallaVo._DGGZYPDFViewer)(this.GetOcx()));
+                this.ocx = (GallaVo._DGGZYPDFViewer)this.GetOcx();
             }
             catch (System.Exception)
             {
@@ -1788,7 +1788,7 @@ namespace AxGallaVo
         /// </summary>
         internal void RaiseOnOnTORNEZAPdfViewerLoad(object sender, System.EventArgs e)
         {
-            if ((this.onTORNEZAPdfViewerLoad != null))
+            if (this.onTORNEZAPdfViewerLoad != null)
             {
                 this.onTORNEZAPdfViewerLoad(sender, e);
             }
@@ -1796,7 +1796,7 @@ namespace AxGallaVo
         
         internal void RaiseOnOnTORNEZAPdfOpened(object sender, System.EventArgs e)
         {
-            if ((this.onTORNEZAPdfOpened != null))
+            if (this.onTORNEZAPdfOpened != null)
             {
                 this.onTORNEZAPdfOpened(sender, e);
             }
@@ -1804,7 +1804,7 @@ namespace AxGallaVo
         
         internal void RaiseOnOnTORNEZAPdfSignComplete(object sender, System.EventArgs e)
         {
-            if ((this.onTORNEZAPdfSignComplete != null))
+            if (this.onTORNEZAPdfSignComplete != null)
             {
                 this.onTORNEZAPdfSignComplete(sender, e);
             }
@@ -1812,7 +1812,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterControlReady(object sender, System.EventArgs e)
         {
-            if ((this.afterControlReady != null))
+            if (this.afterControlReady != null)
             {
                 this.afterControlReady(sender, e);
             }
@@ -1820,7 +1820,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterOpenFile(object sender, System.EventArgs e)
         {
-            if ((this.afterOpenFile != null))
+            if (this.afterOpenFile != null)
             {
                 this.afterOpenFile(sender, e);
             }
@@ -1828,7 +1828,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterCloseFile(object sender, System.EventArgs e)
         {
-            if ((this.afterCloseFile != null))
+            if (this.afterCloseFile != null)
             {
                 this.afterCloseFile(sender, e);
             }
@@ -1836,7 +1836,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterSignPDF(object sender, System.EventArgs e)
         {
-            if ((this.afterSignPDF != null))
+            if (this.afterSignPDF != null)
             {
                 this.afterSignPDF(sender, e);
             }
@@ -1844,7 +1844,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterDelSignature(object sender, System.EventArgs e)
         {
-            if ((this.afterDelSignature != null))
+            if (this.afterDelSignature != null)
             {
                 this.afterDelSignature(sender, e);
             }
@@ -1852,7 +1852,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterAddComment(object sender, System.EventArgs e)
         {
-            if ((this.afterAddComment != null))
+            if (this.afterAddComment != null)
             {
                 this.afterAddComment(sender, e);
             }
@@ -1860,7 +1860,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterDelComment(object sender, System.EventArgs e)
         {
-            if ((this.afterDelComment != null))
+            if (this.afterDelComment != null)
             {
                 this.afterDelComment(sender, e);
             }
@@ -1868,7 +1868,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterUpdateCommentInfo(object sender, System.EventArgs e)
         {
-            if ((this.afterUpdateCommentInfo != null))
+            if (this.afterUpdateCommentInfo != null)
             {
                 this.afterUpdateCommentInfo(sender, e);
             }
@@ -1880,7 +1880,7 @@ namespace AxGallaVo
         /// </summary>
         internal void RaiseOnBeforeMobileSign(object sender, _DGGZYPDFViewerEvents_BeforeMobileSignEvent e)
         {
-            if ((this.beforeMobileSign != null))
+            if (this.beforeMobileSign != null)
             {
                 this.beforeMobileSign(sender, e);
             }
