@@ -745,8 +745,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfSave", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfSave();
-            return retVal;
+            return this.ocx.TORNEZAPdfSave();
         }
         
         /// <summary>
@@ -759,8 +758,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetSignMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZASetSignMode(isPwSign);
-            return retVal;
+            return this.ocx.TORNEZASetSignMode(isPwSign);
         }
         
         public virtual string TORNEZAGetPreSignatureData()
@@ -769,8 +767,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetPreSignatureData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetPreSignatureData();
-            return retVal;
+            return this.ocx.TORNEZAGetPreSignatureData();
         }
         
         public virtual bool TORNEZASameFileMergeSignature(string fileName, string signInfo)
@@ -779,8 +776,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASameFileMergeSignature", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.TORNEZASameFileMergeSignature(fileName, signInfo);
-            return retVal;
+            return this.ocx.TORNEZASameFileMergeSignature(fileName, signInfo);
         }
         
         public virtual string TORNEZAGetHashSignatureData(string hashDataInfo)
@@ -789,8 +785,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetHashSignatureData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetHashSignatureData(hashDataInfo);
-            return retVal;
+            return this.ocx.TORNEZAGetHashSignatureData(hashDataInfo);
         }
 
         /// <summary>
@@ -816,8 +811,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign3", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAKeyWordSign3(szKeyWord, pages, indexes);
-            return retVal;
+            return this.ocx.TORNEZAKeyWordSign3(szKeyWord, pages, indexes);
         }
         
         public virtual string TORNEZAGetSignatureInfo1(int hKey)
@@ -826,8 +820,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetSignatureInfo1", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetSignatureInfo1(hKey);
-            return retVal;
+            return this.ocx.TORNEZAGetSignatureInfo1(hKey);
         }
 
         public virtual void TORNEZAUseTimeStamp(short isUseTimeStamp)
@@ -845,8 +838,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetPreSignatureDatas", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetPreSignatureDatas();
-            return retVal;
+            return this.ocx.TORNEZAGetPreSignatureDatas();
         }
         
         /// <summary>
@@ -859,8 +851,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAMergePDF", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAMergePDF(pDFFile1, pDFFile2, outPDF);
-            return retVal;
+            return this.ocx.TORNEZAMergePDF(pDFFile1, pDFFile2, outPDF);
         }
         
         /// <summary>
@@ -873,8 +864,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAMergePDFs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAMergePDFs(pDFFiles, outPDF);
-            return retVal;
+            return this.ocx.TORNEZAMergePDFs(pDFFiles, outPDF);
         }
         
         public virtual short TORNEZASetVidoPath(string vidoPath, string vidoName)
@@ -883,8 +873,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetVidoPath", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZASetVidoPath(vidoPath, vidoName);
-            return retVal;
+            return this.ocx.TORNEZASetVidoPath(vidoPath, vidoName);
         }
         
         public virtual void TORNEZASetFindText(string findTxt)
@@ -902,8 +891,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAFindTextNext", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAFindTextNext();
-            return retVal;
+            return this.ocx.TORNEZAFindTextNext();
         }
         
         public virtual short TORNEZAFindTextPrev()
@@ -912,8 +900,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAFindTextPrev", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAFindTextPrev();
-            return retVal;
+            return this.ocx.TORNEZAFindTextPrev();
         }
         
         /// <summary>
@@ -925,8 +912,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAAddComment", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAAddComment(nPageIndex, nXPos, nYPos, strContent, strAuthor);
-            return retVal;
+            return this.ocx.TORNEZAAddComment(nPageIndex, nXPos, nYPos, strContent, strAuthor);
         }
         
         /// <summary>
@@ -939,8 +925,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPrintPdf2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPrintPdf2(lCopies);
-            return retVal;
+            return this.ocx.TORNEZAPrintPdf2(lCopies);
         }
         
         public virtual short TORNEZASetUseTmn(int isUseTmn)
@@ -949,8 +934,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetUseTmn", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZASetUseTmn(isUseTmn);
-            return retVal;
+            return this.ocx.TORNEZASetUseTmn(isUseTmn);
         }
         
         /// <summary>
@@ -963,8 +947,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESealByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertESealByFace(sfzh, sfzName);
-            return retVal;
+            return this.ocx.TORNEZAInsertESealByFace(sfzh, sfzName);
         }
         
         public virtual int TORNEZAInsertMoreESealByFace(string sfzh, string sfzName)
@@ -973,8 +956,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertMoreESealByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertMoreESealByFace(sfzh, sfzName);
-            return retVal;
+            return this.ocx.TORNEZAInsertMoreESealByFace(sfzh, sfzName);
         }
         
         public virtual int TORNEZAInsertQFESealByFace(string sfzh, string sfzName)
@@ -983,8 +965,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertQFESealByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertQFESealByFace(sfzh, sfzName);
-            return retVal;
+            return this.ocx.TORNEZAInsertQFESealByFace(sfzh, sfzName);
         }
         
         public virtual int TORNEZAPagePosSignByFace(string sfzh, string sfzName, short page, short x, short y)
@@ -993,8 +974,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPagePosSignByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAPagePosSignByFace(sfzh, sfzName, page, x, y);
-            return retVal;
+            return this.ocx.TORNEZAPagePosSignByFace(sfzh, sfzName, page, x, y);
         }
         
         public virtual int TORNEZAKeyWordSign3ByFace(string sfzh, string sfzName, string szKeyWord, string pages, string indexes)
@@ -1003,8 +983,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign3ByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAKeyWordSign3ByFace(sfzh, sfzName, szKeyWord, pages, indexes);
-            return retVal;
+            return this.ocx.TORNEZAKeyWordSign3ByFace(sfzh, sfzName, szKeyWord, pages, indexes);
         }
         
         public virtual int TORNEZAInsertESealQR()
@@ -1013,8 +992,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertESealQR();
-            return retVal;
+            return this.ocx.TORNEZAInsertESealQR();
         }
         
         public virtual int TORNEZAInsertMoreESealQR()
@@ -1023,8 +1001,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertMoreESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertMoreESealQR();
-            return retVal;
+            return this.ocx.TORNEZAInsertMoreESealQR();
         }
         
         public virtual int TORNEZAInsertContinueESealQR()
@@ -1033,8 +1010,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertContinueESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertContinueESealQR();
-            return retVal;
+            return this.ocx.TORNEZAInsertContinueESealQR();
         }
         
         public virtual int TORNEZAInsertQFESealQR()
@@ -1043,8 +1019,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertQFESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertQFESealQR();
-            return retVal;
+            return this.ocx.TORNEZAInsertQFESealQR();
         }
         
         public virtual int TORNEZAPagePosSignQR(short page, short x, short y)
@@ -1053,8 +1028,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPagePosSignQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAPagePosSignQR(page, x, y);
-            return retVal;
+            return this.ocx.TORNEZAPagePosSignQR(page, x, y);
         }
         
         public virtual int TORNEZAKeyWordSign3QR(string szKeyWord, string pages, string indexes)
@@ -1063,8 +1037,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign3QR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAKeyWordSign3QR(szKeyWord, pages, indexes);
-            return retVal;
+            return this.ocx.TORNEZAKeyWordSign3QR(szKeyWord, pages, indexes);
         }
         
         /// <summary>
@@ -1085,8 +1058,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetFileSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAGetFileSize();
-            return retVal;
+            return this.ocx.TORNEZAGetFileSize();
         }
         
         /// <summary>
@@ -1108,8 +1080,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAOpenPdf();
-            return retVal;
+            return this.ocx.TORNEZAOpenPdf();
         }
         
         /// <summary>
@@ -1121,8 +1092,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdfByPath", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAOpenPdfByPath(szFilePath, iType);
-            return retVal;
+            return this.ocx.TORNEZAOpenPdfByPath(szFilePath, iType);
         }
         
         public virtual short TORNEZAOpenPdfByStream(string action)
@@ -1131,8 +1101,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdfByStream", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAOpenPdfByStream(action);
-            return retVal;
+            return this.ocx.TORNEZAOpenPdfByStream(action);
         }
         
         /// <summary>
@@ -1145,8 +1114,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdfByFileBase64", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAOpenPdfByFileBase64(base64Data);
-            return retVal;
+            return this.ocx.TORNEZAOpenPdfByFileBase64(base64Data);
         }
         
         public virtual short TORNEZAPdfSaveAs()
@@ -1155,8 +1123,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfSaveAs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfSaveAs();
-            return retVal;
+            return this.ocx.TORNEZAPdfSaveAs();
         }
         
         public virtual short TORNEZAClosePdf()
@@ -1165,8 +1132,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAClosePdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAClosePdf();
-            return retVal;
+            return this.ocx.TORNEZAClosePdf();
         }
         
         public virtual short TORNEZAPrintPdf()
@@ -1175,8 +1141,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPrintPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPrintPdf();
-            return retVal;
+            return this.ocx.TORNEZAPrintPdf();
         }
         
         public virtual short GGZYFWPrintPdf(string userName)
@@ -1185,8 +1150,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("GGZYFWPrintPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.GGZYFWPrintPdf(userName);
-            return retVal;
+            return this.ocx.GGZYFWPrintPdf(userName);
         }
         
         public virtual short TORNEZAPrintRealPdf()
@@ -1195,8 +1159,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPrintRealPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPrintRealPdf();
-            return retVal;
+            return this.ocx.TORNEZAPrintRealPdf();
         }
         
         public virtual short TORNEZAPdfZoomLarge()
@@ -1205,8 +1168,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfZoomLarge", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfZoomLarge();
-            return retVal;
+            return this.ocx.TORNEZAPdfZoomLarge();
         }
         
         public virtual short TORNEZAPdfZoomSmall()
@@ -1215,8 +1177,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfZoomSmall", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfZoomSmall();
-            return retVal;
+            return this.ocx.TORNEZAPdfZoomSmall();
         }
         
         public virtual short TORNEZAPdfRotateRight()
@@ -1225,8 +1186,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfRotateRight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfRotateRight();
-            return retVal;
+            return this.ocx.TORNEZAPdfRotateRight();
         }
         
         public virtual short TORNEZAPdfRotateLeft()
@@ -1235,8 +1195,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfRotateLeft", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfRotateLeft();
-            return retVal;
+            return this.ocx.TORNEZAPdfRotateLeft();
         }
         
         /// <summary>
@@ -1249,8 +1208,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGoToPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAGoToPage(pageNo);
-            return retVal;
+            return this.ocx.TORNEZAGoToPage(pageNo);
         }
         
         public virtual void GoToNextPage()
@@ -1299,8 +1257,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("CallWebJs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.CallWebJs(scriptCallback);
-            return retVal;
+            return this.ocx.CallWebJs(scriptCallback);
         }
 
         /// <summary>
@@ -1335,8 +1292,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("HttpInit", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpInit();
-            return retVal;
+            return this.ocx.HttpInit();
         }
         
         public virtual bool HttpAddPostString(string filedName, string fieldValue)
@@ -1345,8 +1301,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostString(filedName, fieldValue);
-            return retVal;
+            return this.ocx.HttpAddPostString(filedName, fieldValue);
         }
         
         public virtual bool HttpAddPostFile(string fieldName, string fileName)
@@ -1355,8 +1310,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostFile(fieldName, fileName);
-            return retVal;
+            return this.ocx.HttpAddPostFile(fieldName, fileName);
         }
         
         public virtual bool HttpAddPostCurrFile(string filedName, string reserved)
@@ -1365,8 +1319,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostCurrFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostCurrFile(filedName, reserved);
-            return retVal;
+            return this.ocx.HttpAddPostCurrFile(filedName, reserved);
         }
         
         /// <summary>
@@ -1379,8 +1332,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("HttpPost", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpPost(url, cookie);
-            return retVal;
+            return this.ocx.HttpPost(url, cookie);
         }
         
         public virtual bool HttpInit2()
@@ -1389,8 +1341,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("HttpInit2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpInit2();
-            return retVal;
+            return this.ocx.HttpInit2();
         }
         
         public virtual bool HttpAddPostString2(string fieldName, string fieldValue)
@@ -1399,8 +1350,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostString2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostString2(fieldName, fieldValue);
-            return retVal;
+            return this.ocx.HttpAddPostString2(fieldName, fieldValue);
         }
         
         public virtual bool HttpAddPostFile2(string fieldName, string fileName)
@@ -1409,8 +1359,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostFile2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostFile2(fieldName, fileName);
-            return retVal;
+            return this.ocx.HttpAddPostFile2(fieldName, fileName);
         }
         
         public virtual bool HttpAddPostCurrFile2(string fieldName, string fileName)
@@ -1419,8 +1368,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostCurrFile2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostCurrFile2(fieldName, fileName);
-            return retVal;
+            return this.ocx.HttpAddPostCurrFile2(fieldName, fileName);
         }
         
         /// <summary>
@@ -1432,8 +1380,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("HttpPost2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpPost2(url, cookie);
-            return retVal;
+            return this.ocx.HttpPost2(url, cookie);
         }
 
         public virtual short TORNEZAInsertESeal()
@@ -1442,8 +1389,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAInsertESeal();
-            return retVal;
+            return this.ocx.TORNEZAInsertESeal();
         }
 
         public virtual short TORNEZAInsertMoreESeal()
@@ -1452,8 +1398,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertMoreESeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAInsertMoreESeal();
-            return retVal;
+            return this.ocx.TORNEZAInsertMoreESeal();
         }
 
         public virtual short TORNEZAInsertQFESeal()
@@ -1462,8 +1407,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertQFESeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAInsertQFESeal();
-            return retVal;
+            return this.ocx.TORNEZAInsertQFESeal();
         }
         
         public virtual short TORNEZAInsertHW()
@@ -1472,8 +1416,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertHW", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAInsertHW();
-            return retVal;
+            return this.ocx.TORNEZAInsertHW();
         }
         
         public virtual short TORNEZABatchVerify()
@@ -1482,8 +1425,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZABatchVerify", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZABatchVerify();
-            return retVal;
+            return this.ocx.TORNEZABatchVerify();
         }
         
         public virtual short TORNEZASysSet()
@@ -1492,8 +1434,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASysSet", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZASysSet();
-            return retVal;
+            return this.ocx.TORNEZASysSet();
         }
         
         public virtual short TORNEZAIsPdfSigned()
@@ -1502,8 +1443,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAIsPdfSigned", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAIsPdfSigned();
-            return retVal;
+            return this.ocx.TORNEZAIsPdfSigned();
         }
         
         public virtual short TORNEZAInsertESealByKeyWord(string szKeyWord)
@@ -1512,8 +1452,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESealByKeyWord", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAInsertESealByKeyWord(szKeyWord);
-            return retVal;
+            return this.ocx.TORNEZAInsertESealByKeyWord(szKeyWord);
         }
         
         public virtual short TORNEZAKeyWordSign(string keyWord)
@@ -1522,8 +1461,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAKeyWordSign(keyWord);
-            return retVal;
+            return this.ocx.TORNEZAKeyWordSign(keyWord);
         }
         
         public virtual short Test()
@@ -1532,8 +1470,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("Test", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.Test();
-            return retVal;
+            return this.ocx.Test();
         }
         
         public virtual void TORNEZAPdfTest()
@@ -1560,8 +1497,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetVersion", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetVersion();
-            return retVal;
+            return this.ocx.TORNEZAGetVersion();
         }
         
         public virtual short TORNEZAGetPageCount()
@@ -1570,8 +1506,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetPageCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAGetPageCount();
-            return retVal;
+            return this.ocx.TORNEZAGetPageCount();
         }
         
         public virtual short TORNEZAGetCurrentPageNo()
@@ -1580,8 +1515,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetCurrentPageNo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAGetCurrentPageNo();
-            return retVal;
+            return this.ocx.TORNEZAGetCurrentPageNo();
         }
         
         public virtual string TORNEZAGetFilePath()
@@ -1590,8 +1524,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetFilePath", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetFilePath();
-            return retVal;
+            return this.ocx.TORNEZAGetFilePath();
         }
         
         public virtual bool TORNEZAGoToBookMark(string strBookMark)
@@ -1600,8 +1533,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGoToBookMark", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.TORNEZAGoToBookMark(strBookMark);
-            return retVal;
+            return this.ocx.TORNEZAGoToBookMark(strBookMark);
         }
         
         public virtual void TORNEZAShowBookmark(bool bShow)
@@ -1619,8 +1551,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetKeyID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetKeyID();
-            return retVal;
+            return this.ocx.TORNEZAGetKeyID();
         }
         
         public virtual string TORNEZAReadSealInfoBase64()
@@ -1629,8 +1560,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAReadSealInfoBase64", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAReadSealInfoBase64();
-            return retVal;
+            return this.ocx.TORNEZAReadSealInfoBase64();
         }
         
         /// <summary>
@@ -1651,8 +1581,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetSignatureData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetSignatureData();
-            return retVal;
+            return this.ocx.TORNEZAGetSignatureData();
         }
         
         /// <summary>
@@ -1664,8 +1593,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAAppendSignData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAAppendSignData(strSignatureData);
-            return retVal;
+            return this.ocx.TORNEZAAppendSignData(strSignatureData);
         }
         
         public virtual string TORNEZAGenQRPic(string qRInfo)
@@ -1674,8 +1602,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGenQRPic", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGenQRPic(qRInfo);
-            return retVal;
+            return this.ocx.TORNEZAGenQRPic(qRInfo);
         }
         
         public virtual short TORNEZASearchKeyWord(string keyWord)
@@ -1684,8 +1611,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASearchKeyWord", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZASearchKeyWord(keyWord);
-            return retVal;
+            return this.ocx.TORNEZASearchKeyWord(keyWord);
         }
         
         public virtual short TORNEZAShowSignature(bool fShow)
@@ -1694,8 +1620,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAShowSignature", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAShowSignature(fShow);
-            return retVal;
+            return this.ocx.TORNEZAShowSignature(fShow);
         }
         
         public virtual short TORNEZAPagePosSign(short page, short x, short y)
@@ -1704,8 +1629,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPagePosSign", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPagePosSign(page, x, y);
-            return retVal;
+            return this.ocx.TORNEZAPagePosSign(page, x, y);
         }
         
         public virtual string TORNEZAGetSignatureInfo()
@@ -1714,8 +1638,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetSignatureInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetSignatureInfo();
-            return retVal;
+            return this.ocx.TORNEZAGetSignatureInfo();
         }
         
         /// <summary>
@@ -1727,8 +1650,7 @@ namespace AxGallaVo
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfSaveAs2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfSaveAs2(filePath);
-            return retVal;
+            return this.ocx.TORNEZAPdfSaveAs2(filePath);
         }
         
         /// <summary>
