@@ -1283,7 +1283,7 @@ namespace AxGallaVo
         }
         
         /// <summary>
-        /// The Http methods build a request inside the control. The shown code only forwards the
+        /// The Http methods build a request inside the control. The wrapper only forwards the
         /// calls and does not enforce any order between them.
         /// </summary>
         public virtual bool HttpInit()
@@ -1797,8 +1797,9 @@ namespace AxGallaVo
         }
         
         /// <summary>
-        /// The control's typed argument is passed on unchanged, so any values a handler sets on it
-        /// are visible to the control after the call.
+        /// The event object carries the control's argument unchanged. A handler that replaces
+        /// e.spCheckInfo is not seen by the control; changes made through the object it refers to
+        /// are.
         /// </summary>
         internal void RaiseOnBeforeMobileSign(object sender, _DGGZYPDFViewerEvents_BeforeMobileSignEvent e)
         {
