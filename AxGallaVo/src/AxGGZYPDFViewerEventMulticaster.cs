@@ -1,19 +1,6 @@
 namespace AxGallaVo
 {
     /// <summary>
-    /// Event data for BeforeMobileSign. spCheckInfo is held exactly as the viewer passed it, with
-    /// no conversion or checks.
-    /// </summary>
-    public class _DGGZYPDFViewerEvents_BeforeMobileSignEvent
-    {
-        public object spCheckInfo;
-
-        public _DGGZYPDFViewerEvents_BeforeMobileSignEvent(object spCheckInfo)
-        {
-            this.spCheckInfo = spCheckInfo;
-        }
-    }
-    /// <summary>
     /// ClassInterfaceType.None keeps COM from generating a class interface, so the viewer reaches
     /// this sink only through the event interface it implements.
     /// </summary>
@@ -110,8 +97,4 @@ namespace AxGallaVo
             parent.RaiseOnBeforeMobileSign(parent, e);
         }
     }
-    /// <summary>
-    /// Handler signature for the BeforeMobileSign event raised through the wrapper.
-    /// </summary>
-    public delegate void _DGGZYPDFViewerEvents_BeforeMobileSignEventHandler(object sender, _DGGZYPDFViewerEvents_BeforeMobileSignEvent e);
 }
