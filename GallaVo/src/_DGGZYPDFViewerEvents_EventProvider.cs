@@ -5,141 +5,6 @@ using System.Runtime.InteropServices.ComTypes;
 
 namespace GallaVo
 {
-    /// <summary>
-    /// The COM sink handed to the control's connection point. Each method is one event callback
-    /// from the control and forwards to its delegate, if one is set.
-    /// </summary>
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    public sealed class _DGGZYPDFViewerEvents_SinkHelper : _DGGZYPDFViewerEvents
-    {
-        /// <summary>
-        /// Only one of these delegate fields is set per sink instance. The rest stay null, so the
-        /// other callbacks on that sink do nothing.
-        /// </summary>
-        public _DGGZYPDFViewerEvents_OnTORNEZAPdfViewerLoadEventHandler m_OnTORNEZAPdfViewerLoadDelegate;
-        public _DGGZYPDFViewerEvents_OnTORNEZAPdfOpenedEventHandler m_OnTORNEZAPdfOpenedDelegate;
-        public _DGGZYPDFViewerEvents_OnTORNEZAPdfSignCompleteEventHandler m_OnTORNEZAPdfSignCompleteDelegate;
-        public _DGGZYPDFViewerEvents_AfterControlReadyEventHandler m_AfterControlReadyDelegate;
-        public _DGGZYPDFViewerEvents_AfterOpenFileEventHandler m_AfterOpenFileDelegate;
-        public _DGGZYPDFViewerEvents_AfterCloseFileEventHandler m_AfterCloseFileDelegate;
-        public _DGGZYPDFViewerEvents_AfterSignPDFEventHandler m_AfterSignPDFDelegate;
-        public _DGGZYPDFViewerEvents_AfterDelSignatureEventHandler m_AfterDelSignatureDelegate;
-        public _DGGZYPDFViewerEvents_AfterAddCommentEventHandler m_AfterAddCommentDelegate;
-        public _DGGZYPDFViewerEvents_AfterDelCommentEventHandler m_AfterDelCommentDelegate;
-        public _DGGZYPDFViewerEvents_AfterUpdateCommentInfoEventHandler m_AfterUpdateCommentInfoDelegate;
-        public _DGGZYPDFViewerEvents_BeforeMobileSignEventHandler m_BeforeMobileSignDelegate;
-
-        /// <summary>
-        /// Cookie returned by Advise for this sink. It is needed to Unadvise this exact connection.
-        /// Zero until the provider stores the real value.
-        /// </summary>
-        public int m_dwCookie;
-
-        /// <summary>
-        /// Internal so that only the provider creates sinks. Every delegate starts null, and the
-        /// provider sets exactly one of them after Advise.
-        /// </summary>
-        internal _DGGZYPDFViewerEvents_SinkHelper()
-        {
-            m_dwCookie = (0);
-            m_OnTORNEZAPdfViewerLoadDelegate = (null);
-            m_OnTORNEZAPdfOpenedDelegate = (null);
-            m_OnTORNEZAPdfSignCompleteDelegate = (null);
-            m_AfterControlReadyDelegate = (null);
-            m_AfterOpenFileDelegate = (null);
-            m_AfterCloseFileDelegate = (null);
-            m_AfterSignPDFDelegate = (null);
-            m_AfterDelSignatureDelegate = (null);
-            m_AfterAddCommentDelegate = (null);
-            m_AfterDelCommentDelegate = (null);
-            m_AfterUpdateCommentInfoDelegate = (null);
-            m_BeforeMobileSignDelegate = (null);
-        }
-
-        /// <summary>
-        /// Called by the control through COM. With no delegate the event is ignored rather than
-        /// raising a null reference error inside the callback.
-        /// </summary>
-        public void OnTORNEZAPdfViewerLoad()
-        {
-            if (m_OnTORNEZAPdfViewerLoadDelegate != null)
-                m_OnTORNEZAPdfViewerLoadDelegate();
-        }
-
-        public void OnTORNEZAPdfOpened()
-        {
-            if (m_OnTORNEZAPdfOpenedDelegate != null)
-                m_OnTORNEZAPdfOpenedDelegate();
-        }
-
-        public void OnTORNEZAPdfSignComplete()
-        {
-            if (m_OnTORNEZAPdfSignCompleteDelegate != null)
-                m_OnTORNEZAPdfSignCompleteDelegate();
-        }
-
-        public void AfterControlReady()
-        {
-            if (m_AfterControlReadyDelegate != null)
-                m_AfterControlReadyDelegate();
-        }
-
-        public void AfterOpenFile()
-        {
-            if (m_AfterOpenFileDelegate != null)
-                m_AfterOpenFileDelegate();
-        }
-
-        public void AfterCloseFile()
-        {
-            if (m_AfterCloseFileDelegate != null)
-                m_AfterCloseFileDelegate();
-        }
-
-        public void AfterSignPDF()
-        {
-            if (m_AfterSignPDFDelegate != null)
-                m_AfterSignPDFDelegate();
-        }
-
-        public void AfterDelSignature()
-        {
-            if (m_AfterDelSignatureDelegate != null)
-                m_AfterDelSignatureDelegate();
-        }
-
-        public void AfterAddComment()
-        {
-            if (m_AfterAddCommentDelegate != null)
-                m_AfterAddCommentDelegate();
-        }
-
-        public void AfterDelComment()
-        {
-            if (m_AfterDelCommentDelegate != null)
-                m_AfterDelCommentDelegate();
-        }
-
-        public void AfterUpdateCommentInfo()
-        {
-            if (m_AfterUpdateCommentInfoDelegate != null)
-                m_AfterUpdateCommentInfoDelegate();
-        }
-
-        /// <summary>
-        /// The only callback carrying data. The argument is passed through unchanged and may be
-        /// null or any COM-marshalled value.
-        /// </summary>
-        public void BeforeMobileSign([In] object a)
-        {
-            // The delegate is read twice, once for the check and once for the call. A field
-            // cleared between the two would throw, but the provider never clears it after Advise.
-            if (m_BeforeMobileSignDelegate != null)
-                m_BeforeMobileSignDelegate(a);
-        }
-    }
-
     internal sealed partial class _DGGZYPDFViewerEvents_EventProvider : _DGGZYPDFViewerEvents_Event, IDisposable
     {
         /// <summary>
@@ -170,7 +35,7 @@ namespace GallaVo
             // If the container does not expose this interface, the call fails here and the add
             // that triggered Init does not complete.
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            m_ConnectionPoint = (IConnectionPoint) ppCP;
+            m_ConnectionPoint = ppCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -201,8 +66,8 @@ namespace GallaVo
                     // The cookie must be stored on the sink before the sink is listed, because
                     // removal passes exactly this cookie to Unadvise. Without it the connection
                     // could not be dropped.
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_OnTORNEZAPdfViewerLoadDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_OnTORNEZAPdfViewerLoadDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -217,7 +82,7 @@ namespace GallaVo
                     // The count covers sinks of all events, not only this one. So the last-sink
                     // release below happens only when no other event has a subscriber either.
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     // An empty but non-null list also returns early, so the do-while body never
                     // indexes an empty list.
                     if (0 >= count)
@@ -234,8 +99,7 @@ namespace GallaVo
                             // Delegate equality compares target and method. Removing a handler
                             // that was never added matches nothing, and the loop ends without
                             // changing anything.
-                            if (((_DGGZYPDFViewerEvents_OnTORNEZAPdfViewerLoadEventHandler)
-                                 aEventSinkHelper.m_OnTORNEZAPdfViewerLoadDelegate).Equals(value))
+                            if (aEventSinkHelper.m_OnTORNEZAPdfViewerLoadDelegate.Equals(value))
                             {
                                 // The sink is taken off the list before Unadvise. If Unadvise
                                 // throws, the sink is already gone, and no later removal can retry
@@ -253,8 +117,8 @@ namespace GallaVo
                                     // m_ConnectionPoint would touch a released object, so the
                                     // field is nulled in the same step.
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 // Only the first matching sink is removed. The remaining
@@ -286,8 +150,8 @@ namespace GallaVo
                     // Advise must finish before the sink is listed. If it throws, nothing is added
                     // and the sink is simply dropped.
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_OnTORNEZAPdfOpenedDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_OnTORNEZAPdfOpenedDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -298,7 +162,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -307,16 +171,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_OnTORNEZAPdfOpenedDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_OnTORNEZAPdfOpenedEventHandler)
-                                 aEventSinkHelper.m_OnTORNEZAPdfOpenedDelegate).Equals(value))
+                            if (aEventSinkHelper.m_OnTORNEZAPdfOpenedDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -343,8 +206,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_OnTORNEZAPdfSignCompleteDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_OnTORNEZAPdfSignCompleteDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -355,7 +218,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -364,16 +227,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_OnTORNEZAPdfSignCompleteDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_OnTORNEZAPdfSignCompleteEventHandler)
-                                 aEventSinkHelper.m_OnTORNEZAPdfSignCompleteDelegate).Equals(value))
+                            if (aEventSinkHelper.m_OnTORNEZAPdfSignCompleteDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -400,8 +262,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterControlReadyDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterControlReadyDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -412,7 +274,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -421,16 +283,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterControlReadyDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterControlReadyEventHandler)
-                                 aEventSinkHelper.m_AfterControlReadyDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterControlReadyDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -457,8 +318,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterOpenFileDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterOpenFileDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -469,7 +330,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -478,16 +339,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterOpenFileDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterOpenFileEventHandler)
-                                 aEventSinkHelper.m_AfterOpenFileDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterOpenFileDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -514,8 +374,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterCloseFileDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterCloseFileDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -526,7 +386,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -535,16 +395,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterCloseFileDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterCloseFileEventHandler)
-                                 aEventSinkHelper.m_AfterCloseFileDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterCloseFileDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -571,8 +430,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterSignPDFDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterSignPDFDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -583,7 +442,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -592,16 +451,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterSignPDFDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterSignPDFEventHandler)
-                                 aEventSinkHelper.m_AfterSignPDFDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterSignPDFDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -628,8 +486,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterDelSignatureDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterDelSignatureDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -640,7 +498,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -649,16 +507,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterDelSignatureDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterDelSignatureEventHandler)
-                                 aEventSinkHelper.m_AfterDelSignatureDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterDelSignatureDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -685,8 +542,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterAddCommentDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterAddCommentDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -697,7 +554,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -706,16 +563,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterAddCommentDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterAddCommentEventHandler)
-                                 aEventSinkHelper.m_AfterAddCommentDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterAddCommentDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -742,8 +598,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterDelCommentDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterDelCommentDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -754,7 +610,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -763,16 +619,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterDelCommentDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterDelCommentEventHandler)
-                                 aEventSinkHelper.m_AfterDelCommentDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterDelCommentDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -799,8 +654,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_AfterUpdateCommentInfoDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_AfterUpdateCommentInfoDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -811,7 +666,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -820,16 +675,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_AfterUpdateCommentInfoDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_AfterUpdateCommentInfoEventHandler)
-                                 aEventSinkHelper.m_AfterUpdateCommentInfoDelegate).Equals(value))
+                            if (aEventSinkHelper.m_AfterUpdateCommentInfoDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -857,8 +711,8 @@ namespace GallaVo
                         new _DGGZYPDFViewerEvents_SinkHelper();
                     int pdwCookie;
                     m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-                    pUnkSink.m_dwCookie = (pdwCookie);
-                    pUnkSink.m_BeforeMobileSignDelegate = (value);
+                    pUnkSink.m_dwCookie = pdwCookie;
+                    pUnkSink.m_BeforeMobileSignDelegate = value;
                     m_aEventSinkHelpers.Add(pUnkSink);
                 }
             }
@@ -869,7 +723,7 @@ namespace GallaVo
                     if (m_aEventSinkHelpers == null)
                         return;
                     int count = m_aEventSinkHelpers.Count;
-                    int index = (0);
+                    int index = 0;
                     if (0 >= count)
                         return;
                     do
@@ -878,16 +732,15 @@ namespace GallaVo
                             (_DGGZYPDFViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
                         if (aEventSinkHelper.m_BeforeMobileSignDelegate != null)
                         {
-                            if (((_DGGZYPDFViewerEvents_BeforeMobileSignEventHandler)
-                                 aEventSinkHelper.m_BeforeMobileSignDelegate).Equals(value))
+                            if (aEventSinkHelper.m_BeforeMobileSignDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
-                                    m_ConnectionPoint = (null);
-                                    m_aEventSinkHelpers = (null);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                     break;
                                 }
                                 break;
@@ -909,8 +762,8 @@ namespace GallaVo
         }
 
         /// <summary>
-        /// Finalize runs the cleanup first. SuppressFinalize then stops the garbage collector from
-        /// running it a second time.
+        /// Runs the cleanup. Finalize here is a plain private method, not a destructor, so the
+        /// garbage collector never calls it; SuppressFinalize has nothing of this class to stop.
         /// </summary>
         public void Dispose()
         {

@@ -86,7 +86,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("SealSize", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -94,7 +94,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("SealSize", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -108,7 +108,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PageCount", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -116,7 +116,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PageCount", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -130,7 +130,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintTimeStamp", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -138,7 +138,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintTimeStamp", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -152,7 +152,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintESeal", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -160,7 +160,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintESeal", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -173,7 +173,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("CurPage", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -181,7 +181,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("CurPage", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -195,7 +195,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("CurrentFilePath", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -203,7 +203,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("CurrentFilePath", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -217,7 +217,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("Version", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -225,7 +225,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("Version", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -239,7 +239,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DispToolBar", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -247,7 +247,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DispToolBar", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -261,7 +261,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintEnable", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -269,7 +269,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintEnable", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -282,7 +282,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("BookMarkEnable", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -290,7 +290,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("BookMarkEnable", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -303,7 +303,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("Status", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -311,7 +311,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("Status", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -325,7 +325,7 @@ namespace AxGallaVo
         {
             get
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("FileBase64", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -333,7 +333,7 @@ namespace AxGallaVo
             }
             set
             {
-                if ((this.ocx == null))
+                if (this.ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("FileBase64", AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -355,10 +355,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfViewerLoad, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -372,10 +372,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfViewerLoad, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -392,10 +392,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfOpened, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -406,10 +406,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfOpened, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -424,10 +424,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfSignComplete, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -438,10 +438,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.onTORNEZAPdfSignComplete, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -456,10 +456,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterControlReady, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -470,10 +470,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterControlReady, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -488,10 +488,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterOpenFile, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -502,10 +502,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterOpenFile, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -520,10 +520,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterCloseFile, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -534,10 +534,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterCloseFile, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -552,10 +552,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterSignPDF, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -566,10 +566,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterSignPDF, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -584,10 +584,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterDelSignature, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -598,10 +598,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterDelSignature, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -616,10 +616,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterAddComment, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -630,10 +630,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterAddComment, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -648,10 +648,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterDelComment, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -662,10 +662,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterDelComment, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -680,10 +680,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterUpdateCommentInfo, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -694,10 +694,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     System.EventHandler updated;
-                    updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (System.EventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.afterUpdateCommentInfo, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -714,10 +714,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     _DGGZYPDFViewerEvents_BeforeMobileSignEventHandler updated;
-                    updated = ((_DGGZYPDFViewerEvents_BeforeMobileSignEventHandler)(System.Delegate.Combine(original, value)));
+                    updated = (_DGGZYPDFViewerEvents_BeforeMobileSignEventHandler)System.Delegate.Combine(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.beforeMobileSign, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
             remove
             {
@@ -728,10 +728,10 @@ namespace AxGallaVo
                 {
                     original = eventHandler;
                     _DGGZYPDFViewerEvents_BeforeMobileSignEventHandler updated;
-                    updated = ((_DGGZYPDFViewerEvents_BeforeMobileSignEventHandler)(System.Delegate.Remove(original, value)));
+                    updated = (_DGGZYPDFViewerEvents_BeforeMobileSignEventHandler)System.Delegate.Remove(original, value);
                     eventHandler = System.Threading.Interlocked.CompareExchange(ref this.beforeMobileSign, updated, original);
                 }
-                while (((object)eventHandler != (object)original));
+                while ((object)eventHandler != (object)original);
             }
         }
         
@@ -741,12 +741,11 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAPdfSave()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfSave", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfSave();
-            return retVal;
+            return this.ocx.TORNEZAPdfSave();
         }
         
         /// <summary>
@@ -755,42 +754,38 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZASetSignMode(short isPwSign)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetSignMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZASetSignMode(isPwSign);
-            return retVal;
+            return this.ocx.TORNEZASetSignMode(isPwSign);
         }
         
         public virtual string TORNEZAGetPreSignatureData()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetPreSignatureData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetPreSignatureData();
-            return retVal;
+            return this.ocx.TORNEZAGetPreSignatureData();
         }
         
         public virtual bool TORNEZASameFileMergeSignature(string fileName, string signInfo)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASameFileMergeSignature", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.TORNEZASameFileMergeSignature(fileName, signInfo);
-            return retVal;
+            return this.ocx.TORNEZASameFileMergeSignature(fileName, signInfo);
         }
         
         public virtual string TORNEZAGetHashSignatureData(string hashDataInfo)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetHashSignatureData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetHashSignatureData(hashDataInfo);
-            return retVal;
+            return this.ocx.TORNEZAGetHashSignatureData(hashDataInfo);
         }
 
         /// <summary>
@@ -799,7 +794,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual void TORNEZASetKeyHandle(int keyHandle)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetKeyHandle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -812,27 +807,25 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAKeyWordSign3(string szKeyWord, string pages, string indexes)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign3", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAKeyWordSign3(szKeyWord, pages, indexes);
-            return retVal;
+            return this.ocx.TORNEZAKeyWordSign3(szKeyWord, pages, indexes);
         }
         
         public virtual string TORNEZAGetSignatureInfo1(int hKey)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetSignatureInfo1", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetSignatureInfo1(hKey);
-            return retVal;
+            return this.ocx.TORNEZAGetSignatureInfo1(hKey);
         }
 
         public virtual void TORNEZAUseTimeStamp(short isUseTimeStamp)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAUseTimeStamp", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -841,12 +834,11 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetPreSignatureDatas()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetPreSignatureDatas", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetPreSignatureDatas();
-            return retVal;
+            return this.ocx.TORNEZAGetPreSignatureDatas();
         }
         
         /// <summary>
@@ -855,12 +847,11 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAMergePDF(string pDFFile1, string pDFFile2, string outPDF)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAMergePDF", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAMergePDF(pDFFile1, pDFFile2, outPDF);
-            return retVal;
+            return this.ocx.TORNEZAMergePDF(pDFFile1, pDFFile2, outPDF);
         }
         
         /// <summary>
@@ -869,27 +860,25 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAMergePDFs(string pDFFiles, string outPDF)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAMergePDFs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAMergePDFs(pDFFiles, outPDF);
-            return retVal;
+            return this.ocx.TORNEZAMergePDFs(pDFFiles, outPDF);
         }
         
         public virtual short TORNEZASetVidoPath(string vidoPath, string vidoName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetVidoPath", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZASetVidoPath(vidoPath, vidoName);
-            return retVal;
+            return this.ocx.TORNEZASetVidoPath(vidoPath, vidoName);
         }
         
         public virtual void TORNEZASetFindText(string findTxt)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetFindText", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -898,22 +887,20 @@ namespace AxGallaVo
         
         public virtual short TORNEZAFindTextNext()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAFindTextNext", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAFindTextNext();
-            return retVal;
+            return this.ocx.TORNEZAFindTextNext();
         }
         
         public virtual short TORNEZAFindTextPrev()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAFindTextPrev", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAFindTextPrev();
-            return retVal;
+            return this.ocx.TORNEZAFindTextPrev();
         }
         
         /// <summary>
@@ -921,12 +908,11 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAAddComment(short nPageIndex, short nXPos, short nYPos, string strContent, string strAuthor)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAAddComment", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAAddComment(nPageIndex, nXPos, nYPos, strContent, strAuthor);
-            return retVal;
+            return this.ocx.TORNEZAAddComment(nPageIndex, nXPos, nYPos, strContent, strAuthor);
         }
         
         /// <summary>
@@ -935,22 +921,20 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAPrintPdf2(int lCopies)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPrintPdf2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPrintPdf2(lCopies);
-            return retVal;
+            return this.ocx.TORNEZAPrintPdf2(lCopies);
         }
         
         public virtual short TORNEZASetUseTmn(int isUseTmn)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetUseTmn", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZASetUseTmn(isUseTmn);
-            return retVal;
+            return this.ocx.TORNEZASetUseTmn(isUseTmn);
         }
         
         /// <summary>
@@ -959,112 +943,101 @@ namespace AxGallaVo
         /// </summary>
         public virtual int TORNEZAInsertESealByFace(string sfzh, string sfzName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESealByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertESealByFace(sfzh, sfzName);
-            return retVal;
+            return this.ocx.TORNEZAInsertESealByFace(sfzh, sfzName);
         }
         
         public virtual int TORNEZAInsertMoreESealByFace(string sfzh, string sfzName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertMoreESealByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertMoreESealByFace(sfzh, sfzName);
-            return retVal;
+            return this.ocx.TORNEZAInsertMoreESealByFace(sfzh, sfzName);
         }
         
         public virtual int TORNEZAInsertQFESealByFace(string sfzh, string sfzName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertQFESealByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertQFESealByFace(sfzh, sfzName);
-            return retVal;
+            return this.ocx.TORNEZAInsertQFESealByFace(sfzh, sfzName);
         }
         
         public virtual int TORNEZAPagePosSignByFace(string sfzh, string sfzName, short page, short x, short y)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPagePosSignByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAPagePosSignByFace(sfzh, sfzName, page, x, y);
-            return retVal;
+            return this.ocx.TORNEZAPagePosSignByFace(sfzh, sfzName, page, x, y);
         }
         
         public virtual int TORNEZAKeyWordSign3ByFace(string sfzh, string sfzName, string szKeyWord, string pages, string indexes)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign3ByFace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAKeyWordSign3ByFace(sfzh, sfzName, szKeyWord, pages, indexes);
-            return retVal;
+            return this.ocx.TORNEZAKeyWordSign3ByFace(sfzh, sfzName, szKeyWord, pages, indexes);
         }
         
         public virtual int TORNEZAInsertESealQR()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertESealQR();
-            return retVal;
+            return this.ocx.TORNEZAInsertESealQR();
         }
         
         public virtual int TORNEZAInsertMoreESealQR()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertMoreESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertMoreESealQR();
-            return retVal;
+            return this.ocx.TORNEZAInsertMoreESealQR();
         }
         
         public virtual int TORNEZAInsertContinueESealQR()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertContinueESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertContinueESealQR();
-            return retVal;
+            return this.ocx.TORNEZAInsertContinueESealQR();
         }
         
         public virtual int TORNEZAInsertQFESealQR()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertQFESealQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAInsertQFESealQR();
-            return retVal;
+            return this.ocx.TORNEZAInsertQFESealQR();
         }
         
         public virtual int TORNEZAPagePosSignQR(short page, short x, short y)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPagePosSignQR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAPagePosSignQR(page, x, y);
-            return retVal;
+            return this.ocx.TORNEZAPagePosSignQR(page, x, y);
         }
         
         public virtual int TORNEZAKeyWordSign3QR(string szKeyWord, string pages, string indexes)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign3QR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAKeyWordSign3QR(szKeyWord, pages, indexes);
-            return retVal;
+            return this.ocx.TORNEZAKeyWordSign3QR(szKeyWord, pages, indexes);
         }
         
         /// <summary>
@@ -1072,7 +1045,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual void TORNEZASetKeyWordPosAdjust(short xAdjust, short yAdust)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASetKeyWordPosAdjust", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1081,12 +1054,11 @@ namespace AxGallaVo
         
         public virtual int TORNEZAGetFileSize()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetFileSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.TORNEZAGetFileSize();
-            return retVal;
+            return this.ocx.TORNEZAGetFileSize();
         }
         
         /// <summary>
@@ -1095,7 +1067,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual void AboutBox()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("AboutBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1104,12 +1076,11 @@ namespace AxGallaVo
         
         public virtual short TORNEZAOpenPdf()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAOpenPdf();
-            return retVal;
+            return this.ocx.TORNEZAOpenPdf();
         }
         
         /// <summary>
@@ -1117,22 +1088,20 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAOpenPdfByPath(string szFilePath, short iType)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdfByPath", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAOpenPdfByPath(szFilePath, iType);
-            return retVal;
+            return this.ocx.TORNEZAOpenPdfByPath(szFilePath, iType);
         }
         
         public virtual short TORNEZAOpenPdfByStream(string action)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdfByStream", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAOpenPdfByStream(action);
-            return retVal;
+            return this.ocx.TORNEZAOpenPdfByStream(action);
         }
         
         /// <summary>
@@ -1141,102 +1110,92 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAOpenPdfByFileBase64(string base64Data)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAOpenPdfByFileBase64", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAOpenPdfByFileBase64(base64Data);
-            return retVal;
+            return this.ocx.TORNEZAOpenPdfByFileBase64(base64Data);
         }
         
         public virtual short TORNEZAPdfSaveAs()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfSaveAs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfSaveAs();
-            return retVal;
+            return this.ocx.TORNEZAPdfSaveAs();
         }
         
         public virtual short TORNEZAClosePdf()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAClosePdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAClosePdf();
-            return retVal;
+            return this.ocx.TORNEZAClosePdf();
         }
         
         public virtual short TORNEZAPrintPdf()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPrintPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPrintPdf();
-            return retVal;
+            return this.ocx.TORNEZAPrintPdf();
         }
         
         public virtual short GGZYFWPrintPdf(string userName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GGZYFWPrintPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.GGZYFWPrintPdf(userName);
-            return retVal;
+            return this.ocx.GGZYFWPrintPdf(userName);
         }
         
         public virtual short TORNEZAPrintRealPdf()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPrintRealPdf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPrintRealPdf();
-            return retVal;
+            return this.ocx.TORNEZAPrintRealPdf();
         }
         
         public virtual short TORNEZAPdfZoomLarge()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfZoomLarge", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfZoomLarge();
-            return retVal;
+            return this.ocx.TORNEZAPdfZoomLarge();
         }
         
         public virtual short TORNEZAPdfZoomSmall()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfZoomSmall", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfZoomSmall();
-            return retVal;
+            return this.ocx.TORNEZAPdfZoomSmall();
         }
         
         public virtual short TORNEZAPdfRotateRight()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfRotateRight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfRotateRight();
-            return retVal;
+            return this.ocx.TORNEZAPdfRotateRight();
         }
         
         public virtual short TORNEZAPdfRotateLeft()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfRotateLeft", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfRotateLeft();
-            return retVal;
+            return this.ocx.TORNEZAPdfRotateLeft();
         }
         
         /// <summary>
@@ -1245,17 +1204,16 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAGoToPage(short pageNo)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGoToPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAGoToPage(pageNo);
-            return retVal;
+            return this.ocx.TORNEZAGoToPage(pageNo);
         }
         
         public virtual void GoToNextPage()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GoToNextPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1264,7 +1222,7 @@ namespace AxGallaVo
         
         public virtual void GoToPrevPage()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GoToPrevPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1273,7 +1231,7 @@ namespace AxGallaVo
         
         public virtual void GoToFirstPage()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GoToFirstPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1282,7 +1240,7 @@ namespace AxGallaVo
         
         public virtual void GoToLastPage()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GoToLastPage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1295,12 +1253,11 @@ namespace AxGallaVo
         /// </summary>
         public virtual short CallWebJs(object scriptCallback)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CallWebJs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.CallWebJs(scriptCallback);
-            return retVal;
+            return this.ocx.CallWebJs(scriptCallback);
         }
 
         /// <summary>
@@ -1309,7 +1266,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual void setOnGGZYPDFOpened(object openedCallback)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("setOnGGZYPDFOpened", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1318,7 +1275,7 @@ namespace AxGallaVo
 
         public virtual void setOnTORNEZAPdfSignComplete(object signCompleteCallback)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("setOnTORNEZAPdfSignComplete", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1326,47 +1283,43 @@ namespace AxGallaVo
         }
         
         /// <summary>
-        /// The Http methods build a request inside the control. The shown code only forwards the
+        /// The Http methods build a request inside the control. The wrapper only forwards the
         /// calls and does not enforce any order between them.
         /// </summary>
         public virtual bool HttpInit()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpInit", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpInit();
-            return retVal;
+            return this.ocx.HttpInit();
         }
         
         public virtual bool HttpAddPostString(string filedName, string fieldValue)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostString(filedName, fieldValue);
-            return retVal;
+            return this.ocx.HttpAddPostString(filedName, fieldValue);
         }
         
         public virtual bool HttpAddPostFile(string fieldName, string fileName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostFile(fieldName, fileName);
-            return retVal;
+            return this.ocx.HttpAddPostFile(fieldName, fileName);
         }
         
         public virtual bool HttpAddPostCurrFile(string filedName, string reserved)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostCurrFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostCurrFile(filedName, reserved);
-            return retVal;
+            return this.ocx.HttpAddPostCurrFile(filedName, reserved);
         }
         
         /// <summary>
@@ -1375,52 +1328,47 @@ namespace AxGallaVo
         /// </summary>
         public virtual bool HttpPost(string url, string cookie)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpPost", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpPost(url, cookie);
-            return retVal;
+            return this.ocx.HttpPost(url, cookie);
         }
         
         public virtual bool HttpInit2()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpInit2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpInit2();
-            return retVal;
+            return this.ocx.HttpInit2();
         }
         
         public virtual bool HttpAddPostString2(string fieldName, string fieldValue)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostString2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostString2(fieldName, fieldValue);
-            return retVal;
+            return this.ocx.HttpAddPostString2(fieldName, fieldValue);
         }
         
         public virtual bool HttpAddPostFile2(string fieldName, string fileName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostFile2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostFile2(fieldName, fileName);
-            return retVal;
+            return this.ocx.HttpAddPostFile2(fieldName, fileName);
         }
         
         public virtual bool HttpAddPostCurrFile2(string fieldName, string fileName)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpAddPostCurrFile2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpAddPostCurrFile2(fieldName, fileName);
-            return retVal;
+            return this.ocx.HttpAddPostCurrFile2(fieldName, fileName);
         }
         
         /// <summary>
@@ -1428,117 +1376,106 @@ namespace AxGallaVo
         /// </summary>
         public virtual bool HttpPost2(string url, string cookie)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HttpPost2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.HttpPost2(url, cookie);
-            return retVal;
+            return this.ocx.HttpPost2(url, cookie);
         }
 
         public virtual short TORNEZAInsertESeal()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAInsertESeal();
-            return retVal;
+            return this.ocx.TORNEZAInsertESeal();
         }
 
         public virtual short TORNEZAInsertMoreESeal()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertMoreESeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAInsertMoreESeal();
-            return retVal;
+            return this.ocx.TORNEZAInsertMoreESeal();
         }
 
         public virtual short TORNEZAInsertQFESeal()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertQFESeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAInsertQFESeal();
-            return retVal;
+            return this.ocx.TORNEZAInsertQFESeal();
         }
         
         public virtual short TORNEZAInsertHW()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertHW", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAInsertHW();
-            return retVal;
+            return this.ocx.TORNEZAInsertHW();
         }
         
         public virtual short TORNEZABatchVerify()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZABatchVerify", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZABatchVerify();
-            return retVal;
+            return this.ocx.TORNEZABatchVerify();
         }
         
         public virtual short TORNEZASysSet()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASysSet", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZASysSet();
-            return retVal;
+            return this.ocx.TORNEZASysSet();
         }
         
         public virtual short TORNEZAIsPdfSigned()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAIsPdfSigned", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAIsPdfSigned();
-            return retVal;
+            return this.ocx.TORNEZAIsPdfSigned();
         }
         
         public virtual short TORNEZAInsertESealByKeyWord(string szKeyWord)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInsertESealByKeyWord", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAInsertESealByKeyWord(szKeyWord);
-            return retVal;
+            return this.ocx.TORNEZAInsertESealByKeyWord(szKeyWord);
         }
         
         public virtual short TORNEZAKeyWordSign(string keyWord)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAKeyWordSign", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAKeyWordSign(keyWord);
-            return retVal;
+            return this.ocx.TORNEZAKeyWordSign(keyWord);
         }
         
         public virtual short Test()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("Test", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.Test();
-            return retVal;
+            return this.ocx.Test();
         }
         
         public virtual void TORNEZAPdfTest()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfTest", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1547,7 +1484,7 @@ namespace AxGallaVo
         
         public virtual void TORNEZAShowToolBarButton(short nIndex, bool bShow)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAShowToolBarButton", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1556,57 +1493,52 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetVersion()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetVersion", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetVersion();
-            return retVal;
+            return this.ocx.TORNEZAGetVersion();
         }
         
         public virtual short TORNEZAGetPageCount()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetPageCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAGetPageCount();
-            return retVal;
+            return this.ocx.TORNEZAGetPageCount();
         }
         
         public virtual short TORNEZAGetCurrentPageNo()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetCurrentPageNo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAGetCurrentPageNo();
-            return retVal;
+            return this.ocx.TORNEZAGetCurrentPageNo();
         }
         
         public virtual string TORNEZAGetFilePath()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetFilePath", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetFilePath();
-            return retVal;
+            return this.ocx.TORNEZAGetFilePath();
         }
         
         public virtual bool TORNEZAGoToBookMark(string strBookMark)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGoToBookMark", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.TORNEZAGoToBookMark(strBookMark);
-            return retVal;
+            return this.ocx.TORNEZAGoToBookMark(strBookMark);
         }
         
         public virtual void TORNEZAShowBookmark(bool bShow)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAShowBookmark", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1615,22 +1547,20 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetKeyID()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetKeyID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetKeyID();
-            return retVal;
+            return this.ocx.TORNEZAGetKeyID();
         }
         
         public virtual string TORNEZAReadSealInfoBase64()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAReadSealInfoBase64", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAReadSealInfoBase64();
-            return retVal;
+            return this.ocx.TORNEZAReadSealInfoBase64();
         }
         
         /// <summary>
@@ -1638,7 +1568,7 @@ namespace AxGallaVo
         /// </summary>
         public virtual void TORNEZAInitTimeStampParameter(string strURL, string strUserName, string strPassword)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAInitTimeStampParameter", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1647,12 +1577,11 @@ namespace AxGallaVo
         
         public virtual string TORNEZAGetSignatureData()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetSignatureData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetSignatureData();
-            return retVal;
+            return this.ocx.TORNEZAGetSignatureData();
         }
         
         /// <summary>
@@ -1660,62 +1589,56 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAAppendSignData(string strSignatureData)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAAppendSignData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAAppendSignData(strSignatureData);
-            return retVal;
+            return this.ocx.TORNEZAAppendSignData(strSignatureData);
         }
         
         public virtual string TORNEZAGenQRPic(string qRInfo)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGenQRPic", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGenQRPic(qRInfo);
-            return retVal;
+            return this.ocx.TORNEZAGenQRPic(qRInfo);
         }
         
         public virtual short TORNEZASearchKeyWord(string keyWord)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZASearchKeyWord", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZASearchKeyWord(keyWord);
-            return retVal;
+            return this.ocx.TORNEZASearchKeyWord(keyWord);
         }
         
         public virtual short TORNEZAShowSignature(bool fShow)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAShowSignature", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAShowSignature(fShow);
-            return retVal;
+            return this.ocx.TORNEZAShowSignature(fShow);
         }
         
         public virtual short TORNEZAPagePosSign(short page, short x, short y)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPagePosSign", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPagePosSign(page, x, y);
-            return retVal;
+            return this.ocx.TORNEZAPagePosSign(page, x, y);
         }
         
         public virtual string TORNEZAGetSignatureInfo()
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAGetSignatureInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORNEZAGetSignatureInfo();
-            return retVal;
+            return this.ocx.TORNEZAGetSignatureInfo();
         }
         
         /// <summary>
@@ -1723,12 +1646,11 @@ namespace AxGallaVo
         /// </summary>
         public virtual short TORNEZAPdfSaveAs2(string filePath)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("TORNEZAPdfSaveAs2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORNEZAPdfSaveAs2(filePath);
-            return retVal;
+            return this.ocx.TORNEZAPdfSaveAs2(filePath);
         }
         
         /// <summary>
@@ -1774,7 +1696,7 @@ namespace AxGallaVo
             // throws InvalidActiveXStateException rather than failing here.
             try
             {
-                this.ocx = ((GallaVo._DGGZYPDFViewer)(this.GetOcx()));
+                this.ocx = (GallaVo._DGGZYPDFViewer)this.GetOcx();
             }
             catch (System.Exception)
             {
@@ -1788,7 +1710,7 @@ namespace AxGallaVo
         /// </summary>
         internal void RaiseOnOnTORNEZAPdfViewerLoad(object sender, System.EventArgs e)
         {
-            if ((this.onTORNEZAPdfViewerLoad != null))
+            if (this.onTORNEZAPdfViewerLoad != null)
             {
                 this.onTORNEZAPdfViewerLoad(sender, e);
             }
@@ -1796,7 +1718,7 @@ namespace AxGallaVo
         
         internal void RaiseOnOnTORNEZAPdfOpened(object sender, System.EventArgs e)
         {
-            if ((this.onTORNEZAPdfOpened != null))
+            if (this.onTORNEZAPdfOpened != null)
             {
                 this.onTORNEZAPdfOpened(sender, e);
             }
@@ -1804,7 +1726,7 @@ namespace AxGallaVo
         
         internal void RaiseOnOnTORNEZAPdfSignComplete(object sender, System.EventArgs e)
         {
-            if ((this.onTORNEZAPdfSignComplete != null))
+            if (this.onTORNEZAPdfSignComplete != null)
             {
                 this.onTORNEZAPdfSignComplete(sender, e);
             }
@@ -1812,7 +1734,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterControlReady(object sender, System.EventArgs e)
         {
-            if ((this.afterControlReady != null))
+            if (this.afterControlReady != null)
             {
                 this.afterControlReady(sender, e);
             }
@@ -1820,7 +1742,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterOpenFile(object sender, System.EventArgs e)
         {
-            if ((this.afterOpenFile != null))
+            if (this.afterOpenFile != null)
             {
                 this.afterOpenFile(sender, e);
             }
@@ -1828,7 +1750,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterCloseFile(object sender, System.EventArgs e)
         {
-            if ((this.afterCloseFile != null))
+            if (this.afterCloseFile != null)
             {
                 this.afterCloseFile(sender, e);
             }
@@ -1836,7 +1758,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterSignPDF(object sender, System.EventArgs e)
         {
-            if ((this.afterSignPDF != null))
+            if (this.afterSignPDF != null)
             {
                 this.afterSignPDF(sender, e);
             }
@@ -1844,7 +1766,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterDelSignature(object sender, System.EventArgs e)
         {
-            if ((this.afterDelSignature != null))
+            if (this.afterDelSignature != null)
             {
                 this.afterDelSignature(sender, e);
             }
@@ -1852,7 +1774,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterAddComment(object sender, System.EventArgs e)
         {
-            if ((this.afterAddComment != null))
+            if (this.afterAddComment != null)
             {
                 this.afterAddComment(sender, e);
             }
@@ -1860,7 +1782,7 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterDelComment(object sender, System.EventArgs e)
         {
-            if ((this.afterDelComment != null))
+            if (this.afterDelComment != null)
             {
                 this.afterDelComment(sender, e);
             }
@@ -1868,19 +1790,20 @@ namespace AxGallaVo
         
         internal void RaiseOnAfterUpdateCommentInfo(object sender, System.EventArgs e)
         {
-            if ((this.afterUpdateCommentInfo != null))
+            if (this.afterUpdateCommentInfo != null)
             {
                 this.afterUpdateCommentInfo(sender, e);
             }
         }
         
         /// <summary>
-        /// The control's typed argument is passed on unchanged, so any values a handler sets on it
-        /// are visible to the control after the call.
+        /// The event object carries the control's argument unchanged. A handler that replaces
+        /// e.spCheckInfo is not seen by the control; changes made through the object it refers to
+        /// are.
         /// </summary>
         internal void RaiseOnBeforeMobileSign(object sender, _DGGZYPDFViewerEvents_BeforeMobileSignEvent e)
         {
-            if ((this.beforeMobileSign != null))
+            if (this.beforeMobileSign != null)
             {
                 this.beforeMobileSign(sender, e);
             }
