@@ -558,7 +558,7 @@ namespace BridaLin.BidMaker.UI
         /// <summary>
         /// 根据要求每行每列设定不同的输出方式
         /// </summary>
-        private void gridView2_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
+        private void bandedGridView1_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
         {
             if (e.Column != gcRollback)
                 return;
@@ -577,7 +577,7 @@ namespace BridaLin.BidMaker.UI
         /// <summary>
         /// 在gridView上监听鼠标
         /// </summary>
-        private void gridView1_MouseMove(object sender, MouseEventArgs e)
+        private void bandedGridView1_MouseMove(object sender, MouseEventArgs e)
         {
             GridHitInfo info = bandedGridView1.CalcHitInfo(e.Location);
             if (info.HitTest == GridHitTest.RowCell)

@@ -138,7 +138,7 @@ namespace BridaLin.BidMaker.UI
             this.roundBorderButton1.Size = new System.Drawing.Size(100, 28);
             this.roundBorderButton1.TabIndex = 2;
             this.roundBorderButton1.Text = "回执单";
-            this.roundBorderButton1.Click += new System.EventHandler(this.lblReceipt_Click);
+            this.roundBorderButton1.Click += new System.EventHandler(this.roundBorderButton1_Click);
             // 
             // btnSaveToLocal
             // 

@@ -48,8 +48,8 @@ namespace BridaLin.BidMaker.UI
             {
                 InitHoverHyperLinkEdit();
                 ShowTips(IsUploaded);
-                bandedGridView1.MouseMove += new MouseEventHandler(gridView1_MouseMove);
-                bandedGridView1.CustomRowCellEdit += new CustomRowCellEditEventHandler(gridView2_CustomRowCellEdit);
+                bandedGridView1.MouseMove += new MouseEventHandler(bandedGridView1_MouseMove);
+                bandedGridView1.CustomRowCellEdit += new CustomRowCellEditEventHandler(bandedGridView1_CustomRowCellEdit);
 
                 bandedGridView1.RowCellStyle += bandedGridView1_RowCellStyle;
                 this.GetAttachInfo();
@@ -229,7 +229,7 @@ namespace BridaLin.BidMaker.UI
             }
         }
 
-        private void lblReceipt_Click(object sender, EventArgs e)
+        private void roundBorderButton1_Click(object sender, EventArgs e)
         {
             var pForm = this.FindForm();
             if (GlobalVariableEx.CurrentUser == null || GlobalVariableEx.CurrentProject == null)

@@ -115,7 +115,7 @@ namespace BidMaker.Tests
                 tip = Field<Label>(page, "lblTip").Text;
                 printEnabled = Field<Button>(page, "btnPrintFile").Enabled;
                 openEnabled = Field<Button>(page, "btnGotoOpenBid").Enabled;
-                Call(page, typeof(ucUploadFile), "lblReceipt_Click", null, EventArgs.Empty);
+                Call(page, typeof(ucUploadFile), "roundBorderButton1_Click", null, EventArgs.Empty);
             });
             Assert.Equal("上传", caption);
             Assert.StartsWith("请上传投标文件", tip);
