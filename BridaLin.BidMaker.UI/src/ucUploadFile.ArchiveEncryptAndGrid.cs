@@ -473,28 +473,28 @@ namespace BridaLin.BidMaker.UI
                 return;
             }
             var bidderFileBLL = ContractMrg.CreateProxy<BridaLin.IBLL.IBidFileKeysBLL>();
-            var lst=bidderFileBLL.GetBidderFileList(new AttachmentDto { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.初审.ToNumericString() ? (int)AttachmentType.资格预审文件附件 : (int)AttachmentType.投标文件附件, SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID, BidderID = GlobalVariableEx.CurrentUser.Companyid });
-            BidderAttachmentRelationVM dto = null;
-            if (lst == null || lst.ToList().Count <= 0) return;
+            var files=bidderFileBLL.GetBidderFileList(new AttachmentDto { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.初审.ToNumericString() ? (int)AttachmentType.资格预审文件附件 : (int)AttachmentType.投标文件附件, SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID, BidderID = GlobalVariableEx.CurrentUser.Companyid });
+            BidderAttachmentRelationVM latestFile = null;
+            if (files == null || files.ToList().Count <= 0) return;
 
             var form = this.FindForm();
 
             //有正常上传的文件
-            var lstRevert = lst.Where(item => item.IsRevert == 0);
-            if (lstRevert.Count() <= 0)
+            var notReverted = files.Where(item => item.IsRevert == 0);
+            if (notReverted.Count() <= 0)
             {
                 MessageBoxWin.ShowTip("文件已撤销，请重新上传，获取回执单", ConfirmButtonType.Ok, form);
                 return;
             }
             // Among non-revoked uploads, the latest upload supplies the receipt. Rows whose
             // IsRevert is null do not count as non-revoked here.
-            dto = lstRevert.OrderByDescending(item => item.UploadTime).First();
+            latestFile = notReverted.OrderByDescending(item => item.UploadTime).First();
 
             BridaLin.BidMaker.UI.UserControls.ucReceipt.ReceiptInfo receiptInfo = new ReceiptInfo();
             // The receipt number shown to the bidder is the attachment id.
-            receiptInfo.ReceiptNum = dto.AttID;
+            receiptInfo.ReceiptNum = latestFile.AttID;
             // A missing upload time prints as 0001-01-01 00:00:00.
-            receiptInfo.CreateTime = (dto.UploadTime ?? DateTime.MinValue).ToString("yyyy-MM-dd HH:mm:ss");
+            receiptInfo.CreateTime = (latestFile.UploadTime ?? DateTime.MinValue).ToString("yyyy-MM-dd HH:mm:ss");
             receiptInfo.ProjectName = GlobalVariableEx.CurrentProject.BidSectionName;
             receiptInfo.ProjectNum = GlobalVariableEx.CurrentProject.BidSectionNum;
             receiptInfo.BidderName = GlobalVariableEx.CurrentUser.UserCompany;
@@ -522,8 +522,8 @@ namespace BridaLin.BidMaker.UI
         private void btnGotoOpenBid_Click(object sender, EventArgs e)
         {
             var bidderFileBLL = ContractMrg.CreateProxy<BridaLin.IBLL.IBidFileKeysBLL>();
-            var lst = bidderFileBLL.GetBidderFileList(new AttachmentDto { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.初审.ToNumericString() ? (int)AttachmentType.资格预审文件附件 : (int)AttachmentType.投标文件附件, SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID, BidderID = GlobalVariableEx.CurrentUser.Companyid }).ToList();
-            if (lst == null || lst.Count <= 0 || lst.Where(a => a.IsRevert == 0 || a.IsRevert == null).Count() <= 0)
+            var files = bidderFileBLL.GetBidderFileList(new AttachmentDto { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.初审.ToNumericString() ? (int)AttachmentType.资格预审文件附件 : (int)AttachmentType.投标文件附件, SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID, BidderID = GlobalVariableEx.CurrentUser.Companyid }).ToList();
+            if (files == null || files.Count <= 0 || files.Where(a => a.IsRevert == 0 || a.IsRevert == null).Count() <= 0)
             {
                 string bidfilename = GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格预审申请文件" : "投标文件";
                 MessageBoxWin.ShowTip("请先上传" + bidfilename, ConfirmButtonType.Ok, this.FindForm());

@@ -38,8 +38,8 @@ namespace BridaLin.BidMaker.UI
                     return false;
                 }
 
-                IBidFileKeysBLL blllfile = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.TcpIp);
-                var lstBidderAttachmentRelationVM = blllfile.GetBidderFileList(new AttachmentDto
+                IBidFileKeysBLL keysBll = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.TcpIp);
+                var lstBidderAttachmentRelationVM = keysBll.GetBidderFileList(new AttachmentDto
                 {
                     FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == ((int)AuditType.PreAudit).ToNumericString() ? (int)FileTypeEnum.BidFile_PPreAudit : (int)FileTypeEnum.BidFile,
                     SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID,
@@ -66,13 +66,13 @@ namespace BridaLin.BidMaker.UI
                 #endregion
 
           
-                var dateTime = CommonHelperEx.getServerTime();
-                if (!dateTime.Item1)
+                var serverTime = CommonHelperEx.getServerTime();
+                if (!serverTime.Item1)
                 {
                     return false;
                 }
 
-                var now = dateTime.Item2;
+                var now = serverTime.Item2;
                 var endTime = GlobalVariableEx.SubmitEndDate.Value;
                 if (now > endTime)
                 {
@@ -81,9 +81,9 @@ namespace BridaLin.BidMaker.UI
                     return false;
                 }
 
-                var lastTime = CommonHelperEx.GetCurrentTime();
-                var noOpenTime = DateTime.Parse(GlobalVariableEx.CurrentBidsection.bidOpeningTime);
-                if (lastTime > noOpenTime)
+                var currentTime = CommonHelperEx.GetCurrentTime();
+                var openTime = DateTime.Parse(GlobalVariableEx.CurrentBidsection.bidOpeningTime);
+                if (currentTime > openTime)
                 {
 
                     var frm = this.FindForm();
@@ -132,8 +132,8 @@ namespace BridaLin.BidMaker.UI
                 XMLHelp.SaveToXML(Path.Combine(filePath, "BidInfo.xml"), bid);
                 string filePathCreate = Path.Combine(filePath, @"BidFilesCreate");
                
-                DirectoryInfo dicDebug = new DirectoryInfo(filePath);
-                foreach (var file in dicDebug.GetFiles())
+                DirectoryInfo sectionDir = new DirectoryInfo(filePath);
+                foreach (var file in sectionDir.GetFiles())
                 {
                     string newFile = Path.Combine(filePathCreate, Path.GetFileName(file.FullName));
                     if (Path.GetExtension(file.FullName) == ".xml")
@@ -198,8 +198,8 @@ namespace BridaLin.BidMaker.UI
                 
                 //获取递交文件夹下所有xml文件
                 var filePaths = new List<string>();
-                DirectoryInfo dic = new DirectoryInfo(filePath);
-                foreach (var file in dic.GetFiles())
+                DirectoryInfo dirInfo = new DirectoryInfo(filePath);
+                foreach (var file in dirInfo.GetFiles())
                 {
                     if (Path.GetExtension(file.FullName)==".xml")
                     {
@@ -256,7 +256,7 @@ namespace BridaLin.BidMaker.UI
 
         #endregion
         #region
-        private bool SaveDB(string attid, string filename, string bidderId, string attPath, string bidCAkey, string BidPwd, string md5, long fileSize)
+        private bool SaveDB(string attid, string filename, string bidderId, string attPath, string bidCAkey, string bidPwd, string md5, long fileSize)
         {
             bool res = false;
 
@@ -301,7 +301,7 @@ namespace BridaLin.BidMaker.UI
                 };
 
                 //对tendererbidderenrypt进行填充
-                string tendererGuidMd5 = FileHelp.Decrypt(BidPwd, GlobalInI.FileKeyPara);
+                string tendererGuidMd5 = FileHelp.Decrypt(bidPwd, GlobalInI.FileKeyPara);
                 string tendererGuidEn = FileHelp.Decrypt(GlobalVariableEx.CurrentBidsection.TenderGuid, GlobalInI.FileKeyPara);
                 string tendererBidderEncryp = FileHelp.Encrypt(tendererGuidEn, tendererGuidMd5);
                 bidfilekey.TendererBidderEncrypt = tendererBidderEncryp;
@@ -411,8 +411,8 @@ namespace BridaLin.BidMaker.UI
 
             string ErrMessage = string.Empty;
             bool IsSuccess = false;
-            frmWaiting frm1 = new frmWaiting(true, 30000);
-            frm1.DoAction += bkw =>
+            frmWaiting waitingForm = new frmWaiting(true, 30000);
+            waitingForm.DoAction += bkw =>
             {
                 bkw.ReportProgress(0, "正在获取数据,请稍等...");
                 IBidFileKeysBLL bll = ContractMrg.CreateProxy<IBidFileKeysBLL>();
@@ -443,8 +443,8 @@ namespace BridaLin.BidMaker.UI
 
                 bkw.ReportProgress(0, "正在模拟解密文件,请稍等...");
                 string tendererGuid = FileHelp.Decrypt(bidFileKey.TendererBidderEncrypt, bidderFileKey);
-                string tendererGuid1 = FileHelp.Decrypt(GlobalVariableEx.CurrentBidsection.TenderGuid, GlobalInI.FileKeyPara);
-                if (tendererGuid == tendererGuid1)
+                string sectionTendererGuid = FileHelp.Decrypt(GlobalVariableEx.CurrentBidsection.TenderGuid, GlobalInI.FileKeyPara);
+                if (tendererGuid == sectionTendererGuid)
                 {
                     //解密成功
                     bidFileKey.TenderDecryptKey = GlobalVariableEx.CurrentBidsection.TenderGuid;
@@ -499,8 +499,8 @@ namespace BridaLin.BidMaker.UI
                 }
 
             };
-            frm1.ShowDialog(this);
-            frm1.Dispose();
+            waitingForm.ShowDialog(this);
+            waitingForm.Dispose();
             msg = ErrMessage;
             return IsSuccess;
         }
@@ -523,8 +523,8 @@ namespace BridaLin.BidMaker.UI
 
             string ErrMessage = string.Empty;
             bool IsSuccess = false;
-            frmWaiting frm1 = new frmWaiting(true, 30000);
-            frm1.DoAction += bkw =>
+            frmWaiting waitingForm = new frmWaiting(true, 30000);
+            waitingForm.DoAction += bkw =>
             {
                 bkw.ReportProgress(0, "正在获取数据,请稍等...");
                 IBidFileKeysBLL bll = ContractMrg.CreateProxy<IBidFileKeysBLL>();
@@ -545,8 +545,8 @@ namespace BridaLin.BidMaker.UI
 
                 bkw.ReportProgress(0, "正在模拟解密文件,请稍等...");
                 string tendererGuid = FileHelp.Decrypt(bidFileKey.TendererBidderEncrypt, bidderFileKey);
-                string tendererGuid1 = FileHelp.Decrypt(GlobalVariableEx.CurrentBidsection.TenderGuid, GlobalInI.FileKeyPara);
-                if (tendererGuid == tendererGuid1)
+                string sectionTendererGuid = FileHelp.Decrypt(GlobalVariableEx.CurrentBidsection.TenderGuid, GlobalInI.FileKeyPara);
+                if (tendererGuid == sectionTendererGuid)
                 {
                     //解密成功
                     bidFileKey.TenderDecryptKey = GlobalVariableEx.CurrentBidsection.TenderGuid;
@@ -601,8 +601,8 @@ namespace BridaLin.BidMaker.UI
                 }
 
             };
-            frm1.ShowDialog(this);
-            frm1.Dispose();
+            waitingForm.ShowDialog(this);
+            waitingForm.Dispose();
             msg = ErrMessage;
             return IsSuccess;
         }

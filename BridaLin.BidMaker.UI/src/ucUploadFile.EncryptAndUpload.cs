@@ -32,7 +32,7 @@ namespace BridaLin.BidMaker.UI
         {
             // The record for the current file is captured so its status text can be set inside the
             // invoked body.
-            BidderAttachmentRelationVM BidAttRelationVM = null;
+            BidderAttachmentRelationVM firstCurrentFile = null;
             this.SafeInvoke(() =>
             {
                 // With no user or project, the grids are left unchanged.
@@ -40,12 +40,12 @@ namespace BridaLin.BidMaker.UI
                 {
                     return;
                 }
-                var Iservice = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.Business);
+                var keysService = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.Business);
                 // Pre-qualification sections use file type 4. All others use 3.
-                var att = Iservice.GetBidderFileList(new AttachmentDto() { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.预审.ToNumericString() ? 4 : 3,
+                var files = keysService.GetBidderFileList(new AttachmentDto() { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.预审.ToNumericString() ? 4 : 3,
                                                                                        SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID,
                                                                                        BidderID = GlobalVariableEx.CurrentUser.Companyid});
-                if (att == null || att.ToList().Count == 0) //没有上传过文件
+                if (files == null || files.ToList().Count == 0) //没有上传过文件
                 {
                     gridControl1.DataSource = null;
                     lblNodataTip.Visible = true;
@@ -61,7 +61,7 @@ namespace BridaLin.BidMaker.UI
                 else
                 {
                     pnlUpload.Dock = DockStyle.Top;
-                    List<BidderAttachmentRelationVM> bidFiles = new List<BidderAttachmentRelationVM>(att.ToArray());
+                    List<BidderAttachmentRelationVM> bidFiles = new List<BidderAttachmentRelationVM>(files.ToArray());
 
                     //文件撤销记录
                     bidFiles = bidFiles.Where(item => item.IsRevert == 1 && item.IsRevert != null).ToList();
@@ -92,7 +92,7 @@ namespace BridaLin.BidMaker.UI
 
                     // Current files are those with IsRevert 0. Records whose IsRevert is null
                     // appear in neither grid.
-                    var bidFilesC = att.Where(item => item.IsRevert == 0 && item.IsRevert != null);
+                    var currentFiles = files.Where(item => item.IsRevert == 0 && item.IsRevert != null);
                     AttachDto attDto = new AttachDto();
                     attDto.SectionSourceID = GlobalVariableEx.CurrentBidsection.bidSectionID;
                     attDto.AttFileType = 3;
@@ -104,40 +104,40 @@ namespace BridaLin.BidMaker.UI
                         attDto.AttFileType = 4;
                         attDto.AuditType = 1;
                     }
-                    List<PublishBidder> pbs =Iservice.PublishBidderListBySectinID(attDto);
+                    List<PublishBidder> publishBidders =keysService.PublishBidderListBySectinID(attDto);
 
-                    if (bidFilesC.Count() > 0)
+                    if (currentFiles.Count() > 0)
                     {
                         ShowTips(true);
                         lblNodataTip.Visible = false;
                         // Only the first current record gets the computed status text. Other rows
                         // keep the description the service returned.
-                        BidAttRelationVM = bidFilesC.ToList().First();
-                        if(pbs != null)
+                        firstCurrentFile = currentFiles.ToList().First();
+                        if(publishBidders != null)
                         {
                             // If a publish list exists but has no entry for this company, the
                             // description keeps the value from the service.
-                            PublishBidder pb = pbs.Where(item => item.BidderID == GlobalVariableEx.CurrentUser.Companyid).FirstOrDefault();
-                            if(pb != null)
+                            PublishBidder publishBidder = publishBidders.Where(item => item.BidderID == GlobalVariableEx.CurrentUser.Companyid).FirstOrDefault();
+                            if(publishBidder != null)
                             {
-                                if (pb.IsRejection == 1)
+                                if (publishBidder.IsRejection == 1)
                                 {
                                     // A rejection is shown with its time, which must be present
                                     // when IsRejection is 1.
-                                    BidAttRelationVM.IsSubmitDescription = string.Format("文件已退回({0})",pb.RejectionTime.Value.ToString("yyyy-MM-dd HH:mm:ss"));
+                                    firstCurrentFile.IsSubmitDescription = string.Format("文件已退回({0})",publishBidder.RejectionTime.Value.ToString("yyyy-MM-dd HH:mm:ss"));
                                 }
                                 else
                                 {
-                                    BidAttRelationVM.IsSubmitDescription = "最新递交";
+                                    firstCurrentFile.IsSubmitDescription = "最新递交";
                                 }
                             }
                             
                         }
                         else
                         {
-                            BidAttRelationVM.IsSubmitDescription = "最新递交";
+                            firstCurrentFile.IsSubmitDescription = "最新递交";
                         }
-                        gridControl1.DataSource = bidFilesC.ToList();
+                        gridControl1.DataSource = currentFiles.ToList();
                     }
                     else //都是被撤销的情况
                     {
@@ -224,7 +224,7 @@ namespace BridaLin.BidMaker.UI
         /// <returns>加密结果</returns>
         public bool UseCAEncryptFile(ref string keyEncryptPwd, ref string bidAesPwd, ref string errMsg)
         {
-            string str;
+            string bidFileTitle;
             frmWaiting frm = new frmWaiting(false, 30000);
             bool isReqCheck = false;
 
@@ -311,14 +311,14 @@ namespace BridaLin.BidMaker.UI
             // converted copy at 227 is used only for the login check, so the two must not be
             // swapped.
             string caKey = frmPassword.PassWord;
-            str = GlobalVariableEx.CurrentBidsection.IsPrePart=="1"?"资格申请文件" : "投标文件";
+            bidFileTitle = GlobalVariableEx.CurrentBidsection.IsPrePart=="1"?"资格申请文件" : "投标文件";
             string msg = string.Empty;
-            string fileName = str + ".bzc";
+            string fileName = bidFileTitle + ".bzc";
             if (GlobalVariableEx.CurrentUser != null && !string.IsNullOrEmpty(GlobalVariableEx.CurrentUser.Companyid))
             {
                 // Full-width brackets wrap the company name. For example, "投标文件" and company "A公司"
                 // give "投标文件（A公司）.bzc". The check is on Companyid, but the name uses UserCompany.
-                fileName = string.Format("{0}（{1}）{2}", str, GlobalVariableEx.CurrentUser.UserCompany, ".bzc");
+                fileName = string.Format("{0}（{1}）{2}", bidFileTitle, GlobalVariableEx.CurrentUser.UserCompany, ".bzc");
             }
             string outFilePath = Path.Combine(GlobalVariableEx.DocumentEncrypt, fileName);
             string EncryptDatafilePath = string.Empty;
@@ -335,7 +335,7 @@ namespace BridaLin.BidMaker.UI
             {
                 try
                 {
-                    bgw.ReportProgress(1, "正在加密" + str);
+                    bgw.ReportProgress(1, "正在加密" + bidFileTitle);
 
                     List<string> issues = new List<string>();
                     bool state = EncryptFileList(GlobalVariableEx.DocumentEncrypt, caKey, axCMSCOM1, ref filePwd, ref msg, ref bidPwd);
@@ -350,10 +350,10 @@ namespace BridaLin.BidMaker.UI
                         });
                         return;
                     }
-                    bgw.ReportProgress(1, "正在压缩" + str + "...");
+                    bgw.ReportProgress(1, "正在压缩" + bidFileTitle + "...");
                     string errormsg = string.Empty;
-                    bool jasonUpdate = CompressedFileDir(GlobalVariableEx.DocumentEncrypt, outFilePath, ref errormsg);
-                    if (!jasonUpdate)
+                    bool compressed = CompressedFileDir(GlobalVariableEx.DocumentEncrypt, outFilePath, ref errormsg);
+                    if (!compressed)
                     {
                         MessageBoxWin.Show("文件压缩异常！");
                         IsEncryptFile = false;
@@ -401,7 +401,7 @@ namespace BridaLin.BidMaker.UI
         /// <returns>加密结果</returns>
         public bool UseEnterpriseIdEncryptFile(ref string keyEncryptPwd, ref string bidAesPwd, ref string errMsg)
         {
-            string str;
+            string bidFileTitle;
             frmWaiting frm = new frmWaiting(false, 30000);
             bool isReqCheck = false;
 
@@ -414,20 +414,20 @@ namespace BridaLin.BidMaker.UI
 
             // This path replaces the CA key with an enterprise account login and has no TenderKey
             // check.
-            frmUserLogin frm1 = new frmUserLogin();
-            if (frm1.ShowDialog(this) != DialogResult.OK)
+            frmUserLogin loginForm = new frmUserLogin();
+            if (loginForm.ShowDialog(this) != DialogResult.OK)
             {
                 return false;
             }
 
-            str = GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格申请文件" : "投标文件";
+            bidFileTitle = GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格申请文件" : "投标文件";
 
 
             string msg = string.Empty;
-            string fileName = str + ".bzc";
+            string fileName = bidFileTitle + ".bzc";
             if (GlobalVariableEx.CurrentUser != null && !string.IsNullOrEmpty(GlobalVariableEx.CurrentUser.Companyid))
             {
-                fileName = string.Format("{0}（{1}）{2}", str, GlobalVariableEx.CurrentUser.UserCompany, ".bzc");
+                fileName = string.Format("{0}（{1}）{2}", bidFileTitle, GlobalVariableEx.CurrentUser.UserCompany, ".bzc");
             }
             string outFilePath = Path.Combine(GlobalVariableEx.DocumentEncrypt, fileName);
             string EncryptDatafilePath = string.Empty;
@@ -443,7 +443,7 @@ namespace BridaLin.BidMaker.UI
             {
                 try
                 {
-                    bgw.ReportProgress(1, "正在加密" + str);
+                    bgw.ReportProgress(1, "正在加密" + bidFileTitle);
 
                     List<string> issues = new List<string>();
                     bool state = EncryptFileListByEnterpriseId(GlobalVariableEx.DocumentEncrypt, ref filePwd, ref msg, ref bidPwd);
@@ -458,10 +458,10 @@ namespace BridaLin.BidMaker.UI
                         });
                         return;
                     }
-                    bgw.ReportProgress(1, "正在压缩" + str + "...");
+                    bgw.ReportProgress(1, "正在压缩" + bidFileTitle + "...");
                     string errormsg = string.Empty;
-                    bool jasonUpdate = CompressedFileDir(GlobalVariableEx.DocumentEncrypt, outFilePath, ref errormsg);
-                    if (!jasonUpdate)
+                    bool compressed = CompressedFileDir(GlobalVariableEx.DocumentEncrypt, outFilePath, ref errormsg);
+                    if (!compressed)
                     {
                         MessageBoxWin.Show("文件压缩异常！");
                         IsEncryptFile = false;
@@ -506,12 +506,12 @@ namespace BridaLin.BidMaker.UI
             // This name must match the one built in UseCAEncryptFile and
             // UseEnterpriseIdEncryptFile, because those methods write the archive and this method
             // uploads, hashes and saves the same path. Change all three together.
-            string str = GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格申请文件" : "投标文件";
+            string bidFileTitle = GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格申请文件" : "投标文件";
             string msg = string.Empty;
-            string fileName = str + ".bzc";
+            string fileName = bidFileTitle + ".bzc";
             if (GlobalVariableEx.CurrentUser != null && !string.IsNullOrEmpty(GlobalVariableEx.CurrentUser.Companyid))
             {
-                fileName = string.Format("{0}（{1}）{2}", str, GlobalVariableEx.CurrentUser.UserCompany, ".bzc");
+                fileName = string.Format("{0}（{1}）{2}", bidFileTitle, GlobalVariableEx.CurrentUser.UserCompany, ".bzc");
             }
             string outFilePath = Path.Combine(GlobalVariableEx.DocumentEncrypt, fileName);
             string strAttID = string.Empty;
@@ -644,8 +644,8 @@ namespace BridaLin.BidMaker.UI
             string FileName = string.Empty;
             string AttPath = string.Empty;
 
-            string str = GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格申请文件" : "投标文件";
-            string userstr = "递交" + str;
+            string bidFileTitle = GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格申请文件" : "投标文件";
+            string actionText = "递交" + bidFileTitle;
             string strConfig = string.Empty;
            
             ISystemConfigBLL service = ContractMrg.CreateProxy<ISystemConfigBLL>(EnumConnectMode.Business);
@@ -654,7 +654,7 @@ namespace BridaLin.BidMaker.UI
 
             // The "FTP_AliYun" config parameter is handed to the upload form, together with the
             // action text shown to the user.
-            Control.Utility.FrmUpload frmUpload = new Control.Utility.FrmUpload(strConfig,userstr);
+            Control.Utility.FrmUpload frmUpload = new Control.Utility.FrmUpload(strConfig,actionText);
 
             frmUpload.ProgressChangedEvent += () =>
             {

@@ -62,8 +62,8 @@ namespace BridaLin.BidMaker.UI
             else if (GlobalVariableEx.CurrentBidsection.IsSecondBid== 1)
             {
                 var lstData = new List<String>();
-                var lstBusPath = Path.Combine(BidFilesPath, "BusBid", "投标文件（商务标）.doc");
-                var lstTechPath = Path.Combine(BidFilesPath, "TechBid", "投标文件（技术标）.doc");
+                var busPath = Path.Combine(BidFilesPath, "BusBid", "投标文件（商务标）.doc");
+                var techPath = Path.Combine(BidFilesPath, "TechBid", "投标文件（技术标）.doc");
                 var waitingForm = new frmWaiting(true, 30000);
                 waitingForm.DoAction += (bkw) =>
                 {
@@ -73,19 +73,19 @@ namespace BridaLin.BidMaker.UI
                     var docTemp = Path.Combine(BidFilesPath, "TechBid", GlobalVariableEx.XmlFileChapter);
                     List<FileChapterVM> listChapterVM = XMLHelp.LoadFromXml<List<FileChapterVM>>(docTemp);
                     listChapterVM = listChapterVM.Where(item => item.FileChapterType == 0).OrderBy(l => l.SortNum).ToList();
-                    PdfHelper.MergeWordFile(listChapterVM, lstTechPath);
+                    PdfHelper.MergeWordFile(listChapterVM, techPath);
                     docTemp = Path.Combine(BidFilesPath, "BusBid", GlobalVariableEx.XmlFileChapter);
                     listChapterVM = XMLHelp.LoadFromXml<List<FileChapterVM>>(docTemp);
                     listChapterVM = listChapterVM.Where(item => item.FileChapterType == 0).OrderBy(l => l.SortNum).ToList();
-                    PdfHelper.MergeWordFile(listChapterVM, lstBusPath);
+                    PdfHelper.MergeWordFile(listChapterVM, busPath);
                     bkw.ReportProgress(0, "正在进行文档压缩,请稍等...");
                     // Both merged documents must exist, or no archive is written at all. One
                     // document is never zipped on its own.
-                    if (File.Exists(lstTechPath)&&File.Exists(lstBusPath))
+                    if (File.Exists(techPath)&&File.Exists(busPath))
                     {
                         // The archive lists the business document before the technical one, the
                         // reverse of the merge order.
-                        List<string> lsData = new List<string> { lstBusPath, lstTechPath };
+                        List<string> lsData = new List<string> { busPath, techPath };
                         var result = FileHelp.CreateZipFile(filePath, "投标文件", lsData.ToArray());
                     }
                 };
@@ -103,18 +103,18 @@ namespace BridaLin.BidMaker.UI
             // Printable PDFs are read from the BidFiles folder, not from BidFilesCreate, which the
             // save and preview actions use.
             var creatFilePath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID, "BidFiles");
-            frmWaiting frmwating;
+            frmWaiting waitingForm;
             if (GlobalVariableEx.CurrentBidsection.IsSecondBid==1)
             {
-                var steathPath = Path.Combine(creatFilePath, "TechnologySection", "一阶段投标文件_打印版.pdf");
-                var businessPath = Path.Combine(creatFilePath, "BusinessSection", "二阶段投标文件_打印版.pdf");
-                lstPath.Add(steathPath);
-                lstPath.Add(businessPath);
+                var firstStagePath = Path.Combine(creatFilePath, "TechnologySection", "一阶段投标文件_打印版.pdf");
+                var secondStagePath = Path.Combine(creatFilePath, "BusinessSection", "二阶段投标文件_打印版.pdf");
+                lstPath.Add(firstStagePath);
+                lstPath.Add(secondStagePath);
             }
             else
             {
-                var emptyPath = Path.Combine(creatFilePath, "OneStageSection", "投标文件_打印版.pdf");
-                lstPath.Add(emptyPath);
+                var oneStagePath = Path.Combine(creatFilePath, "OneStageSection", "投标文件_打印版.pdf");
+                lstPath.Add(oneStagePath);
             }
 
             //判断文件是否存在
@@ -141,10 +141,10 @@ namespace BridaLin.BidMaker.UI
 
             // The save dialog has already closed here, so the archive path in dialog.FileName
             // stays fixed while the worker runs.
-            frmwating = new frmWaiting(true, 30000);
+            waitingForm = new frmWaiting(true, 30000);
             try
             {
-                frmwating.DoAction += (bkg) =>
+                waitingForm.DoAction += (bkg) =>
                 {
                     bkg.ReportProgress(0, "正在压缩文件...");
                     //压缩文件
@@ -163,14 +163,14 @@ namespace BridaLin.BidMaker.UI
                         }
                     });
                 };
-                frmwating.ShowDialog();
-                frmwating.Dispose();
+                waitingForm.ShowDialog();
+                waitingForm.Dispose();
             }
             catch (Exception ex)
             {
                 LogHelper.WriteException(ex);
-                frmwating.Dispose();
-                frmwating.Close();
+                waitingForm.Dispose();
+                waitingForm.Close();
             }
         }
 

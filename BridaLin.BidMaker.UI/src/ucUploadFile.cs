@@ -64,10 +64,10 @@ namespace BridaLin.BidMaker.UI
 
         void bandedGridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            GridView View = sender as GridView;
+            GridView view = sender as GridView;
             // Only the focused row's rollback cell is recoloured. The other rows keep the default
             // appearance.
-            if (e.RowHandle == View.FocusedRowHandle && e.Column == gcRollback)
+            if (e.RowHandle == view.FocusedRowHandle && e.Column == gcRollback)
             {
                 e.Appearance.Options.UseForeColor = true;
                 e.Appearance.ForeColor = Color.FromArgb(46, 131, 255);
@@ -195,8 +195,8 @@ namespace BridaLin.BidMaker.UI
                 // rows must stay in list order with no sorting, grouping or filtering. A negative
                 // handle means no data row is focused.
                 var gridControlSource = gridControl1.DataSource as List<BidderAttachmentRelationVM>;
-                var focuserowIndex = bandedGridView1.FocusedRowHandle;
-                if (focuserowIndex < 0)
+                var focusedRowIndex = bandedGridView1.FocusedRowHandle;
+                if (focusedRowIndex < 0)
                     return;
                 // The section-level revert runs first. If it returns false, the method ends with
                 // no message and no grid refresh.
@@ -204,10 +204,10 @@ namespace BridaLin.BidMaker.UI
 
                 if (isSuccess)
                 {
-                    var currItem = gridControlSource[focuserowIndex];
+                    var currItem = gridControlSource[focusedRowIndex];
                     var keysBll = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.SingleConnect);
-                    var isSuccess2 = keysBll.RevertBidAttRelationByBidFileKeyID(currItem.BidFileID);
-                    if (isSuccess2)
+                    var isKeyReverted = keysBll.RevertBidAttRelationByBidFileKeyID(currItem.BidFileID);
+                    if (isKeyReverted)
                     {
                         MessageBoxWin.Show("文件撤回成功");
                         // The upload flag is cleared only when both server steps succeed, and it
@@ -237,14 +237,14 @@ namespace BridaLin.BidMaker.UI
                 return;
             }
 
-            var bllr = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.SingleConnect);
+            var keysBll = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.SingleConnect);
             var queryDto = new AttachmentDto()
             {
                 FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.资格预审.ToNumericString() ? (int?)InfoCategory.AttachAudit : (int?)InfoCategory.BidInfo,
                 SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID,
                 BidderID = GlobalVariableEx.CurrentUser.Companyid
             };
-            var result = bllr.GetBidderFileList(queryDto);
+            var result = keysBll.GetBidderFileList(queryDto);
             BidderAttachmentRelationVM item = null;
             // A null or empty result leaves item null, which leads to the "no receipt" tip below.
             // If every row is reverted, the user is told to upload again instead.
@@ -410,11 +410,11 @@ namespace BridaLin.BidMaker.UI
             }
             string encryptFilePath = Path.Combine(GlobalVariableEx.DocumentEncrypt, encryptFileName);
 
-            string templeDir = Path.Combine(GlobalVariableEx.DocumentTemp,
+            string createDir = Path.Combine(GlobalVariableEx.DocumentTemp,
                 GlobalVariableEx.CurrentBidsection.bidSectionID, "BidFilesCreate");
             // Only the file name of encryptFilePath is passed on. The source folder is the
             // section's BidFilesCreate folder under DocumentTemp.
-            SaveBidderFileDialog(templeDir, Path.GetFileName(encryptFilePath));
+            SaveBidderFileDialog(createDir, Path.GetFileName(encryptFilePath));
 
         }
 
