@@ -289,7 +289,7 @@ namespace BridaLin.BidMaker.UI
                     msg = "缺少系统配置的公钥！";
                     return false;
                 }
-                string cert = axCMSCOM1.GetCertEx((short)1);
+                string cert = axCMSCOM1.GetCertEx(1);
                 string guid = Guid.NewGuid().ToString();
                 msg = "GuidID";
                 // A fresh random GUID is the session key on every call, so each run gives a new
@@ -567,7 +567,6 @@ namespace BridaLin.BidMaker.UI
             // default editor.
             if (currColumn == null || currRowHandle == -1)
                 return;
-            GridView view = sender as GridView;
             if (e.Column == currColumn && e.RowHandle == currRowHandle)
                 e.RepositoryItem = hoverLinkEdit;
             else

@@ -41,7 +41,7 @@ namespace BridaLin.BidMaker.UI
                 IBidFileKeysBLL keysBll = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.TcpIp);
                 var lstBidderAttachmentRelationVM = keysBll.GetBidderFileList(new AttachmentDto
                 {
-                    FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == ((int)AuditType.PreAudit).ToNumericString() ? (int)FileTypeEnum.BidFile_PPreAudit : (int)FileTypeEnum.BidFile,
+                    FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.PreAudit.ToNumericString() ? (int)FileTypeEnum.BidFile_PPreAudit : (int)FileTypeEnum.BidFile,
                     SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID,
                     BidderID = GlobalVariableEx.CurrentUser.Companyid
                 }).ToList();
@@ -268,7 +268,7 @@ namespace BridaLin.BidMaker.UI
             lock (objLock)
             {
                 string attrID = Guid.NewGuid().ToString();
-                var fileType = GlobalVariableEx.CurrentBidsection.IsPrePart == ((int)AuditType.PreAudit).ToNumericString() ? (int)FileTypeEnum.BidFile_PPreAudit : (int)FileTypeEnum.BidFile;
+                var fileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.PreAudit.ToNumericString() ? (int)FileTypeEnum.BidFile_PPreAudit : (int)FileTypeEnum.BidFile;
                 AttachmentVM attachment = new AttachmentVM
                 {
                     ID = attrID,

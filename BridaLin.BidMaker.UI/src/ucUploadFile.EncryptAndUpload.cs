@@ -321,9 +321,6 @@ namespace BridaLin.BidMaker.UI
                 fileName = string.Format("{0}（{1}）{2}", bidFileTitle, GlobalVariableEx.CurrentUser.UserCompany, ".bzc");
             }
             string outFilePath = Path.Combine(GlobalVariableEx.DocumentEncrypt, fileName);
-            string EncryptDatafilePath = string.Empty;
-            string EncryptDatafilePathDir = string.Empty;
-            string recPath = string.Empty;
             string filePwd = "";
             string bidPwd = string.Empty;
             bool IsEncryptFile = false;
@@ -337,7 +334,6 @@ namespace BridaLin.BidMaker.UI
                 {
                     bgw.ReportProgress(1, "正在加密" + bidFileTitle);
 
-                    List<string> issues = new List<string>();
                     bool state = EncryptFileList(GlobalVariableEx.DocumentEncrypt, caKey, axCMSCOM1, ref filePwd, ref msg, ref bidPwd);
                     if (!state)
                     {
@@ -430,9 +426,6 @@ namespace BridaLin.BidMaker.UI
                 fileName = string.Format("{0}（{1}）{2}", bidFileTitle, GlobalVariableEx.CurrentUser.UserCompany, ".bzc");
             }
             string outFilePath = Path.Combine(GlobalVariableEx.DocumentEncrypt, fileName);
-            string EncryptDatafilePath = string.Empty;
-            string EncryptDatafilePathDir = string.Empty;
-            string recPath = string.Empty;
             string filePwd = "";
             string bidPwd = string.Empty;
             bool IsEncryptFile = false;
@@ -445,7 +438,6 @@ namespace BridaLin.BidMaker.UI
                 {
                     bgw.ReportProgress(1, "正在加密" + bidFileTitle);
 
-                    List<string> issues = new List<string>();
                     bool state = EncryptFileListByEnterpriseId(GlobalVariableEx.DocumentEncrypt, ref filePwd, ref msg, ref bidPwd);
                     if (!state)
                     {

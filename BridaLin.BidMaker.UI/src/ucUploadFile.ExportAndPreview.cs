@@ -30,7 +30,6 @@ namespace BridaLin.BidMaker.UI
             if (saveFileDialog.ShowDialog() != DialogResult.OK) return;
             var filePath = saveFileDialog.FileName;
             var BidFilesPath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID, "BidFilesCreate");
-            var lstPath = new ArrayList();
             // A null or any value other than 1 in IsSecondBid means a single-envelope tender. Only
             // 1 selects the two-envelope path, which builds separate technical and business
             // documents.

@@ -461,7 +461,7 @@ namespace BridaLin.BidMaker.UI
         {
             List<ProjectNotice> source = this.gdcNoticeList.DataSource as List<ProjectNotice>;
             // This assumes a focused data row whose handle equals its index in the notice list.
-            ProjectNotice modelNotice = source[gridView1.FocusedRowHandle] as ProjectNotice;
+            ProjectNotice modelNotice = source[gridView1.FocusedRowHandle];
             string url = string.Empty;
             if (modelNotice != null)
             {
@@ -525,7 +525,7 @@ namespace BridaLin.BidMaker.UI
                 {
                     tip = "资格预审申请文件已上传，若需重新编制，请先撤回已上传的资格预审申请文件！";
                     btt_ViewBidFile.Text = "查看资格预审申请文件";
-                    btt_ViewBidFile.Font = new Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));  
+                    btt_ViewBidFile.Font = new Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 134);  
                 }
             }
             else
@@ -560,7 +560,7 @@ namespace BridaLin.BidMaker.UI
                 {
                     tip = "请上传资格预审申请文件,否则无法进行网上电子招投标项目！文件上传成功后须保存至本地,按照资格预审文件要求携带至文件开启现场！";
                     btt_ViewBidFile.Text = "查看资格预审申请文件";
-                    btt_ViewBidFile.Font = new Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134))); 
+                    btt_ViewBidFile.Font = new Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 134); 
                 }
             }
             this.SafeInvoke(() =>
