@@ -186,10 +186,9 @@ namespace BridaLin.BidMaker.UI
             // The attachment and its relation are linked through this id. The caller's dto lists
             // are appended to and never replaced.
             string attID = Guid.NewGuid().ToString();
-            int attFileType = 5;
             AttachmentVM attachment = new AttachmentVM();
             attachment.ID = attID;
-            attachment.AttFileType = attFileType;
+            attachment.AttFileType = (int)AttFileType.二阶段投标文件;
             attachment.AttRelaID = attRelID;
             attachment.Creater = GlobalVariableEx.CurrentUser.Companyid;
             attachment.EnterpriseID = GlobalVariableEx.CurrentProject.AgencyId.ToString();

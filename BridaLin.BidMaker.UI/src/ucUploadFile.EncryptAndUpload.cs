@@ -42,7 +42,7 @@ namespace BridaLin.BidMaker.UI
                 }
                 var keysService = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.Business);
                 // Pre-qualification sections use file type 4. All others use 3.
-                var files = keysService.GetBidderFileList(new AttachmentDto() { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.预审.ToNumericString() ? 4 : 3,
+                var files = keysService.GetBidderFileList(new AttachmentDto() { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.预审.ToNumericString() ? (int)FileTypeEnum.BidFile_PPreAudit : (int)FileTypeEnum.BidFile,
                                                                                        SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID,
                                                                                        BidderID = GlobalVariableEx.CurrentUser.Companyid});
                 if (files == null || files.ToList().Count == 0) //没有上传过文件
@@ -95,13 +95,13 @@ namespace BridaLin.BidMaker.UI
                     var currentFiles = files.Where(item => item.IsRevert == 0 && item.IsRevert != null);
                     AttachDto attDto = new AttachDto();
                     attDto.SectionSourceID = GlobalVariableEx.CurrentBidsection.bidSectionID;
-                    attDto.AttFileType = 3;
+                    attDto.AttFileType = (int)AttFileType.投标文件;
                     attDto.AuditType = 2;
                     // Pre-qualification pairs file type 4 with audit type 1. Other sections pair 3
                     // with 2.
                     if (GlobalVariableEx.CurrentBidsection.IsPrePart == "1")
                     {
-                        attDto.AttFileType = 4;
+                        attDto.AttFileType = (int)AttFileType.预审投标文件;
                         attDto.AuditType = 1;
                     }
                     List<PublishBidder> publishBidders =keysService.PublishBidderListBySectinID(attDto);

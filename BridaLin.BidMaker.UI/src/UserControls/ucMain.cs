@@ -2012,7 +2012,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                     //获取到已经上传的文件
                     IEnumerable<BidderAttachmentRelationVM> availUploadData = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.InvokeSC).GetBidderFileList(new QueryDTO.AttachmentDto
                     {
-                        FileType = (GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.资格预审.ToNumericString()) ? 4 : 3,
+                        FileType = (GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.资格预审.ToNumericString()) ? (int)FileTypeEnum.BidFile_PPreAudit : (int)FileTypeEnum.BidFile,
                         SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID,
                         BidderID = GlobalVariableEx.CurrentUser.Companyid
                     });
