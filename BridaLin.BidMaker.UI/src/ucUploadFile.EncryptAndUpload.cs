@@ -308,8 +308,8 @@ namespace BridaLin.BidMaker.UI
             }
 
             // The untrimmed password from the dialog is what goes to encryption; the trimmed,
-            // converted copy at 227 is used only for the login check, so the two must not be
-            // swapped.
+            // converted copy in login.Password is used only for the login check, so the two must
+            // not be swapped.
             string caKey = frmPassword.PassWord;
             bidFileTitle = GlobalVariableEx.CurrentBidsection.IsPrePart=="1"?"资格申请文件" : "投标文件";
             string msg = string.Empty;
