@@ -237,15 +237,15 @@ namespace BridaLin.BidMaker.UI.UserControls
             if (GlobalVariableEx.CurrentBidsection.VersionNum != null && GlobalVariableEx.CurrentBidsection.VersionNum == "1.0")
             {
                 ucNewPdfEditEx ucNewPdfEdit = CommonHelperEx.getInstance<ucNewPdfEditEx, Panel>(this.panelContent, DockStyle.Fill, true);
-                bool b = ucNewPdfEdit.CheckOpenListResult();
-                if (!b) return;
+                bool passed = ucNewPdfEdit.CheckOpenListResult();
+                if (!passed) return;
             }
 
             // Going to sealing closes the edit node.
-            SystemNodeVM Lvl1SignNodeVM = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == (int)EvalNodeType.Node_BidFile).FirstOrDefault();
-            if (Lvl1SignNodeVM != null)
+            SystemNodeVM editNodeVM = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == (int)EvalNodeType.Node_BidFile).FirstOrDefault();
+            if (editNodeVM != null)
             {
-                FinishSysNode(Lvl1SignNodeVM);
+                FinishSysNode(editNodeVM);
             }
             panelContent.Controls.Clear();
             panelCheck.Visible = true;
@@ -356,7 +356,7 @@ namespace BridaLin.BidMaker.UI.UserControls
         /// <summary>
         /// 远程开标界面跳转，包含签到、投标人解密
         /// </summary>
-        private void ucUpload_gotoOpenBidEvent(object arg1, EventArgs arg2)
+        private void ucUpload_gotoOpenBidEvent(object sender, EventArgs e)
         {
             panelContent.Controls.Clear();
             panelCheck.Visible = true;
@@ -397,37 +397,36 @@ namespace BridaLin.BidMaker.UI.UserControls
                     if (File.Exists(path))
                     {
                         List<SystemNodeVM> nodelst = XMLHelp.LoadFromXml<List<SystemNodeVM>>(path);
-                        SystemNodeVM BidUploadNode = nodelst.Where(node => node.NodeType == (int)EvalNodeType.Node_BidFile).FirstOrDefault();
-                        SystemNodeVM BidOpenNode = nodelst.Where(node => node.NodeType == (int)EvalNodeType.Node_SignPage).FirstOrDefault();
+                        SystemNodeVM editNode = nodelst.Where(node => node.NodeType == (int)EvalNodeType.Node_BidFile).FirstOrDefault();
+                        SystemNodeVM signNode = nodelst.Where(node => node.NodeType == (int)EvalNodeType.Node_SignPage).FirstOrDefault();
                         // A saved node list in which the 电子签章 node's Pre_ID points straight at the
                         // 文件编辑 node has the sign step right after editing. The sign node and the
                         // 评标办法索引 node then swap names and NodeTypes, so that the step after
                         // editing becomes the index step while the IDs and Pre_ID chain stay as
-                        // stored. BidUploadNode here holds the Node_BidFile node and BidOpenNode
-                        // holds the Node_SignPage node.
-                        if(BidOpenNode.Pre_ID == BidUploadNode.ID)
+                        // stored.
+                        if(signNode.Pre_ID == editNode.ID)
                         {
                             //电子签章节点直接位于文件编辑节点之后时，与评标办法索引节点对调
-                            SystemNodeVM BidUploadClone = nodelst.Where(node => node.NodeType == (int)EvalNodeType.Node_BindPage).FirstOrDefault();
+                            SystemNodeVM bindNode = nodelst.Where(node => node.NodeType == (int)EvalNodeType.Node_BindPage).FirstOrDefault();
 
                             //对调节点名称与节点类型
-                            string BidUploadName = BidOpenNode.SysNodeName;
+                            string signNodeName = signNode.SysNodeName;
                             // Only SysNodeName and NodeType are exchanged. ID, Pre_ID, ParentID
                             // and SortNum stay on the same objects, so the chain order read from
                             // the file is kept.
-                            BidOpenNode.SysNodeName = BidUploadClone.SysNodeName;
-                            BidUploadClone.SysNodeName = BidUploadName;
+                            signNode.SysNodeName = bindNode.SysNodeName;
+                            bindNode.SysNodeName = signNodeName;
                         
-                            int BidUploadType = BidOpenNode.NodeType;
-                            BidOpenNode.NodeType = BidUploadClone.NodeType;
-                            BidUploadClone.NodeType = BidUploadType;
+                            int signNodeType = signNode.NodeType;
+                            signNode.NodeType = bindNode.NodeType;
+                            bindNode.NodeType = signNodeType;
 
                             //保存节点设置
                             nodelst.ForEach(node => node.SysNodeState = (int)BidFlowNodeState.NotBegin);
                             // After the swap every node goes back to NotBegin and only the edit
                             // node is Handling. The corrected list is written back, so this branch
                             // runs once per file and not again on the next load.
-                            BidUploadNode.SysNodeState = (int)BidFlowNodeState.Handling;
+                            editNode.SysNodeState = (int)BidFlowNodeState.Handling;
                             XMLHelp.SaveToXML(path, nodelst);
                         }
                         // The file replaces the list built by InitSysNode in the constructor. This
@@ -781,10 +780,10 @@ namespace BridaLin.BidMaker.UI.UserControls
         }
 
         #region 操作按钮事件
-        private void ButtonClickAction(EmButtonOperGroup arg1, object arg2)
+        private void ButtonClickAction(EmButtonOperGroup group, object item)
         {
-            ButtonListVM btnItem = (ButtonListVM)arg2;
-            if (arg1 == EmButtonOperGroup.FileEditGroup)
+            ButtonListVM btnItem = (ButtonListVM)item;
+            if (group == EmButtonOperGroup.FileEditGroup)
             {
                 if (btnItem.OperType == EmButtonOperType.FileEdit)
                 {
@@ -817,16 +816,16 @@ namespace BridaLin.BidMaker.UI.UserControls
                     {
                         var ucBidFile = CommonHelperEx.getExistControls<ucBidFileImport, Panel>(panelContent);
                         if (ucBidFile == null) return;
-                        bool b = ucBidFile.GetOpenListResult();
-                        if (!b) return;
-                        b = ucBidFile.CheckExistBidFile();
-                        if (!b) return;
+                        bool passed = ucBidFile.GetOpenListResult();
+                        if (!passed) return;
+                        passed = ucBidFile.CheckExistBidFile();
+                        if (!passed) return;
                     }
 
-                    SystemNodeVM Lvl1SignNodeVM = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == (int)EvalNodeType.Node_BidFile).FirstOrDefault();
-                    if (Lvl1SignNodeVM != null)
+                    SystemNodeVM editNodeVM = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == (int)EvalNodeType.Node_BidFile).FirstOrDefault();
+                    if (editNodeVM != null)
                     {
-                        FinishSysNode(Lvl1SignNodeVM);//第一步节点完成
+                        FinishSysNode(editNodeVM);//第一步节点完成
                     }
 
                     //重新生成标书时删除EvalItemBind.xml文件
@@ -869,7 +868,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                     CurrentNodeVM = GlobalVariableEx.lstSystemNode.Where(a => a.NodeType == (int)EvalNodeType.Node_BindPage && a.Level == 1).FirstOrDefault();
                 }
             }
-            else if (arg1 == EmButtonOperGroup.ElectronicSignatureGroup)
+            else if (group == EmButtonOperGroup.ElectronicSignatureGroup)
             {
                 if (btnItem.OperType == EmButtonOperType.EleSign)
                 {
@@ -894,10 +893,10 @@ namespace BridaLin.BidMaker.UI.UserControls
                 if (btnItem.OperType == EmButtonOperType.GoSignBusBidFile)
                 {
                     bool IsUseCAByAgencyID = CommonHelperEx.getIsUseCAByAgencyID();
-                    var ctrl0 = CommonHelperEx.getExistControls<ucNewSignBidFileEx, Panel>(panelContent);
+                    var signPage = CommonHelperEx.getExistControls<ucNewSignBidFileEx, Panel>(panelContent);
                     // When the agency uses CA the business-bid step is blocked until the technical
                     // file is signed. Without CA no check is made.
-                    if (IsUseCAByAgencyID && !ctrl0.IsEleSign())
+                    if (IsUseCAByAgencyID && !signPage.IsEleSign())
                     {
                         MessageBoxWin.ShowTip("投标文件未签章,请先进行签章！", ConfirmButtonType.OK);
                         return;
@@ -909,8 +908,8 @@ namespace BridaLin.BidMaker.UI.UserControls
                 if (btnItem.OperType == EmButtonOperType.GoBindPage)
                 {
                     bool IsUseCAByAgencyID = CommonHelperEx.getIsUseCAByAgencyID();
-                    var ctrl0 = CommonHelperEx.getExistControls<ucNewSignBidFileEx, Panel>(panelContent);
-                    if (IsUseCAByAgencyID && !ctrl0.IsEleSign())
+                    var signPage = CommonHelperEx.getExistControls<ucNewSignBidFileEx, Panel>(panelContent);
+                    if (IsUseCAByAgencyID && !signPage.IsEleSign())
                     {
                         MessageBoxWin.ShowTip("投标文件未签章,请先进行签章！", ConfirmButtonType.OK);
                         return;
@@ -948,8 +947,8 @@ namespace BridaLin.BidMaker.UI.UserControls
                 else if (btnItem.OperType == EmButtonOperType.UploadFile)
                 {
                     bool IsUseCAByAgencyID = CommonHelperEx.getIsUseCAByAgencyID();
-                    var ctrl0 = CommonHelperEx.getExistControls<ucNewSignBidFileEx, Panel>(panelContent);
-                    if (IsUseCAByAgencyID && !ctrl0.IsEleSign())
+                    var signPage = CommonHelperEx.getExistControls<ucNewSignBidFileEx, Panel>(panelContent);
+                    if (IsUseCAByAgencyID && !signPage.IsEleSign())
                     {
                         MessageBoxWin.ShowTip("投标文件未签章,请先进行签章！", ConfirmButtonType.OK, FindForm());
                         return;
@@ -989,7 +988,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                 }
             }
 
-            if(arg1 == EmButtonOperGroup.FilePreviewGroup)
+            if(group == EmButtonOperGroup.FilePreviewGroup)
             {
                 if (btnItem.OperType == EmButtonOperType.SaveTmpFile)
                 {
@@ -1027,10 +1026,10 @@ namespace BridaLin.BidMaker.UI.UserControls
         {
             // Entering the sign step closes the index step first, then the PDFs the index page
             // holds are released.
-            SystemNodeVM Lvl1SignNodeVM = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == (int)EvalNodeType.Node_BindPage).FirstOrDefault();
-            if (Lvl1SignNodeVM != null)
+            SystemNodeVM bindNodeVM = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == (int)EvalNodeType.Node_BindPage).FirstOrDefault();
+            if (bindNodeVM != null)
             {
-                FinishSysNode(Lvl1SignNodeVM);
+                FinishSysNode(bindNodeVM);
             }
             ReleaseResource();
             ucNewSignBidFileEx uc = CommonHelperEx.getInstance<ucNewSignBidFileEx, Panel>(panelContent, DockStyle.Fill, true);
@@ -1144,8 +1143,8 @@ namespace BridaLin.BidMaker.UI.UserControls
                 if (nodevm.SysNodeState == (int)BidFlowNodeState.Handled && (nodevm.NodeType == (int)EvalNodeType.Node_SignPage ||
                     (nodevm.NodeType == (int)EvalNodeType.Node_BidFile) || nodevm.NodeType == (int)EvalNodeType.Node_BindPage))
                 {
-                    SystemNodeVM hasHandleNodeVM = GlobalVariableEx.lstSystemNode.Where(a => (a.NodeType == (int)EvalNodeType.BidUpload)).FirstOrDefault();
-                    if (hasHandleNodeVM.SysNodeState == ((int)BidFlowNodeState.Handled) || GlobalVariableEx.IsUploadFile)
+                    SystemNodeVM uploadNodeVM = GlobalVariableEx.lstSystemNode.Where(a => (a.NodeType == (int)EvalNodeType.BidUpload)).FirstOrDefault();
+                    if (uploadNodeVM.SysNodeState == ((int)BidFlowNodeState.Handled) || GlobalVariableEx.IsUploadFile)
                     {
                         MessageBoxWin.ShowTip("文件已上传，无法修改文件！", ConfirmButtonType.OK, FindForm());
                         return;
@@ -1217,9 +1216,9 @@ namespace BridaLin.BidMaker.UI.UserControls
                 else if (nodevm.NodeType == (int)EvalNodeType.Node_EvalResult)
                 {
                     panelCheck.Visible = true;
-                    ucInquiryCtrl openbid = new ucInquiryCtrl();
-                    panelContent.Controls.Add(openbid);
-                    openbid.Dock = DockStyle.Fill;
+                    ucInquiryCtrl inquiry = new ucInquiryCtrl();
+                    panelContent.Controls.Add(inquiry);
+                    inquiry.Dock = DockStyle.Fill;
                 }
                 else
                 {
@@ -1307,21 +1306,21 @@ namespace BridaLin.BidMaker.UI.UserControls
             // Importing is hidden once the flow reaches evaluation.
             btnImportBidFile.Visible = false;
             RefreshUI();
-            ucInquiryCtrl openbid = new ucInquiryCtrl();
-            panelContent.Controls.Add(openbid);
-            openbid.Dock = DockStyle.Fill;
+            ucInquiryCtrl inquiry = new ucInquiryCtrl();
+            panelContent.Controls.Add(inquiry);
+            inquiry.Dock = DockStyle.Fill;
         }
         #endregion
 
-        void uc_subPageChanged(SystemNodeVM arg1, object arg2)
+        void uc_subPageChanged(SystemNodeVM node, object subPage)
         {
             // The sign page reports which tab is shown. The button bar is swapped to match, so the
             // technical tab leads on to the business bid and the business tab leads to upload.
-            if(arg2.ToString() == "TechnologyBid")
+            if(subPage.ToString() == "TechnologyBid")
             {
                 LoadEleSignTechnologyButton();
             }
-            else if(arg2.ToString() == "BusinessBid")
+            else if(subPage.ToString() == "BusinessBid")
             {
                 LoadEleSignButton();
             }
@@ -1892,19 +1891,19 @@ namespace BridaLin.BidMaker.UI.UserControls
                 {
                     // Only the first node starts as Handling. Every ID is a new GUID on each call,
                     // so IDs from a saved SysNodes.xml never match a freshly built list.
-                    SystemNodeVM nodevmOne = new SystemNodeVM() { SysNodeName = "文件编辑", NodeType = (int)EvalNodeType.Node_BidFile, Level = 1, ID = Guid.NewGuid().ToString(), SysNodeState = (int)BidFlowNodeState.Handling };
-                    SystemNodeVM nodevmBind = new SystemNodeVM() { SysNodeName = "评标办法索引", NodeType = (int)EvalNodeType.Node_BindPage, Level = 1, ID = Guid.NewGuid().ToString(), SysNodeState = (int)BidFlowNodeState.NotBegin, Pre_ID = nodevmOne.ID };
-                    SystemNodeVM nodevmTwo = new SystemNodeVM() { SysNodeName = "电子签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 1, Pre_ID = nodevmBind.ID, ID = Guid.NewGuid().ToString(), SysNodeState = (int)BidFlowNodeState.NotBegin };
+                    SystemNodeVM nodeEdit = new SystemNodeVM() { SysNodeName = "文件编辑", NodeType = (int)EvalNodeType.Node_BidFile, Level = 1, ID = Guid.NewGuid().ToString(), SysNodeState = (int)BidFlowNodeState.Handling };
+                    SystemNodeVM nodeBind = new SystemNodeVM() { SysNodeName = "评标办法索引", NodeType = (int)EvalNodeType.Node_BindPage, Level = 1, ID = Guid.NewGuid().ToString(), SysNodeState = (int)BidFlowNodeState.NotBegin, Pre_ID = nodeEdit.ID };
+                    SystemNodeVM nodeSign = new SystemNodeVM() { SysNodeName = "电子签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 1, Pre_ID = nodeBind.ID, ID = Guid.NewGuid().ToString(), SysNodeState = (int)BidFlowNodeState.NotBegin };
 
-                    SystemNodeVM nodeFileUpload = new SystemNodeVM() { SysNodeName = "文件上传", NodeType = (int)EvalNodeType.BidUpload, Level = 1, ID = Guid.NewGuid().ToString(), Pre_ID = nodevmTwo.ID, SysNodeState = (int)BidFlowNodeState.NotBegin };
+                    SystemNodeVM nodeFileUpload = new SystemNodeVM() { SysNodeName = "文件上传", NodeType = (int)EvalNodeType.BidUpload, Level = 1, ID = Guid.NewGuid().ToString(), Pre_ID = nodeSign.ID, SysNodeState = (int)BidFlowNodeState.NotBegin };
                     SystemNodeVM nodeOpenBid = new SystemNodeVM() { SysNodeName = "远程开标", NodeType = (int)EvalNodeType.Node_OpenBid, Level = 1, ID = Guid.NewGuid().ToString(), Pre_ID = nodeFileUpload.ID, SysNodeState = (int)BidFlowNodeState.NotBegin };
                     SystemNodeVM nodeResult = new SystemNodeVM() { SysNodeName = "评标结果", NodeType = (int)EvalNodeType.Node_EvalResult, Level = 1, ID = Guid.NewGuid().ToString(), Pre_ID = nodeOpenBid.ID, SysNodeState = (int)BidFlowNodeState.NotBegin };
 
                     // The level 2 sign children hang under 电子签章 through ParentID. SortNum 1 is the
                     // technical bid and SortNum 2 the business bid. Callers take
                     // OrderBy(SortNum).LastOrDefault() to reach the business-bid child.
-                    SystemNodeVM Lvl2Sign1 = new SystemNodeVM() { SysNodeName = "技术标投标文件签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 2, ID = Guid.NewGuid().ToString(), ParentID = nodevmTwo.ID, Pre_ID = nodevmBind.ID, SysNodeState = (int)BidFlowNodeState.NotBegin, SortNum = 1 };
-                    SystemNodeVM Lvl2Sign2 = new SystemNodeVM() { SysNodeName = "商务标投标文件签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 2, ID = Guid.NewGuid().ToString(), ParentID = nodevmTwo.ID, Pre_ID = Lvl2Sign1.ID, SysNodeState = (int)BidFlowNodeState.NotBegin, SortNum = 2 };
+                    SystemNodeVM Lvl2Sign1 = new SystemNodeVM() { SysNodeName = "技术标投标文件签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 2, ID = Guid.NewGuid().ToString(), ParentID = nodeSign.ID, Pre_ID = nodeBind.ID, SysNodeState = (int)BidFlowNodeState.NotBegin, SortNum = 1 };
+                    SystemNodeVM Lvl2Sign2 = new SystemNodeVM() { SysNodeName = "商务标投标文件签章", NodeType = (int)EvalNodeType.Node_SignPage, Level = 2, ID = Guid.NewGuid().ToString(), ParentID = nodeSign.ID, Pre_ID = Lvl2Sign1.ID, SysNodeState = (int)BidFlowNodeState.NotBegin, SortNum = 2 };
 
                     SystemNodeVM nodeUserSign = new SystemNodeVM() { SysNodeName = "在线签到", NodeType = (int)EvalNodeType.Node_UserSign, Level = 2, ID = Guid.NewGuid().ToString(), ParentID = nodeOpenBid.ID, Pre_ID = nodeFileUpload.ID, SysNodeState = (int)BidFlowNodeState.NotBegin, SortNum = 1 };
                     SystemNodeVM nodeUploadDecrypt = new SystemNodeVM() { SysNodeName = "投标人解密", NodeType = (int)EvalNodeType.Node_UploadDecrypt, Level = 2, ID = Guid.NewGuid().ToString(), ParentID = nodeOpenBid.ID, Pre_ID = nodeUserSign.ID, SysNodeState = (int)BidFlowNodeState.NotBegin, SortNum = 2 };
@@ -1922,7 +1921,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                         // Prequalification and one-stage lists leave out the level 2 sign and
                         // second-stage decrypt nodes. Lookups for children of the sign node
                         // therefore find nothing outside two-stage bids.
-                        GlobalVariableEx.lstSystemNode = new List<SystemNodeVM> { nodevmOne, nodevmBind, nodevmTwo, nodeFileUpload, nodeOpenBid, nodeUserSign, nodeUploadDecrypt, nodeOpenDecrypt, nodeResult };
+                        GlobalVariableEx.lstSystemNode = new List<SystemNodeVM> { nodeEdit, nodeBind, nodeSign, nodeFileUpload, nodeOpenBid, nodeUserSign, nodeUploadDecrypt, nodeOpenDecrypt, nodeResult };
                     }
                     else
                     {
@@ -1930,8 +1929,8 @@ namespace BridaLin.BidMaker.UI.UserControls
                         if (GlobalVariableEx.CurrentBidsection.IsSecondBid != 1)
                         {
                             nodeResult.Pre_ID = nodeOpenDecrypt.ID;
-                            nodevmTwo.Pre_ID = nodevmBind.ID;
-                            GlobalVariableEx.lstSystemNode = new List<SystemNodeVM> { nodevmOne, nodevmBind, nodevmTwo, nodeFileUpload, nodeOpenBid, nodeUserSign, nodeUploadDecrypt, nodeOpenDecrypt, nodeResult };
+                            nodeSign.Pre_ID = nodeBind.ID;
+                            GlobalVariableEx.lstSystemNode = new List<SystemNodeVM> { nodeEdit, nodeBind, nodeSign, nodeFileUpload, nodeOpenBid, nodeUserSign, nodeUploadDecrypt, nodeOpenDecrypt, nodeResult };
 
                         }
                         else
@@ -1939,11 +1938,11 @@ namespace BridaLin.BidMaker.UI.UserControls
                             // In two-stage bids upload waits on both the second sign child and the
                             // level 1 sign node. The "|" separator is what FinishNodeInInit's
                             // Contains match relies on.
-                            nodeFileUpload.Pre_ID = Lvl2Sign2.ID + "|" + nodevmTwo.ID;
+                            nodeFileUpload.Pre_ID = Lvl2Sign2.ID + "|" + nodeSign.ID;
                             // 评标结果 likewise depends on both the first-stage result node and the
                             // business-bid result node.
                             nodeResult.Pre_ID = nodeOpenDecrypt.ID + '|' + Lvl2OpenDecrypt2.ID;
-                            GlobalVariableEx.lstSystemNode = new List<SystemNodeVM> { nodevmOne, nodevmBind, nodevmTwo, nodeFileUpload, nodeOpenBid, nodeUserSign, nodeUploadDecrypt, nodeOpenDecrypt, nodeResult, Lvl2Sign1, Lvl2Sign2, Lvl2OpenDecrypt1, Lvl2OpenDecrypt2 };
+                            GlobalVariableEx.lstSystemNode = new List<SystemNodeVM> { nodeEdit, nodeBind, nodeSign, nodeFileUpload, nodeOpenBid, nodeUserSign, nodeUploadDecrypt, nodeOpenDecrypt, nodeResult, Lvl2Sign1, Lvl2Sign2, Lvl2OpenDecrypt1, Lvl2OpenDecrypt2 };
                         }
                     }
                 }
@@ -2118,9 +2117,9 @@ namespace BridaLin.BidMaker.UI.UserControls
             {
                 // Pre_ID may hold several IDs joined by "|", so a substring match is used.
                 // FirstOrDefault follows the first node in lstSystemNode order whose ID is
-                // contained. For the two-stage upload node (Pre_ID = Lvl2Sign2 | nodevmTwo),
-                // nodevmTwo comes earlier in the list, so the walk continues through nodevmTwo →
-                // nodevmBind → nodevmOne.
+                // contained. For the two-stage upload node (Pre_ID = Lvl2Sign2 | nodeSign),
+                // nodeSign comes earlier in the list, so the walk continues through nodeSign →
+                // nodeBind → nodeEdit.
                 SystemNodeVM pre_Node = GlobalVariableEx.lstSystemNode.Where(a => nodevm.Pre_ID.Contains(a.ID)).FirstOrDefault();
                 FinishNodeInInit(pre_Node);
             }
