@@ -57,9 +57,9 @@ namespace BridaLin.BidMaker.UI.UserControls
             // drop their icons.
             if (GlobalVariableEx.CurrentBidsection.IsPrePart == "1")
             {
-                btnImportBidFile.Font = new Font("宋体", 14, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
-                btnExportBidFile.Font = new Font("宋体", 14, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
-                btnCheckTenderFile.Font = new Font("宋体", 14, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
+                btnImportBidFile.Font = new Font("宋体", 14, FontStyle.Regular, GraphicsUnit.Pixel, 134);
+                btnExportBidFile.Font = new Font("宋体", 14, FontStyle.Regular, GraphicsUnit.Pixel, 134);
+                btnCheckTenderFile.Font = new Font("宋体", 14, FontStyle.Regular, GraphicsUnit.Pixel, 134);
 
                 btnImportBidFile.Image = null;
                 btnImportBidFile.Text = "导入资格预审申请文件";
@@ -307,7 +307,7 @@ namespace BridaLin.BidMaker.UI.UserControls
             ReleaseResource();
             panelContent.Controls.Clear();
             panelCheck.Visible = true;
-            var ucBindEvalMthd = CommonHelperEx.getInstance<ucBindEvalMethod, Panel>(this.panelContent, DockStyle.Fill, true);
+            CommonHelperEx.getInstance<ucBindEvalMethod, Panel>(this.panelContent, DockStyle.Fill, true);
         }
 
 
@@ -350,7 +350,7 @@ namespace BridaLin.BidMaker.UI.UserControls
             nodePage.Dock = DockStyle.Fill;
 
             // The Handling node after InitSysNode is 文件编辑, so the user lands back on editing.
-            SystemNodeVM currNode = lvl1NodeLst.Where(item => item.SysNodeState == (int)(BidFlowNodeState.Handling)).FirstOrDefault();
+            SystemNodeVM currNode = lvl1NodeLst.Where(item => item.SysNodeState == (int)BidFlowNodeState.Handling).FirstOrDefault();
             nodePage.ClickOneNode(currNode);
         }
         /// <summary>
@@ -377,7 +377,6 @@ namespace BridaLin.BidMaker.UI.UserControls
         private void ucMain_Load(object sender, EventArgs e)
         {
             DateTime currentTime = CommonHelperEx.GetCurrentTime();
-            string curTime = currentTime.ToString("yyyy-MM-dd HH:mm");
 
             // SysNodes.xml sits in the section folder under DocumentTemp, the same path
             // FinishSysNode and RefreshUI write to.
@@ -453,7 +452,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                 if (currentTime <= GlobalVariableEx.bidOpenDate)
                 {
                     // The first Handling node is opened, through SafeInvoke.
-                    SystemNodeVM currNode = GlobalVariableEx.lstSystemNode.Where(a => a.SysNodeState == ((int)BidFlowNodeState.Handling)).FirstOrDefault();
+                    SystemNodeVM currNode = GlobalVariableEx.lstSystemNode.Where(a => a.SysNodeState == (int)BidFlowNodeState.Handling).FirstOrDefault();
                     this.SafeInvoke(() =>
                     {
                         nodePage.ClickOneNode(currNode);
@@ -1127,7 +1126,7 @@ namespace BridaLin.BidMaker.UI.UserControls
         /// <param name="e"></param>
         void nodepage_ClickEvent(object sender, MouseEventArgs e)
         {
-            UINode node = (sender as UINode);
+            UINode node = sender as UINode;
             SystemNodeVM nodevm = node.Tag as SystemNodeVM;
             if (nodevm == null) return;
             // A node that has not begun cannot be opened. node.Init() is called before the tip.
@@ -1141,17 +1140,16 @@ namespace BridaLin.BidMaker.UI.UserControls
                 // Once 文件上传 is Handled, or IsUploadFile is set, the finished edit, index and sign
                 // steps cannot be reopened, so the uploaded files cannot be changed.
                 if (nodevm.SysNodeState == (int)BidFlowNodeState.Handled && (nodevm.NodeType == (int)EvalNodeType.Node_SignPage ||
-                    (nodevm.NodeType == (int)EvalNodeType.Node_BidFile) || nodevm.NodeType == (int)EvalNodeType.Node_BindPage))
+                    nodevm.NodeType == (int)EvalNodeType.Node_BidFile || nodevm.NodeType == (int)EvalNodeType.Node_BindPage))
                 {
-                    SystemNodeVM uploadNodeVM = GlobalVariableEx.lstSystemNode.Where(a => (a.NodeType == (int)EvalNodeType.BidUpload)).FirstOrDefault();
-                    if (uploadNodeVM.SysNodeState == ((int)BidFlowNodeState.Handled) || GlobalVariableEx.IsUploadFile)
+                    SystemNodeVM uploadNodeVM = GlobalVariableEx.lstSystemNode.Where(a => a.NodeType == (int)EvalNodeType.BidUpload).FirstOrDefault();
+                    if (uploadNodeVM.SysNodeState == (int)BidFlowNodeState.Handled || GlobalVariableEx.IsUploadFile)
                     {
                         MessageBoxWin.ShowTip("文件已上传，无法修改文件！", ConfirmButtonType.OK, FindForm());
                         return;
                     }
                 }
                 CurrentNodeVM = nodevm;
-                SystemNodeVM processingSysNode = GlobalVariableEx.lstSystemNode.Where(a => a.SysNodeState == (int)BidFlowNodeState.Handling && a.NodeType != nodevm.NodeType).FirstOrDefault();
                 string docBaseDic = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID, "BidFilesCreate");
                 // Reopening 文件编辑 resets every other node to NotBegin. All later steps have to be
                 // done again after editing.
@@ -1166,7 +1164,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                 if (nodevm.NodeType == (int)EvalNodeType.Node_BidFile)//材料导入
                 {
                     LoadBidFileEditButton();
-                    var materiaFile = CommonHelperEx.getInstance<ucBidFileImport, Panel>(panelContent, DockStyle.Fill, true);
+                    CommonHelperEx.getInstance<ucBidFileImport, Panel>(panelContent, DockStyle.Fill, true);
                 }
                 else if (nodevm.NodeType == (int)EvalNodeType.Node_SignPage)
                 {
@@ -1223,7 +1221,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                 else
                 {
                     panelCheck.Visible = true;
-                    ucBidFileImport ucMaterialFile = CommonHelperEx.getInstance<ucBidFileImport, Panel>(panelContent, DockStyle.Fill, true);
+                    CommonHelperEx.getInstance<ucBidFileImport, Panel>(panelContent, DockStyle.Fill, true);
                 }
             }
         }
@@ -1284,7 +1282,7 @@ namespace BridaLin.BidMaker.UI.UserControls
             {
                 // Only a Node_BidFile node is kept Handling. Passed any other node, every node in
                 // the list ends up NotBegin.
-                if (node.NodeType == ((int)EvalNodeType.Node_BidFile) && curnode == node)
+                if (node.NodeType == (int)EvalNodeType.Node_BidFile && curnode == node)
                 {
                     curnode.SysNodeState = (int)BidFlowNodeState.Handling;
                 }
@@ -1393,7 +1391,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                     Text = "优质采投标工具   " + GlobalVariableEx.CurrentBidsection.tenderProjectName + "（" + GlobalVariableEx.CurrentBidsection.tenderProjectCode + "）";
                 }
                 panelContent.Controls.Clear();
-                var materiaFile = CommonHelperEx.getInstance<ucBidFileImport, Panel>(panelContent, DockStyle.Fill, true);
+                CommonHelperEx.getInstance<ucBidFileImport, Panel>(panelContent, DockStyle.Fill, true);
             }
             catch (Exception ex)
             {
@@ -1501,10 +1499,9 @@ namespace BridaLin.BidMaker.UI.UserControls
                     IsSuccess = false;
                     return;
                 }
-                string DocTempDir = newDocTempDir;
                 // Files are copied into the section's working folder only after all identity
                 // checks have passed.
-                MigrationFile(DocTempDir, bgw, _frmWaiting, false);
+                MigrationFile(newDocTempDir, bgw, _frmWaiting, false);
                 IsSuccess = true;
             }
             catch (Exception ex)
@@ -1758,7 +1755,6 @@ namespace BridaLin.BidMaker.UI.UserControls
                 }
                 else
                 {
-                    List<string> lstFilePath1 = new List<string>();
                     string businessNoteFilepath = Path.Combine(bidFileFolder, "BusinessSection", GlobalVariableEx.XmlFileChapter);
                     string techNoteFilepath = Path.Combine(bidFileFolder, "TechnologySection", GlobalVariableEx.XmlFileChapter);
 
@@ -1872,7 +1868,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                 });
 
                 IMaterialListBLL materialListBLL = ContractMrg.CreateProxy<IMaterialListBLL>();
-                bool b = materialListBLL.InsertMaterialList(lstMaterialList0);
+                materialListBLL.InsertMaterialList(lstMaterialList0);
             }
             catch (Exception ex)
             {
