@@ -57,21 +57,21 @@ namespace BridaLin.BidMaker.UI.UserControls
             ctrl.ClickAction += new Action<OperationMenuType, dynamic>(DoAction);
             if ((GlobalVariableEx.CurrentBidsection != null) && (GlobalVariableEx.CurrentBidsection.IsSecondBid == 1))
             {
-                TabLabelVM t1 = new TabLabelVM();
-                t1.LabelID = Guid.NewGuid().ToString();
-                t1.LabelKey = "填写一阶段开标项";
-                t1.LabelName = "填写一阶段开标项";
-                t1.LabelType = 2;
-                t1.IsSelect = false;
-                tabLabelList.Add(t1);
+                TabLabelVM tab = new TabLabelVM();
+                tab.LabelID = Guid.NewGuid().ToString();
+                tab.LabelKey = "填写一阶段开标项";
+                tab.LabelName = "填写一阶段开标项";
+                tab.LabelType = 2;
+                tab.IsSelect = false;
+                tabLabelList.Add(tab);
 
-                t1 = new TabLabelVM();
-                t1.LabelID = Guid.NewGuid().ToString();
-                t1.LabelKey = "填写二阶段开标项";
-                t1.LabelName = "填写二阶段开标项";
-                t1.LabelType = 3;
-                t1.IsSelect = false;
-                tabLabelList.Add(t1);
+                tab = new TabLabelVM();
+                tab.LabelID = Guid.NewGuid().ToString();
+                tab.LabelKey = "填写二阶段开标项";
+                tab.LabelName = "填写二阶段开标项";
+                tab.LabelType = 3;
+                tab.IsSelect = false;
+                tabLabelList.Add(tab);
 
                 tabLabelList.ForEach(item => {
                     if (item.LabelType == 3) {
@@ -95,18 +95,18 @@ namespace BridaLin.BidMaker.UI.UserControls
                 // Single stage has one tab, so the tab bar is hidden. The tab is routed through
                 // 技术部分一, which DoAction maps to single stage by its name.
                 ctrl.Visible = false;
-                TabLabelVM t = new TabLabelVM();
-                t.LabelID = Guid.NewGuid().ToString();
-                t.LabelKey = "填写开标项";
-                t.LabelName = "填写开标项";
-                t.LabelType = 1;
-                t.IsSelect = true;
-                tabLabelList.Add(t);
+                TabLabelVM tab = new TabLabelVM();
+                tab.LabelID = Guid.NewGuid().ToString();
+                tab.LabelKey = "填写开标项";
+                tab.LabelName = "填写开标项";
+                tab.LabelType = 1;
+                tab.IsSelect = true;
+                tabLabelList.Add(tab);
 
                 ctrl.Init(OperationMenuType.招标公告二技术部分, tabLabelList);
 
                 bidStageType = BidStageType.单阶段投标;
-                DoAction(OperationMenuType.技术部分一, t);
+                DoAction(OperationMenuType.技术部分一, tab);
             }
         }
 
@@ -231,8 +231,8 @@ namespace BridaLin.BidMaker.UI.UserControls
                             if (b.AnnounceType == AnnounceType.否 || string.IsNullOrWhiteSpace(b.AnnounceName))
                             {
                                 b.AnnounceType = AnnounceType.公布;
-                                var desc_技术部分 = ((EnumDescriptionAttribute)b.AnnounceType.GetType().GetField(b.AnnounceType.ToString()).GetCustomAttributes(false)[0]).Description;
-                                b.AnnounceName = desc_技术部分;
+                                var description = ((EnumDescriptionAttribute)b.AnnounceType.GetType().GetField(b.AnnounceType.ToString()).GetCustomAttributes(false)[0]).Description;
+                                b.AnnounceName = description;
                             }
                         });
 
@@ -251,8 +251,8 @@ namespace BridaLin.BidMaker.UI.UserControls
                             bidItem.FieldName = "密封完整性";
                             bidItem.FieldType = FieldType.文字;
                             bidItem.AnnounceType = AnnounceType.启封;
-                            var desc_技术部分 = ((EnumDescriptionAttribute)bidItem.AnnounceType.GetType().GetField(bidItem.AnnounceType.ToString()).GetCustomAttributes(false)[0]).Description;
-                            bidItem.AnnounceName = desc_技术部分;
+                            var description = ((EnumDescriptionAttribute)bidItem.AnnounceType.GetType().GetField(bidItem.AnnounceType.ToString()).GetCustomAttributes(false)[0]).Description;
+                            bidItem.AnnounceName = description;
                             bidItem.FieldTypeName = "描述/备注";
                             serverModel.BidItems.Add(bidItem);
                             XMLHelp.SaveToXML(openListDir_Copy, serverModel);
@@ -269,8 +269,8 @@ namespace BridaLin.BidMaker.UI.UserControls
                         if (b.AnnounceType == AnnounceType.否 || string.IsNullOrWhiteSpace(b.AnnounceName))
                         {
                             b.AnnounceType = AnnounceType.开标;
-                            var desc_技术部分 = ((EnumDescriptionAttribute)b.AnnounceType.GetType().GetField(b.AnnounceType.ToString()).GetCustomAttributes(false)[0]).Description;
-                            b.AnnounceName = desc_技术部分;
+                            var description = ((EnumDescriptionAttribute)b.AnnounceType.GetType().GetField(b.AnnounceType.ToString()).GetCustomAttributes(false)[0]).Description;
+                            b.AnnounceName = description;
                         }
                     });
                     XMLHelp.SaveToXML(openListDir_Copy, serverModel);
@@ -383,9 +383,9 @@ namespace BridaLin.BidMaker.UI.UserControls
 
                 }
 
-                var dt = CreateGridControl(table);
-                dt.Dock = DockStyle.Fill;
-                pnlMain.Controls.Add(dt);
+                var grid = CreateGridControl(table);
+                grid.Dock = DockStyle.Fill;
+                pnlMain.Controls.Add(grid);
                 GetGridViewFocus();
             }
 
@@ -428,11 +428,11 @@ namespace BridaLin.BidMaker.UI.UserControls
             if (!File.Exists(openListResultPath))
                 return false;
 
-            string bidfile = Path.Combine(openListDir, "OpenList.xml");
-            if (!File.Exists(bidfile))
+            string openListPath = Path.Combine(openListDir, "OpenList.xml");
+            if (!File.Exists(openListPath))
                 return false;
 
-            OpeningList serviceModel = XMLHelp.LoadFromXml<OpeningList>(bidfile);
+            OpeningList serviceModel = XMLHelp.LoadFromXml<OpeningList>(openListPath);
             var openlistresult = XMLHelp.LoadFromXml<List<OpenListResultVM>>(openListResultPath);
 
             List<BidItem> bidItemList = new List<BidItem>();
@@ -488,27 +488,26 @@ namespace BridaLin.BidMaker.UI.UserControls
             // The clone is used only to decide which columns to build. FieldID and FieldName get
             // no grid column, but the full table is bound, so the change handler can still read
             // them from the row.
-            DataTable dataSource_Gird = dt.Clone();
+            DataTable columnTable = dt.Clone();
 
-            this.gridView.CellValueChanged += new CellValueChangedEventHandler((obj, e) =>
+            this.gridView.CellValueChanged += new CellValueChangedEventHandler((sender, e) =>
             {
                 try
                 {
                     List<OpenListResultVM> list = new List<OpenListResultVM>();
                     int rowHandle = e.RowHandle;
-                    DataTable dt1 = this.gridc.DataSource as DataTable;
-                    if (dt1 == null)
+                    DataTable table = this.gridc.DataSource as DataTable;
+                    if (table == null)
                         return;
                     string openListResultPath = Path.Combine(openListDir, "OpenListResult.xml");
                     string openListDir_Copy = Path.Combine(openListDir, "OpenList.xml");
                     if (!File.Exists(openListDir_Copy))
                         return;
                     OpeningList serverModel = XMLHelp.LoadFromXml<OpeningList>(openListDir_Copy);
-                    ArrayList columnValues = new ArrayList();
 
                     // The row handle is used directly as the DataTable row index, so this relies
                     // on the view showing rows in table order.
-                    DataRow row = dt1.Rows[rowHandle];
+                    DataRow row = table.Rows[rowHandle];
                     string FieldID = row["FieldID"].ToString();
                     string FieldName = row["FieldName"].ToString();
                     string ShowName = row["ShowName"].ToString();
@@ -521,11 +520,11 @@ namespace BridaLin.BidMaker.UI.UserControls
                         OpenListResultVM result = openlistresult.Where(item => item.RealFieldID == FieldID).FirstOrDefault();
                         if (result == null)
                         {
-                            OpenListResultVM oers = new OpenListResultVM();
-                            oers.FieldID = FieldName;
-                            oers.Value = Values;
-                            oers.RealFieldID = FieldID;
-                            openlistresult.Add(oers);
+                            OpenListResultVM newResult = new OpenListResultVM();
+                            newResult.FieldID = FieldName;
+                            newResult.Value = Values;
+                            newResult.RealFieldID = FieldID;
+                            openlistresult.Add(newResult);
                         }
                         else
                         {
@@ -555,7 +554,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                 }
             });
 
-            this.gridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler((obj, e) =>
+            this.gridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler((sender, e) =>
             {
                 if (e.Info.IsRowIndicator)
                 {
@@ -596,9 +595,9 @@ namespace BridaLin.BidMaker.UI.UserControls
 
 
             //gridView数据预处理
-            if (dataSource_Gird.Columns.Contains("FieldID")) dataSource_Gird.Columns.Remove("FieldID");
-            if (dataSource_Gird.Columns.Contains("FieldName")) dataSource_Gird.Columns.Remove("FieldName");
-            foreach (DataColumn dc in dataSource_Gird.Columns)
+            if (columnTable.Columns.Contains("FieldID")) columnTable.Columns.Remove("FieldID");
+            if (columnTable.Columns.Contains("FieldName")) columnTable.Columns.Remove("FieldName");
+            foreach (DataColumn dc in columnTable.Columns)
             {
                 BandedGridColumn dg = new BandedGridColumn();
                 dg.AppearanceCell.Font = new Font("微软雅黑", 9.5f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -662,7 +661,6 @@ namespace BridaLin.BidMaker.UI.UserControls
 
         private void GridView_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            GridView views = sender as GridView;
             // Tints the value column so the editable cells stand out from the labels.
             if (e.Column.Caption == "内容/值")
             {
