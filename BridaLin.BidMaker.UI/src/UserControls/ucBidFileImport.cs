@@ -52,15 +52,15 @@ namespace BridaLin.BidMaker.UI.UserControls
         {
             var dicDirPath = new Dictionary<AnnounceType, string>();
             dicDirPath = GetOpenListResultDirPath();
-            foreach (KeyValuePair<AnnounceType, string> dic in dicDirPath)
+            foreach (KeyValuePair<AnnounceType, string> section in dicDirPath)
             {
-                string openListFilePath = Path.Combine(dic.Value, "OpenList.xml");
+                string openListFilePath = Path.Combine(section.Value, "OpenList.xml");
                 if (!File.Exists(openListFilePath))
                 {
                     MessageBoxWin.ShowTip("无开标一览表!", ConfirmButtonType.OK, this.FindForm());
                     return false;
                 }
-                string openListResultFilePath = Path.Combine(dic.Value, "OpenListResult.xml");
+                string openListResultFilePath = Path.Combine(section.Value, "OpenListResult.xml");
                 if (!File.Exists(openListResultFilePath))
                 {
                     MessageBoxWin.ShowTip("请填写开标项!", ConfirmButtonType.OK, this.FindForm());
@@ -69,7 +69,7 @@ namespace BridaLin.BidMaker.UI.UserControls
 
                 var openListModel = XMLHelp.LoadFromXml<OpeningList>(openListFilePath);
                 var openListResultListModel = XMLHelp.LoadFromXml<List<OpenListResultVM>>(openListResultFilePath);
-                var lstBidItem = openListModel.BidItems.Where(item => item.AnnounceType == dic.Key).ToList();
+                var lstBidItem = openListModel.BidItems.Where(item => item.AnnounceType == section.Key).ToList();
                 // In two-stage mode each section folder has its own OpenList.xml. This check
                 // overwrites that file so it keeps only the items whose AnnounceType matches the
                 // section, so the validation changes data on disk. Later runs read the already
@@ -248,8 +248,8 @@ namespace BridaLin.BidMaker.UI.UserControls
             }
             else
             {
-                var oneStageFilePathn = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID, "BidFiles", "OneStageSection");
-                string xmlBidFileListPath = Path.Combine(oneStageFilePathn, "BidFileList.xml");
+                var oneStagePath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID, "BidFiles", "OneStageSection");
+                string xmlBidFileListPath = Path.Combine(oneStagePath, "BidFileList.xml");
                 if (!File.Exists(xmlBidFileListPath))
                 {
                     var filePath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID, "BidFiles", "OneStageSection", "投标文件.pdf");
@@ -298,11 +298,11 @@ namespace BridaLin.BidMaker.UI.UserControls
                 // regex then drops leading non-digits, runs of zeros and unit markers that carry
                 // no value, keeping one zero where needed.
                 var chineseNum = number.ToString("#L#E#D#C#K#E#D#C#J#E#D#C#I#E#D#C#H#E#D#C#G#E#D#C#F#E#D#C#.0B0A");
-                var temp1 = System.Text.RegularExpressions.Regex.Replace(chineseNum, "((?<=-|^)[^1-9]*)|((?'z'0)[0A-E]*((?=[1-9])|(?'-z'(?=[F-L\\.]|$))))|((?'b'[F-L])(?'z'0)[0A-L]*((?=[1-9])|(?'-z'(?=[\\.]|$))))", "${b}${z}");
+                var compacted = System.Text.RegularExpressions.Regex.Replace(chineseNum, "((?<=-|^)[^1-9]*)|((?'z'0)[0A-E]*((?=[1-9])|(?'-z'(?=[F-L\\.]|$))))|((?'b'[F-L])(?'z'0)[0A-L]*((?=[1-9])|(?'-z'(?=[\\.]|$))))", "${b}${z}");
                 // Each remaining character is looked up by its offset from '-' in the character
                 // table. Characters outside the table's range make the indexer throw.
-                var temp2 = System.Text.RegularExpressions.Regex.Replace(temp1, ".", m => "负元空零壹贰叁肆伍陆柒捌玖空空空空空空空分角拾佰仟万亿兆京垓秭穰"[m.Value[0] - '-'].ToString());
-                return temp2;
+                var chinese = System.Text.RegularExpressions.Regex.Replace(compacted, ".", m => "负元空零壹贰叁肆伍陆柒捌玖空空空空空空空分角拾佰仟万亿兆京垓秭穰"[m.Value[0] - '-'].ToString());
+                return chinese;
             }
             catch (Exception)
             {
@@ -317,7 +317,7 @@ namespace BridaLin.BidMaker.UI.UserControls
             LoadForeVersionBidFile();
             if (GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)
             {
-                string Markable1 = string.Empty, Mark2Table = string.Empty;
+                string oneStageMarkable = string.Empty, twoStageMarkable = string.Empty;
                 // Reads the shared OpenList.xml at the bid section root, not the per-section
                 // copies. The markables are used only when it marks the tender as two-stage;
                 // otherwise both controls get empty strings.
@@ -327,39 +327,39 @@ namespace BridaLin.BidMaker.UI.UserControls
                     var openListModel = XMLHelp.LoadFromXml<OpeningList>(xmlOpenListPath);
                     if (openListModel.IsTwoStage == 1)
                     {
-                        Markable1 = openListModel.OneStageMarkable;
-                        Mark2Table = openListModel.TwoStageMarkable;
+                        oneStageMarkable = openListModel.OneStageMarkable;
+                        twoStageMarkable = openListModel.TwoStageMarkable;
                     }
                 }
-                var TechFile = new ucImportFile();
-                TechFile.SetImportFileType(EmBidFileType.TechBidFile, Markable1);
-                TechFile.ReEditBidFileEvt += UcBidFile_ReEditBidFileEvt;
-                TechFile.Dock = DockStyle.Fill;
-                plBidFile1.Controls.Add(TechFile);
+                var techFile = new ucImportFile();
+                techFile.SetImportFileType(EmBidFileType.TechBidFile, oneStageMarkable);
+                techFile.ReEditBidFileEvt += UcBidFile_ReEditBidFileEvt;
+                techFile.Dock = DockStyle.Fill;
+                plBidFile1.Controls.Add(techFile);
 
                 var busFile = new ucImportFile();
-                busFile.SetImportFileType(EmBidFileType.BusBidFile, Mark2Table);
+                busFile.SetImportFileType(EmBidFileType.BusBidFile, twoStageMarkable);
                 busFile.ReEditBidFileEvt += UcBidFile_ReEditBidFileEvt;
                 busFile.Dock = DockStyle.Fill;
                 plBidFile2.Controls.Add(busFile);
 
-                ucOpenListUI UcOpenList = new ucOpenListUI();
-                UcOpenList.Dock = DockStyle.Fill;
-                plOpenList.Controls.Add(UcOpenList);
+                ucOpenListUI openList = new ucOpenListUI();
+                openList.Dock = DockStyle.Fill;
+                plOpenList.Controls.Add(openList);
                 // The project list panel is hidden in both modes.
                 plProjectList.Visible = false;
             }
             else
             {
-                var epFile = new ucImportFile();
-                epFile.SetImportFileType(EmBidFileType.BidFile, "");
-                epFile.ReEditBidFileEvt += UcBidFile_ReEditBidFileEvt;
-                epFile.Dock = DockStyle.Fill;
-                plBidFile1.Controls.Add(epFile);
+                var bidFile = new ucImportFile();
+                bidFile.SetImportFileType(EmBidFileType.BidFile, "");
+                bidFile.ReEditBidFileEvt += UcBidFile_ReEditBidFileEvt;
+                bidFile.Dock = DockStyle.Fill;
+                plBidFile1.Controls.Add(bidFile);
 
-                ucOpenListUI UcOpenList = new ucOpenListUI();
-                UcOpenList.Dock = DockStyle.Fill;
-                plOpenList.Controls.Add(UcOpenList);
+                ucOpenListUI openList = new ucOpenListUI();
+                openList.Dock = DockStyle.Fill;
+                plOpenList.Controls.Add(openList);
                 // One-stage mode uses only plBidFile1, so the second file panel is hidden.
                 plBidFile2.Visible = false;
                 plProjectList.Visible = false;
@@ -372,12 +372,12 @@ namespace BridaLin.BidMaker.UI.UserControls
         /// </summary>
         private void UcBidFile_ReEditBidFileEvt()
         {
-            ucOpenListUI UcOpenList = CommonHelperEx.getExistControls<ucOpenListUI, Panel>(plOpenList);
-            if (UcOpenList == null)
+            ucOpenListUI openList = CommonHelperEx.getExistControls<ucOpenListUI, Panel>(plOpenList);
+            if (openList == null)
             {
                 return;
             }
-            UcOpenList.LoadOpenList();
+            openList.LoadOpenList();
             ucImportFile ucBidFile1 = CommonHelperEx.getExistControls<ucImportFile, Panel>(plBidFile1);
             if (ucBidFile1 == null)
             {

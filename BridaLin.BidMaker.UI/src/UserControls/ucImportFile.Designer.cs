@@ -125,7 +125,7 @@ namespace BridaLin.BidMaker.UI.UserControls
             this.btn_ImportBidFile.TabIndex = 10;
             this.btn_ImportBidFile.Text = "导入一阶段投标文件";
             this.btn_ImportBidFile.UseVisualStyleBackColor = true;
-            this.btn_ImportBidFile.Click += new System.EventHandler(this.btt_ImportBidFile1_Click);
+            this.btn_ImportBidFile.Click += new System.EventHandler(this.btn_ImportBidFile_Click);
             // 
             // gridControl1
             // 

@@ -147,8 +147,8 @@ namespace BridaLin.BidMaker.UI.UserControls
 
                     // Detached before attaching, so repeated SetImportFileType calls do not stack
                     // handlers and open the import dialog more than once per click.
-                    pb_importFile1.Click -= btt_ImportBidFile1_Click;
-                    pb_importFile1.Click += btt_ImportBidFile1_Click;
+                    pb_importFile1.Click -= btn_ImportBidFile_Click;
+                    pb_importFile1.Click += btn_ImportBidFile_Click;
                 }
                 else if (emBidFileType == EmBidFileType.BusBidFile)
                 {
@@ -162,8 +162,8 @@ namespace BridaLin.BidMaker.UI.UserControls
                     pb_importFile2.Visible = true;
                     pb_importFile0.Visible = false;
 
-                    pb_importFile2.Click -= btt_ImportBidFile1_Click;
-                    pb_importFile2.Click += btt_ImportBidFile1_Click;
+                    pb_importFile2.Click -= btn_ImportBidFile_Click;
+                    pb_importFile2.Click += btn_ImportBidFile_Click;
                 }
             }
             else
@@ -179,8 +179,8 @@ namespace BridaLin.BidMaker.UI.UserControls
                     lblTile.Text = "导入资格预审文件(建议导入PDF格式文件)";
                     btn_ImportBidFile.Text = "导入资格预审文件";
                 }
-                pb_importFile0.Click -= btt_ImportBidFile1_Click;
-                pb_importFile0.Click += btt_ImportBidFile1_Click;
+                pb_importFile0.Click -= btn_ImportBidFile_Click;
+                pb_importFile0.Click += btn_ImportBidFile_Click;
             }
         }
 
@@ -210,7 +210,7 @@ namespace BridaLin.BidMaker.UI.UserControls
         /// <summary>
         /// 导入投标文件(标)
         /// </summary>
-        private void btt_ImportBidFile1_Click(object sender, EventArgs e)
+        private void btn_ImportBidFile_Click(object sender, EventArgs e)
         {
             ImportBidFile(emBidFileType);
         }
@@ -225,8 +225,8 @@ namespace BridaLin.BidMaker.UI.UserControls
             // here. FileNotFound returns false without a message.
             if (Path.GetExtension(file).ToLower().Contains("pdf"))
             {
-                Combiner.SourceTestResult r = Combiner.TestSourceFile(file);
-                switch (r)
+                Combiner.SourceTestResult testResult = Combiner.TestSourceFile(file);
+                switch (testResult)
                 {
                     case Combiner.SourceTestResult.OK: return true;
                     case Combiner.SourceTestResult.FileNotFound:
@@ -246,10 +246,10 @@ namespace BridaLin.BidMaker.UI.UserControls
         /// <summary>
         /// 导入文档
         /// </summary>
-        /// <param name="flg">导入文件类型</param>
+        /// <param name="fileType">导入文件类型</param>
         /// <param name="IsReUpload">是否重新导入</param>
         /// <param name="BidFileInfo">导入原文件对象</param>
-        public void ImportBidFile(EmBidFileType flg = EmBidFileType.BidFile, bool IsReUpload = false, BidFileAttr BidFileInfo = null)
+        public void ImportBidFile(EmBidFileType fileType = EmBidFileType.BidFile, bool IsReUpload = false, BidFileAttr BidFileInfo = null)
         {
             string pdfTempPath = "";//pdf文档临时生成目录
             if (GlobalVariableEx.CurrentBidsection == null)
@@ -272,9 +272,9 @@ namespace BridaLin.BidMaker.UI.UserControls
             string tempPath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID, "BidFiles");
             if (GlobalVariableEx.CurrentBidsection?.IsSecondBid == 1)
             {
-                if (flg == EmBidFileType.TechBidFile)
+                if (fileType == EmBidFileType.TechBidFile)
                     pdfTempPath = Path.Combine(tempPath, "TechnologySection", "投标文件（技术标）.pdf");
-                else if (flg == EmBidFileType.BusBidFile)
+                else if (fileType == EmBidFileType.BusBidFile)
                     pdfTempPath = Path.Combine(tempPath, "BusinessSection", "投标文件（商务标）.pdf");
             }
             else
@@ -368,7 +368,7 @@ namespace BridaLin.BidMaker.UI.UserControls
                     btn_ImportBidFile.Visible = false;
                     //设置有附件导入,允许重新导入
                     btnAddAttach.Enabled = true;
-                    // The picture box is picked by the control's own type, not by flg.
+                    // The picture box is picked by the control's own type, not by fileType.
                     if (emBidFileType == EmBidFileType.TechBidFile)
                     {
                         pb_importFile1.Visible = false;
@@ -516,16 +516,16 @@ namespace BridaLin.BidMaker.UI.UserControls
 
             List<BidFileAttr> lstTempAttr = gridControl1.DataSource as List<BidFileAttr>;
             if (lstTempAttr == null) return;
-            BidFileAttr filInfo = lstTempAttr[bandedGridView1.FocusedRowHandle];
+            BidFileAttr focusedFile = lstTempAttr[bandedGridView1.FocusedRowHandle];
             // The main document goes through the full import, including Word conversion.
             // Attachments accept PDF only.
             if (bandedGridView1.FocusedRowHandle == 0)
             {
-                ImportBidFile(emBidFileType, true, filInfo);
+                ImportBidFile(emBidFileType, true, focusedFile);
             }
             else
             {
-                ReImportFile(filInfo);
+                ReImportFile(focusedFile);
 
             }
         }

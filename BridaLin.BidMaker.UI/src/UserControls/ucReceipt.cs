@@ -33,8 +33,8 @@ namespace BridaLin.BidMaker.UI.UserControls
             this.Padding = new Padding(1);
             // IsPrePart "1" selects the prequalification receipt title; any other value, including
             // null, gets the bid file receipt title.
-            string ss = (GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格预审申请文件回执单" : "投标文件回执单");
-            this.SetTitle(ss);
+            string title = GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格预审申请文件回执单" : "投标文件回执单";
+            this.SetTitle(title);
         }
 
         /// <summary>
@@ -138,16 +138,16 @@ namespace BridaLin.BidMaker.UI.UserControls
                 // A bookmark is filled from every property whose name occurs inside the bookmark
                 // name. For example, a bookmark "ProjectName_1" takes ProjectName. When several
                 // properties match, the later one overwrites the earlier.
-                foreach (Bookmark t in doc.Range.Bookmarks)
+                foreach (Bookmark bookmark in doc.Range.Bookmarks)
                 {
-                    PropertyInfo[] propertyInfo = type.GetProperties();
-                    foreach (var item in propertyInfo)
+                    PropertyInfo[] properties = type.GetProperties();
+                    foreach (var item in properties)
                     {
-                        if (t.Name.Contains(item.Name))
+                        if (bookmark.Name.Contains(item.Name))
                         {
                             // A null property value is written as empty text.
                             string pvalue = (item.GetValue(receInfo, null) ?? "").ToString();
-                            doc.Range.Bookmarks[t.Name].Text = pvalue;
+                            doc.Range.Bookmarks[bookmark.Name].Text = pvalue;
                         }
                     }
                 }
