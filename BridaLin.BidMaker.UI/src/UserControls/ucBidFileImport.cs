@@ -50,8 +50,7 @@ namespace BridaLin.BidMaker.UI.UserControls
         /// </summary>
         public bool GetOpenListResult()
         {
-            var dicDirPath = new Dictionary<AnnounceType, string>();
-            dicDirPath = GetOpenListResultDirPath();
+            var dicDirPath = GetOpenListResultDirPath();
             foreach (KeyValuePair<AnnounceType, string> section in dicDirPath)
             {
                 string openListFilePath = Path.Combine(section.Value, "OpenList.xml");
