@@ -455,20 +455,17 @@ namespace BridaLin.BidMaker.UI
                     List<BidFileKeysVM> lstExec = new List<BidFileKeysVM>();
                     if (bidFileKey.IsTwoStage == 1)
                     {
-                        BidFileKeysVM keyVm = new BidFileKeysVM();
-                        keyVm = bidFileKey.ToModel<BidFileKeysVM, BidFileKeysVM>();
+                        BidFileKeysVM keyVm = bidFileKey.ToModel<BidFileKeysVM, BidFileKeysVM>();
                         keyVm.StageType = 2;
                         lstExec.Add(keyVm);
 
-                        keyVm = new BidFileKeysVM();
                         keyVm = bidFileKey.ToModel<BidFileKeysVM, BidFileKeysVM>();
                         keyVm.StageType = 3;
                         lstExec.Add(keyVm);
                     }
                     else
                     {
-                        BidFileKeysVM keyVm = new BidFileKeysVM();
-                        keyVm = bidFileKey.ToModel<BidFileKeysVM, BidFileKeysVM>();
+                        BidFileKeysVM keyVm = bidFileKey.ToModel<BidFileKeysVM, BidFileKeysVM>();
                         keyVm.StageType = 1;
                         lstExec.Add(keyVm);
                     }
@@ -557,20 +554,17 @@ namespace BridaLin.BidMaker.UI
                     List<BidFileKeysVM> lstExec = new List<BidFileKeysVM>();
                     if (bidFileKey.IsTwoStage == 1)
                     {
-                        BidFileKeysVM keyVm = new BidFileKeysVM();
-                        keyVm = bidFileKey.ToModel<BidFileKeysVM, BidFileKeysVM>();
+                        BidFileKeysVM keyVm = bidFileKey.ToModel<BidFileKeysVM, BidFileKeysVM>();
                         keyVm.StageType = 2;
                         lstExec.Add(keyVm);
 
-                        keyVm = new BidFileKeysVM();
                         keyVm = bidFileKey.ToModel<BidFileKeysVM, BidFileKeysVM>();
                         keyVm.StageType = 3;
                         lstExec.Add(keyVm);
                     }
                     else
                     {
-                        BidFileKeysVM keyVm = new BidFileKeysVM();
-                        keyVm = bidFileKey.ToModel<BidFileKeysVM, BidFileKeysVM>();
+                        BidFileKeysVM keyVm = bidFileKey.ToModel<BidFileKeysVM, BidFileKeysVM>();
                         keyVm.StageType = 1;
                         lstExec.Add(keyVm);
                     }
