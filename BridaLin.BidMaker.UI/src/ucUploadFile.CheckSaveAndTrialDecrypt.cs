@@ -267,11 +267,11 @@ namespace BridaLin.BidMaker.UI
             var now = serverTime.Item2;
             lock (objLock)
             {
-                string attrID = Guid.NewGuid().ToString();
+                string attachmentID = Guid.NewGuid().ToString();
                 var fileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.PreAudit.ToNumericString() ? (int)FileTypeEnum.BidFile_PPreAudit : (int)FileTypeEnum.BidFile;
                 AttachmentVM attachment = new AttachmentVM
                 {
-                    ID = attrID,
+                    ID = attachmentID,
                     AttFileName = Path.GetFileName(filename),
                     AttPath = attPath,
                     AttRelaID = attid,
@@ -311,7 +311,7 @@ namespace BridaLin.BidMaker.UI
                 BidderAttachmentRelationVM attachmentRelation = new BidderAttachmentRelationVM
                 {
                     ID = Guid.NewGuid().ToString(),
-                    AttID = attrID, //要对应附件的id
+                    AttID = attachmentID, //要对应附件的id
                     BidFileID = bidfileId,
                     IsBidderDecrypt = 0,
                     IsRevert = 0,
