@@ -186,10 +186,9 @@ namespace BridaLin.BidMaker.UI
             // The attachment and its relation are linked through this id. The caller's dto lists
             // are appended to and never replaced.
             string attID = Guid.NewGuid().ToString();
-            int attFileType = 5;
             AttachmentVM attachment = new AttachmentVM();
             attachment.ID = attID;
-            attachment.AttFileType = attFileType;
+            attachment.AttFileType = (int)AttFileType.二阶段投标文件;
             attachment.AttRelaID = attRelID;
             attachment.Creater = GlobalVariableEx.CurrentUser.Companyid;
             attachment.EnterpriseID = GlobalVariableEx.CurrentProject.AgencyId.ToString();
@@ -289,7 +288,7 @@ namespace BridaLin.BidMaker.UI
                     msg = "缺少系统配置的公钥！";
                     return false;
                 }
-                string cert = axCMSCOM1.GetCertEx((short)1);
+                string cert = axCMSCOM1.GetCertEx(1);
                 string guid = Guid.NewGuid().ToString();
                 msg = "GuidID";
                 // A fresh random GUID is the session key on every call, so each run gives a new
@@ -473,28 +472,28 @@ namespace BridaLin.BidMaker.UI
                 return;
             }
             var bidderFileBLL = ContractMrg.CreateProxy<BridaLin.IBLL.IBidFileKeysBLL>();
-            var lst=bidderFileBLL.GetBidderFileList(new AttachmentDto { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.初审.ToNumericString() ? (int)AttachmentType.资格预审文件附件 : (int)AttachmentType.投标文件附件, SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID, BidderID = GlobalVariableEx.CurrentUser.Companyid });
-            BidderAttachmentRelationVM dto = null;
-            if (lst == null || lst.ToList().Count <= 0) return;
+            var files=bidderFileBLL.GetBidderFileList(new AttachmentDto { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.初审.ToNumericString() ? (int)AttachmentType.资格预审文件附件 : (int)AttachmentType.投标文件附件, SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID, BidderID = GlobalVariableEx.CurrentUser.Companyid });
+            BidderAttachmentRelationVM latestFile = null;
+            if (files == null || files.ToList().Count <= 0) return;
 
             var form = this.FindForm();
 
             //有正常上传的文件
-            var lstRevert = lst.Where(item => item.IsRevert == 0);
-            if (lstRevert.Count() <= 0)
+            var notReverted = files.Where(item => item.IsRevert == 0);
+            if (notReverted.Count() <= 0)
             {
                 MessageBoxWin.ShowTip("文件已撤销，请重新上传，获取回执单", ConfirmButtonType.Ok, form);
                 return;
             }
             // Among non-revoked uploads, the latest upload supplies the receipt. Rows whose
             // IsRevert is null do not count as non-revoked here.
-            dto = lstRevert.OrderByDescending(item => item.UploadTime).First();
+            latestFile = notReverted.OrderByDescending(item => item.UploadTime).First();
 
             BridaLin.BidMaker.UI.UserControls.ucReceipt.ReceiptInfo receiptInfo = new ReceiptInfo();
             // The receipt number shown to the bidder is the attachment id.
-            receiptInfo.ReceiptNum = dto.AttID;
+            receiptInfo.ReceiptNum = latestFile.AttID;
             // A missing upload time prints as 0001-01-01 00:00:00.
-            receiptInfo.CreateTime = (dto.UploadTime ?? DateTime.MinValue).ToString("yyyy-MM-dd HH:mm:ss");
+            receiptInfo.CreateTime = (latestFile.UploadTime ?? DateTime.MinValue).ToString("yyyy-MM-dd HH:mm:ss");
             receiptInfo.ProjectName = GlobalVariableEx.CurrentProject.BidSectionName;
             receiptInfo.ProjectNum = GlobalVariableEx.CurrentProject.BidSectionNum;
             receiptInfo.BidderName = GlobalVariableEx.CurrentUser.UserCompany;
@@ -522,8 +521,8 @@ namespace BridaLin.BidMaker.UI
         private void btnGotoOpenBid_Click(object sender, EventArgs e)
         {
             var bidderFileBLL = ContractMrg.CreateProxy<BridaLin.IBLL.IBidFileKeysBLL>();
-            var lst = bidderFileBLL.GetBidderFileList(new AttachmentDto { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.初审.ToNumericString() ? (int)AttachmentType.资格预审文件附件 : (int)AttachmentType.投标文件附件, SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID, BidderID = GlobalVariableEx.CurrentUser.Companyid }).ToList();
-            if (lst == null || lst.Count <= 0 || lst.Where(a => a.IsRevert == 0 || a.IsRevert == null).Count() <= 0)
+            var files = bidderFileBLL.GetBidderFileList(new AttachmentDto { FileType = GlobalVariableEx.CurrentBidsection.IsPrePart == AuditType.初审.ToNumericString() ? (int)AttachmentType.资格预审文件附件 : (int)AttachmentType.投标文件附件, SectionSourceID = GlobalVariableEx.CurrentProject.BidSectionID, BidderID = GlobalVariableEx.CurrentUser.Companyid }).ToList();
+            if (files == null || files.Count <= 0 || files.Where(a => a.IsRevert == 0 || a.IsRevert == null).Count() <= 0)
             {
                 string bidfilename = GlobalVariableEx.CurrentBidsection.IsPrePart == "1" ? "资格预审申请文件" : "投标文件";
                 MessageBoxWin.ShowTip("请先上传" + bidfilename, ConfirmButtonType.Ok, this.FindForm());
@@ -558,7 +557,7 @@ namespace BridaLin.BidMaker.UI
         /// <summary>
         /// 根据要求每行每列设定不同的输出方式
         /// </summary>
-        private void gridView2_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
+        private void bandedGridView1_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
         {
             if (e.Column != gcRollback)
                 return;
@@ -567,7 +566,6 @@ namespace BridaLin.BidMaker.UI
             // default editor.
             if (currColumn == null || currRowHandle == -1)
                 return;
-            GridView view = sender as GridView;
             if (e.Column == currColumn && e.RowHandle == currRowHandle)
                 e.RepositoryItem = hoverLinkEdit;
             else
@@ -577,7 +575,7 @@ namespace BridaLin.BidMaker.UI
         /// <summary>
         /// 在gridView上监听鼠标
         /// </summary>
-        private void gridView1_MouseMove(object sender, MouseEventArgs e)
+        private void bandedGridView1_MouseMove(object sender, MouseEventArgs e)
         {
             GridHitInfo info = bandedGridView1.CalcHitInfo(e.Location);
             if (info.HitTest == GridHitTest.RowCell)
