@@ -90,7 +90,7 @@ namespace BridaLin.BidMaker.UI
             this.btnSave.Text = "资格申请文件开启结果";
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Visible = false;
-            this.btnSave.Click += new System.EventHandler(this.btnConfirm_Click);
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // panel1
             // 
@@ -222,7 +222,7 @@ namespace BridaLin.BidMaker.UI
             this.Controls.Add(this.panel5);
             this.Name = "UCNewPreOpenResult";
             this.Size = new System.Drawing.Size(831, 373);
-            this.Load += new System.EventHandler(this.UCPreOpenResult_Load);
+            this.Load += new System.EventHandler(this.UCNewPreOpenResult_Load);
             this.panel5.ResumeLayout(false);
             this.panel5.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

@@ -26,12 +26,12 @@ namespace BridaLin.BidMaker.UI
             InitializeComponent();
         }
 
-        private void UCPreOpenResult_Load(object sender, EventArgs e)
+        private void UCNewPreOpenResult_Load(object sender, EventArgs e)
         {
             this.BindData();
         }
 
-        private void btnConfirm_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             try
             {

@@ -36,7 +36,7 @@ namespace BridaLin.BidMaker.UI
         /// <summary>
         /// 开标页面加载
         /// </summary>
-        private void ucOpenBidEx_Load(object sender, EventArgs e)
+        private void ucNewOpenBidCtrl_Load(object sender, EventArgs e)
         {
             if (GlobalVariableEx.CurrentBidsection != null && GlobalVariableEx.CurrentBidsection.IsPrePart == "1")
             {

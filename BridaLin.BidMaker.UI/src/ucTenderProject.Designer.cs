@@ -601,7 +601,7 @@ namespace BridaLin.BidMaker.UI
             this.Controls.Add(this.panel3);
             this.Name = "ucTenderProject";
             this.Size = new System.Drawing.Size(1056, 607);
-            this.Load += new System.EventHandler(this.frmTenderProject_Load);
+            this.Load += new System.EventHandler(this.ucTenderProject_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMemoEdit1)).EndInit();

@@ -408,7 +408,7 @@ namespace BridaLin.BidMaker.UI
             return false;
         }
 
-        private void frmTenderProject_Load(object sender, EventArgs e)
+        private void ucTenderProject_Load(object sender, EventArgs e)
         {
             gridView2.CustomDrawRowIndicator += delegate (object obj, RowIndicatorCustomDrawEventArgs args)
             {
