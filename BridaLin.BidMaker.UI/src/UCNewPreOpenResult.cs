@@ -66,14 +66,14 @@ namespace BridaLin.BidMaker.UI
                 IBidFileKeysBLL client = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.Remote);
                 BridaLin.QueryDTO.AttachDto selBidderDto = new AttachDto();
                 selBidderDto.SectionSourceID = GlobalVariableEx.CurrentBidsection.bidSectionID;
-                selBidderDto.AttFileType = 3;
+                selBidderDto.AttFileType = (int)AttFileType.投标文件;
                 selBidderDto.AuditType = 2;
                 // Pre-qualification asks for file type 4 with audit type 1; other stages use 3 and
                 // 2.
                 if (GlobalVariableEx.CurrentBidsection.IsPrePart == "1")
                 {
-                    selBidderDto.AttFileType = 4;
-                    selBidderDto.AuditType = 1;
+                    selBidderDto.AttFileType = (int)AttFileType.预审投标文件;
+                    selBidderDto.AuditType = (int)AuditType.资格预审;
                 }
                 lstBidder = client.PublishBidderListBySectinID(selBidderDto);
 

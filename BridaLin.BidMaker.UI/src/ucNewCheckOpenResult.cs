@@ -41,7 +41,7 @@ namespace BridaLin.BidMaker.UI
         {
             var attrDto = new AttachDto();
             attrDto.SectionSourceID = GlobalVariableEx.CurrentBidsection.bidSectionID;
-            attrDto.AttFileType = 3;
+            attrDto.AttFileType = (int)AttFileType.投标文件;
             attrDto.AuditType = 2;
             var lstBidder = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.BLL).PublishBidderListBySectinID(attrDto);
             var fileDto = new AttachmentDto();

@@ -63,14 +63,14 @@ namespace BridaLin.BidMaker.UI
 
             lstSystemNode = lstSystemNode.OrderBy(a => a.SortNum).ToList();
 
-            DictionaryEntry ditSign = new DictionaryEntry("在线签到", 3);
-            DictionaryEntry ditParsePackage = new DictionaryEntry("在线解密", 4);
+            DictionaryEntry ditSign = new DictionaryEntry("在线签到", (int)OpenBidEnum.BidderSign);
+            DictionaryEntry ditParsePackage = new DictionaryEntry("在线解密", (int)OpenBidEnum.Decrypt);
             string strReportImported = "确认唱标结果";
             if (GlobalVariableEx.CurrentBidsection != null && GlobalVariableEx.CurrentBidsection.IsPrePart == "1")
             {
                 strReportImported = "确认文件开启记录";
             }
-            DictionaryEntry ditReportImported = new DictionaryEntry(strReportImported, 5);
+            DictionaryEntry ditReportImported = new DictionaryEntry(strReportImported, (int)OpenBidEnum.CheckResult);
 
             list = new ArrayList() 
             { ditSign, ditParsePackage, ditReportImported };
@@ -78,10 +78,10 @@ namespace BridaLin.BidMaker.UI
             //是否包含二阶段（GlobalVariableEx.CurrentBidsection.IsSecondBid == 1）
             if (GlobalVariableEx.CurrentBidsection != null && GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)
             {
-                ditParsePackage = new DictionaryEntry("解密一阶段文件", 7);
-                ditReportImported = new DictionaryEntry("确认一阶段结果", 9);
-                var ditParsePackageSecond = new DictionaryEntry("解密二阶段文件", 8);
-                var ditReportImportedSecond = new DictionaryEntry("确认二阶段结果", 10);
+                ditParsePackage = new DictionaryEntry("解密一阶段文件", (int)OpenBidEnum.DecryptTehBid);
+                ditReportImported = new DictionaryEntry("确认一阶段结果", (int)OpenBidEnum.CheckTehBidResult);
+                var ditParsePackageSecond = new DictionaryEntry("解密二阶段文件", (int)OpenBidEnum.DecryptBusinessBid);
+                var ditReportImportedSecond = new DictionaryEntry("确认二阶段结果", (int)OpenBidEnum.CheckBusinessBidResult);
                 list = new ArrayList() { ditSign, ditParsePackage, ditReportImported, ditParsePackageSecond, ditReportImportedSecond };
             }
 
@@ -239,15 +239,15 @@ namespace BridaLin.BidMaker.UI
         private void UpdatePictureBox(SystemNodeVM node, System.Windows.Forms.PictureBox pic)
         {
             //0 未开始 1 进行中 2已完成
-            if (node.SysNodeState == 0)
+            if (node.SysNodeState == (int)SysNodeState.未开始)
             {
                 pic.Image = Resources.NotStart;
             }
-            else if (node.SysNodeState == 1)
+            else if (node.SysNodeState == (int)SysNodeState.进行中)
             {
                 pic.Image = Resources.processing;
             }
-            else if (node.SysNodeState == 2)
+            else if (node.SysNodeState == (int)SysNodeState.办结)
             {
                 pic.Image = Resources.NavigationSeparator;
             }

@@ -105,13 +105,13 @@ namespace BridaLin.BidMaker.UI
                         IBidFileKeysBLL bidfilekeys = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.BLL);
                         var attrDto = new QueryDTO.AttachDto();
                         attrDto.SectionSourceID = GlobalVariableEx.CurrentBidsection.bidSectionID;
-                        attrDto.AttFileType = 4;
+                        attrDto.AttFileType = (int)AttFileType.预审投标文件;
                         // Inside this branch IsPrePart is already "1", so AuditType always ends up
                         // 1.
                         attrDto.AuditType = 2;
                         if (GlobalVariableEx.CurrentBidsection.IsPrePart == "1")
                         {
-                            attrDto.AuditType = 1;
+                            attrDto.AuditType = (int)AuditType.资格预审;
                         }
                         var lstpublishbidder = bidfilekeys.PublishBidderListBySectinID(attrDto);
                         // The company must have both signed in and decrypted before the
@@ -182,7 +182,7 @@ namespace BridaLin.BidMaker.UI
                 {
                     // The check-result step is the last child, by SortNum, of the level-1 node
                     // with NodeType 3. If that node is absent, the restore throws and is logged.
-                    var nodeOpen = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == 3).FirstOrDefault();
+                    var nodeOpen = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == (int)BidFlowNodeType.开标).FirstOrDefault();
                     var nodeCheck = GlobalVariableEx.lstSystemNode.Where(a => a.ParentID == nodeOpen.ID).OrderBy(a => a.SortNum).LastOrDefault();
                     //先把前面的节点都改为已办完
                     FinishNodeInInit(nodeCheck);
@@ -197,7 +197,7 @@ namespace BridaLin.BidMaker.UI
                 var decryptresult = GetDecryptResult("投标文件");
                 if (decryptresult != null)
                 {
-                    var node = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 2 && a.NodeType == 25).FirstOrDefault();
+                    var node = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 2 && a.NodeType == EvalNodeType.Node_UploadDecrypt.ToInt32()).FirstOrDefault();
                     FinishNodeInInit(node);
                     CommonHelperEx.FinishSysNode(node);
                     this.SafeInvoke(() =>
@@ -347,12 +347,12 @@ namespace BridaLin.BidMaker.UI
             attrDto.SectionSourceID = GlobalVariableEx.CurrentBidsection.bidSectionID;
             // Regular openings query attachment type 3 with audit type 2; prequalification uses 4
             // and 1.
-            attrDto.AttFileType = 3;
+            attrDto.AttFileType = (int)AttFileType.投标文件;
             attrDto.AuditType = 2;
             if (GlobalVariableEx.CurrentBidsection.IsPrePart == "1")
             {
-                attrDto.AttFileType = 4;
-                attrDto.AuditType = 1;
+                attrDto.AttFileType = (int)AttFileType.预审投标文件;
+                attrDto.AuditType = (int)AuditType.资格预审;
             }
             IBidFileKeysBLL bidfilekeys = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.BLL);
             var lstpublishbidder = bidfilekeys.PublishBidderListBySectinID(attrDto);
@@ -383,7 +383,7 @@ namespace BridaLin.BidMaker.UI
             if (GlobalVariableEx.CurrentBidsection.IsPrePart == ((int)AuditType.资格审查).ToString())
             {
                 attrDto.FileType = (int)AttFileType.预审投标文件;
-                attrDto.AuditType = 1;
+                attrDto.AuditType = (int)AuditType.资格预审;
             }
             // Applied after the prequalification test, so a two-stage section always queries the
             // two-stage file type.
