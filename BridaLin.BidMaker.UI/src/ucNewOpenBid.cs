@@ -63,43 +63,43 @@ namespace BridaLin.BidMaker.UI
 
             lstSystemNode = lstSystemNode.OrderBy(a => a.SortNum).ToList();
 
-            DictionaryEntry ditSign = new DictionaryEntry("在线签到", (int)OpenBidEnum.BidderSign);
-            DictionaryEntry ditParsePackage = new DictionaryEntry("在线解密", (int)OpenBidEnum.Decrypt);
-            string strReportImported = "确认唱标结果";
+            DictionaryEntry signEntry = new DictionaryEntry("在线签到", (int)OpenBidEnum.BidderSign);
+            DictionaryEntry decryptEntry = new DictionaryEntry("在线解密", (int)OpenBidEnum.Decrypt);
+            string checkResultText = "确认唱标结果";
             if (GlobalVariableEx.CurrentBidsection != null && GlobalVariableEx.CurrentBidsection.IsPrePart == "1")
             {
-                strReportImported = "确认文件开启记录";
+                checkResultText = "确认文件开启记录";
             }
-            DictionaryEntry ditReportImported = new DictionaryEntry(strReportImported, (int)OpenBidEnum.CheckResult);
+            DictionaryEntry checkResultEntry = new DictionaryEntry(checkResultText, (int)OpenBidEnum.CheckResult);
 
             list = new ArrayList() 
-            { ditSign, ditParsePackage, ditReportImported };
+            { signEntry, decryptEntry, checkResultEntry };
 
             //是否包含二阶段（GlobalVariableEx.CurrentBidsection.IsSecondBid == 1）
             if (GlobalVariableEx.CurrentBidsection != null && GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)
             {
-                ditParsePackage = new DictionaryEntry("解密一阶段文件", (int)OpenBidEnum.DecryptTehBid);
-                ditReportImported = new DictionaryEntry("确认一阶段结果", (int)OpenBidEnum.CheckTehBidResult);
-                var ditParsePackageSecond = new DictionaryEntry("解密二阶段文件", (int)OpenBidEnum.DecryptBusinessBid);
-                var ditReportImportedSecond = new DictionaryEntry("确认二阶段结果", (int)OpenBidEnum.CheckBusinessBidResult);
-                list = new ArrayList() { ditSign, ditParsePackage, ditReportImported, ditParsePackageSecond, ditReportImportedSecond };
+                decryptEntry = new DictionaryEntry("解密一阶段文件", (int)OpenBidEnum.DecryptTehBid);
+                checkResultEntry = new DictionaryEntry("确认一阶段结果", (int)OpenBidEnum.CheckTehBidResult);
+                var decryptSecondEntry = new DictionaryEntry("解密二阶段文件", (int)OpenBidEnum.DecryptBusinessBid);
+                var checkResultSecondEntry = new DictionaryEntry("确认二阶段结果", (int)OpenBidEnum.CheckBusinessBidResult);
+                list = new ArrayList() { signEntry, decryptEntry, checkResultEntry, decryptSecondEntry, checkResultSecondEntry };
             }
 
-            foreach (DictionaryEntry lst in list)
+            foreach (DictionaryEntry entry in list)
             {
                 var picIcon = new PictureBox();
                 picIcon.Size = new Size(16, 17);
                 picIcon.Image = Resources.NotStart;
                 pnlTopSub.Controls.Add(picIcon);
                 picIcon.Location = new Point(20, 22 + index * space);
-                picIcon.Tag = lst.Value;
+                picIcon.Tag = entry.Value;
                 picIcon.AccessibleDescription = lstSystemNode[index].ID;
 
                 var lab = new Label();
                 lab.AutoSize = true;
-                var bidAuthorize = lst.Key.ToString().IndexOf("投标文件格式");
-                lab.Text = bidAuthorize >= 0 ? "投标文件格式" : lst.Key.ToString();
-                lab.Tag = lst.Value;
+                var formatIndex = entry.Key.ToString().IndexOf("投标文件格式");
+                lab.Text = formatIndex >= 0 ? "投标文件格式" : entry.Key.ToString();
+                lab.Tag = entry.Value;
                 lab.ForeColor = System.Drawing.Color.Black;
                 lab.Font = new Font("微软雅黑", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
                 lab.AccessibleDescription = lstSystemNode[index].ID;
@@ -113,7 +113,7 @@ namespace BridaLin.BidMaker.UI
                 {
                     if (lab.Enabled)
                     {
-                        if (!CangoNext(lab.AccessibleDescription))
+                        if (!CanGoNext(lab.AccessibleDescription))
                         {
                             return;
                         }
@@ -139,11 +139,11 @@ namespace BridaLin.BidMaker.UI
                 if (index < list.Count - 1)
                 {
                     //Line
-                    var lineAStage = new System.Windows.Forms.Panel();
-                    lineAStage.Size = new System.Drawing.Size(1, 26);
-                    lineAStage.BackColor = Color.FromArgb(199, 203, 212);
-                    pnlTopSub.Controls.Add(lineAStage);
-                    lineAStage.Location = new Point(27, 35 + index * space);
+                    var line = new System.Windows.Forms.Panel();
+                    line.Size = new System.Drawing.Size(1, 26);
+                    line.BackColor = Color.FromArgb(199, 203, 212);
+                    pnlTopSub.Controls.Add(line);
+                    line.Location = new Point(27, 35 + index * space);
                 }
 
                 if (index == 0)
@@ -157,15 +157,15 @@ namespace BridaLin.BidMaker.UI
             pnlTopSub.Height = 20 + list.Count * space;
         }
 
-        private bool CangoNext(string nodeid)
+        private bool CanGoNext(string nodeId)
         {
-            var result = GlobalVariableEx.lstSystemNode.Where(a => a.ID == nodeid).FirstOrDefault();
-            if (result == null)
+            var node = GlobalVariableEx.lstSystemNode.Where(a => a.ID == nodeId).FirstOrDefault();
+            if (node == null)
             {
                 return true;
             }
 
-            if (result.SysNodeState == BidFlowNodeState.未开始.ToInt32())
+            if (node.SysNodeState == BidFlowNodeState.未开始.ToInt32())
             {
                 MessageBoxWin.ShowTip("此步骤尚未开始", ConfirmButtonType.Ok, this.FindForm());
                 return false;
@@ -197,12 +197,12 @@ namespace BridaLin.BidMaker.UI
 
             SystemNodeVM node = null;
 
-            foreach (object lab in pnlTopSub.Controls)
+            foreach (object control in pnlTopSub.Controls)
             {
-                if (!(lab is System.Windows.Forms.Label))
+                if (!(control is System.Windows.Forms.Label))
                     continue;
 
-                var label = (System.Windows.Forms.Label)lab;
+                var label = (System.Windows.Forms.Label)control;
                 if (label.Tag.ToString() == stage.ToString())
                 {
                     _lab.ForeColor = System.Drawing.Color.Black;
@@ -211,11 +211,11 @@ namespace BridaLin.BidMaker.UI
                 }
             }
 
-            foreach (object pictureBox in pnlTopSub.Controls)
+            foreach (object control in pnlTopSub.Controls)
             {
-                if (!(pictureBox is System.Windows.Forms.PictureBox))
+                if (!(control is System.Windows.Forms.PictureBox))
                     continue;
-                var pic = (System.Windows.Forms.PictureBox)pictureBox;
+                var pic = (System.Windows.Forms.PictureBox)control;
                 node = GlobalVariableEx.lstSystemNode.Where(a => a.ID == pic.AccessibleDescription).FirstOrDefault();
                 UpdatePictureBox(node, pic);
             }
@@ -226,11 +226,11 @@ namespace BridaLin.BidMaker.UI
         /// </summary>
         public void UpdateUINode()
         {
-            foreach (object pictureBox in pnlTopSub.Controls)
+            foreach (object control in pnlTopSub.Controls)
             {
-                if (!(pictureBox is System.Windows.Forms.PictureBox))
+                if (!(control is System.Windows.Forms.PictureBox))
                     continue;
-                var pic = (System.Windows.Forms.PictureBox)pictureBox;
+                var pic = (System.Windows.Forms.PictureBox)control;
                 var node = GlobalVariableEx.lstSystemNode.Where(a => a.ID == pic.AccessibleDescription).FirstOrDefault();
                 UpdatePictureBox(node, pic);
             }
