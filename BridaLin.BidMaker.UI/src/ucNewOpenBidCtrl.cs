@@ -25,8 +25,8 @@ namespace BridaLin.BidMaker.UI
             ucOpenBid1.InitializationState();
             // UpdateNode runs off the UI thread, so every control update inside it goes through
             // SafeInvoke.
-            var fty = new System.Threading.Tasks.TaskFactory();
-            fty.StartNew(() =>
+            var taskFactory = new System.Threading.Tasks.TaskFactory();
+            taskFactory.StartNew(() =>
             {
                 UpdateNode();
             });
@@ -79,11 +79,11 @@ namespace BridaLin.BidMaker.UI
                 case OpenBidEnum.Decrypt:    //进入一阶段的解密
                 case OpenBidEnum.DecryptTehBid://进入二阶段技术标的解密
                 case OpenBidEnum.DecryptBusinessBid://进入二阶段商务标的解密                    
-                    var descrpty = new ucNewDecrypt((int)obj);
-                    descrpty.GotoNext += new Action<int>(ucdecrypt_GotoNext);
-                    descrpty.Dock = DockStyle.Fill;
+                    var decrypt = new ucNewDecrypt((int)obj);
+                    decrypt.GotoNext += new Action<int>(decrypt_GotoNext);
+                    decrypt.Dock = DockStyle.Fill;
                     splitContainer1.Panel2.Controls.Clear();
-                    splitContainer1.Panel2.Controls.Add(descrpty);
+                    splitContainer1.Panel2.Controls.Add(decrypt);
                     break;
                 case OpenBidEnum.CheckResult:    //一阶段开标结果检查
                 case OpenBidEnum.CheckTehBidResult: //二阶技术标开标结果检查
@@ -116,8 +116,8 @@ namespace BridaLin.BidMaker.UI
                         var lstpublishbidder = bidfilekeys.PublishBidderListBySectinID(attrDto);
                         // The company must have both signed in and decrypted before the
                         // prequalification result is shown.
-                        var opned = lstpublishbidder.Where(a => a.BidderID == GlobalVariableEx.CurrentUser.Companyid && a.IsSign == 1 && a.IsBidderDecrypt == 1).FirstOrDefault();
-                        if (opned == null)
+                        var opened = lstpublishbidder.Where(a => a.BidderID == GlobalVariableEx.CurrentUser.Companyid && a.IsSign == 1 && a.IsBidderDecrypt == 1).FirstOrDefault();
+                        if (opened == null)
                         {
                             this.SafeInvoke(() =>
                             {
@@ -135,10 +135,10 @@ namespace BridaLin.BidMaker.UI
                     }
                     else
                     {
-                        var ucopenresult = new ucNewCheckOpenResult((int)obj);
-                        ucopenresult.GotoNextPage += new Action<bool, int>(ucopenresult_GotoNextPage);
-                        ucopenresult.Dock = DockStyle.Fill;
-                        splitContainer1.Panel2.Controls.Add(ucopenresult);
+                        var checkOpenResult = new ucNewCheckOpenResult((int)obj);
+                        checkOpenResult.GotoNextPage += new Action<bool, int>(checkOpenResult_GotoNextPage);
+                        checkOpenResult.Dock = DockStyle.Fill;
+                        splitContainer1.Panel2.Controls.Add(checkOpenResult);
 
                     }
 
@@ -177,8 +177,8 @@ namespace BridaLin.BidMaker.UI
             // FinishNodeInInit completes all steps before it.
             try
             {
-                var bsdController = GetCheckDecryptResult(OpenBidFileType.技术标与商务标);
-                if (bsdController != null)
+                var checkResult = GetCheckDecryptResult(OpenBidFileType.技术标与商务标);
+                if (checkResult != null)
                 {
                     // The check-result step is the last child, by SortNum, of the level-1 node
                     // with NodeType 3. If that node is absent, the restore throws and is logged.
@@ -236,8 +236,8 @@ namespace BridaLin.BidMaker.UI
             // decrypt, technical check, technical decrypt, then sign-in.
             try
             {
-                var bsdctrl = GetCheckDecryptResult(OpenBidFileType.商务标);
-                if (bsdctrl != null)
+                var businessCheck = GetCheckDecryptResult(OpenBidFileType.商务标);
+                if (businessCheck != null)
                 {
                     var node = GlobalVariableEx.lstSystemNode.Where(a => a.NodeType == EvalNodeType.投标文件商务标开标检查结果录入.ToInt32()).FirstOrDefault();
                     FinishNodeInInit(node);
@@ -248,8 +248,8 @@ namespace BridaLin.BidMaker.UI
                     });
                     return;
                 }
-                var decryptctrl = GetDecryptResult("投标文件（商务标）");
-                if (decryptctrl != null)
+                var businessDecrypt = GetDecryptResult("投标文件（商务标）");
+                if (businessDecrypt != null)
                 {
                     var node = GlobalVariableEx.lstSystemNode.Where(a => a.NodeType == EvalNodeType.投标文件二次开标_解密投标文件_商务标.ToInt32()).FirstOrDefault();
                     FinishNodeInInit(node);
@@ -260,8 +260,8 @@ namespace BridaLin.BidMaker.UI
                     });
                     return;
                 }
-                var tehctrl = GetCheckDecryptResult(OpenBidFileType.技术标);
-                if (tehctrl != null)
+                var techCheck = GetCheckDecryptResult(OpenBidFileType.技术标);
+                if (techCheck != null)
                 {
                     var node = GlobalVariableEx.lstSystemNode.Where(a => a.NodeType == EvalNodeType.投标文件开标检查结果录入.ToInt32()).FirstOrDefault();
                     FinishNodeInInit(node);
@@ -279,8 +279,8 @@ namespace BridaLin.BidMaker.UI
                     }
                     return;
                 }
-                var decrterctrl = GetDecryptResult("投标文件（技术标）");
-                if (decrterctrl != null)
+                var techDecrypt = GetDecryptResult("投标文件（技术标）");
+                if (techDecrypt != null)
                 {
                     var node = GlobalVariableEx.lstSystemNode.Where(a => a.NodeType == EvalNodeType.投标文件_解密投标文件_技术标.ToInt32()).FirstOrDefault();
                     FinishNodeInInit(node);
@@ -291,8 +291,8 @@ namespace BridaLin.BidMaker.UI
                     });
                     return;
                 }
-                var closeresult = GetSigninData();
-                if (closeresult != null)
+                var signinData = GetSigninData();
+                if (signinData != null)
                 {
                     var node = GlobalVariableEx.lstSystemNode.Where(a => a.NodeType == EvalNodeType.投标人签到.ToInt32()).FirstOrDefault();
                     FinishNodeInInit(node);
@@ -312,12 +312,12 @@ namespace BridaLin.BidMaker.UI
         /// <summary>
         ///检查开标结果之后是否要跳转到评标文件编制
         /// </summary>
-        void ucopenresult_GotoNextPage(bool arg1, int arg2)
+        void checkOpenResult_GotoNextPage(bool gotoEvalBid, int nextStage)
         {
 
             // true raises GotoEvalBid to leave the opening; false stays in the opening and moves
-            // on to the stage given in arg2.
-            if (arg1)
+            // on to the stage given in nextStage.
+            if (gotoEvalBid)
             {
                 if (GotoEvalBid != null)
                 {
@@ -326,17 +326,17 @@ namespace BridaLin.BidMaker.UI
             }
             else
             {
-                ucOpenBid1.GotoNextStage(arg2);//跳转到第二阶段；
+                ucOpenBid1.GotoNextStage(nextStage);//跳转到第二阶段；
             }
         }
-        void ucdecrypt_GotoNext(int obj)
+        void decrypt_GotoNext(int stage)
         {
-            ucOpenBid1.GotoNextStage(obj);
+            ucOpenBid1.GotoNextStage(stage);
         }
 
-        void ucsigninUI_GotoDecrypt(int obj)
+        void ucsigninUI_GotoDecrypt(int stage)
         {
-            ucOpenBid1.GotoNextStage(obj);
+            ucOpenBid1.GotoNextStage(stage);
         }
         /// <summary>
         /// 根据标段以及登录账户获取签到数据
@@ -412,21 +412,21 @@ namespace BridaLin.BidMaker.UI
             BidderSigninOpenDataVM model = new BidderSigninOpenDataVM();
             model.BidderID = GlobalVariableEx.CurrentUser.Companyid;
             model.SectionSourceID = GlobalVariableEx.CurrentBidsection.bidSectionID;
-            IBidderSigninOpenDataBLL bll = ContractMrg.CreateProxy<IBidderSigninOpenDataBLL>((EnumConnectMode.BLL));
+            IBidderSigninOpenDataBLL bll = ContractMrg.CreateProxy<IBidderSigninOpenDataBLL>(EnumConnectMode.BLL);
             List<BidderSigninOpenDataVM> results = bll.GetVMByBidder(model);
             // Keeps only rows whose AuditType, as text, equals IsPrePart; a row without AuditType
             // makes Value throw.
             results = results.Where(a => a.AuditType.Value.ToString() == GlobalVariableEx.CurrentBidsection.IsPrePart).ToList();//阶段匹配
-            BidderSigninOpenDataVM dataCtrl = null;
+            BidderSigninOpenDataVM checkData = null;
             if (GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)//二阶段
             {
-                dataCtrl = results.Where(a => a.OpenBidType == openBidFileType.ToInt32()).FirstOrDefault();
+                checkData = results.Where(a => a.OpenBidType == openBidFileType.ToInt32()).FirstOrDefault();
             }
             else
             {
-                dataCtrl = results.Where(a => a.OpenBidType == openBidFileType.ToInt32()).FirstOrDefault();
+                checkData = results.Where(a => a.OpenBidType == openBidFileType.ToInt32()).FirstOrDefault();
             }
-            return dataCtrl;
+            return checkData;
         }
 
         /// <summary>
