@@ -28,7 +28,7 @@ namespace BridaLin.BidMaker.UI
         /// <summary>
         /// 当前页中的记录序号，从1开始
         /// </summary>
-        public int _intRecordIndex;
+        public int RecordIndex;
 
         /// <summary>
         /// First / Previous / Next / Last
@@ -69,7 +69,7 @@ namespace BridaLin.BidMaker.UI
         /// <summary>
         /// 总记录数
         /// </summary>
-        public int NMax { get; set; }
+        public int RecordCount { get; set; }
 
         /// <summary>
         /// 加载当前页
@@ -78,16 +78,16 @@ namespace BridaLin.BidMaker.UI
         {
             if (EventPaging != null)
             {
-                NMax = EventPaging(new EventPagingArg(PageCurrent));
+                RecordCount = EventPaging(new EventPagingArg(PageCurrent));
             }
-            PageCount = PageSize > 0 ? (NMax + PageSize - 1) / PageSize : 0;
+            PageCount = PageSize > 0 ? (RecordCount + PageSize - 1) / PageSize : 0;
             if (PageCurrent > PageCount && PageCount > 0)
             {
                 PageCurrent = PageCount;
                 Bind();
                 return;
             }
-            lblPageInfo.Text = string.Format("共{0}条  第{1}/{2}页", NMax, PageCurrent, PageCount);
+            lblPageInfo.Text = string.Format("共{0}条  第{1}/{2}页", RecordCount, PageCurrent, PageCount);
             btnFirst.Enabled = btnPrev.Enabled = PageCurrent > 1;
             btnNext.Enabled = btnLast.Enabled = PageCurrent < PageCount;
         }
@@ -122,7 +122,7 @@ namespace BridaLin.BidMaker.UI
         {
             if (EventChangeRecordIndex != null && bindingSource.Position >= 0)
             {
-                EventChangeRecordIndex(new EventRecordIndexArg { _intRecordIndex = bindingSource.Position + 1 });
+                EventChangeRecordIndex(new EventRecordIndexArg { RecordIndex = bindingSource.Position + 1 });
             }
         }
     }

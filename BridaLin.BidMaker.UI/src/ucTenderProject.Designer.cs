@@ -563,7 +563,7 @@ namespace BridaLin.BidMaker.UI
             this.pager1.Location = new System.Drawing.Point(357, 4);
             this.pager1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.pager1.Name = "pager1";
-            this.pager1.NMax = 0;
+            this.pager1.RecordCount = 0;
             this.pager1.PageCount = 0;
             this.pager1.PageCurrent = 0;
             this.pager1.PageSize = 15;

@@ -451,9 +451,9 @@ namespace BridaLin.BidMaker.UI
             {
                 // The record index is 1-based and becomes a row handle by subtracting 1. Indexes
                 // outside the loaded rows fall through to MoveType.
-                if ((e._intRecordIndex > 0) && (e._intRecordIndex <= gridView2.RowCount))
+                if ((e.RecordIndex > 0) && (e.RecordIndex <= gridView2.RowCount))
                 {
-                    gridView2.FocusedRowHandle = e._intRecordIndex - 1;
+                    gridView2.FocusedRowHandle = e.RecordIndex - 1;
                 }
                 else if (!String.IsNullOrEmpty(e.MoveType))
                 {
@@ -475,7 +475,7 @@ namespace BridaLin.BidMaker.UI
                     }
                     else
                     {
-                        gridView2.FocusedRowHandle = e._intRecordIndex - 1;
+                        gridView2.FocusedRowHandle = e.RecordIndex - 1;
                     }
                 }
             }
@@ -574,7 +574,7 @@ namespace BridaLin.BidMaker.UI
             gridControl1.Tag = LstBid;
             pager1.bindingSource.DataSource = LstBid;
             pager1.bindingNavigator.BindingSource = pager1.bindingSource;
-            pager1.NMax = totalNum;
+            pager1.RecordCount = totalNum;
 
             colProjectNum.BestFit();
             colBidSectionNum.BestFit();

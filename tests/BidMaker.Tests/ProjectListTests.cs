@@ -37,7 +37,7 @@ namespace BidMaker.Tests
             {
                 Pager pager = Field<Pager>(list, "pager1");
                 Assert.Equal(15, Rows(list).Count);
-                total = pager.NMax;
+                total = pager.RecordCount;
                 firstSection = Rows(list)[0].BidSectionID;
 
                 Call(pager, typeof(Pager), "btnNext_Click", null, EventArgs.Empty);
