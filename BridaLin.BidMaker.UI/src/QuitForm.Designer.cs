@@ -21,7 +21,7 @@ namespace BridaLin.BidMaker.UI
             this.textBox = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.pnlTitle = new System.Windows.Forms.Panel();
-            this.lblTiele = new System.Windows.Forms.Label();
+            this.lblTitle = new System.Windows.Forms.Label();
             this.Certain = new BridaLin.Base.Utility.SubmitButton();
             this.btnCancel = new BridaLin.Base.Utility.RoundBorderButton();
             this.pnlForm.SuspendLayout();
@@ -91,7 +91,7 @@ namespace BridaLin.BidMaker.UI
             // pnlTitle
             // 
             this.pnlTitle.BackColor = System.Drawing.Color.FromArgb(46, 131, 255);
-            this.pnlTitle.Controls.Add(this.lblTiele);
+            this.pnlTitle.Controls.Add(this.lblTitle);
             this.pnlTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTitle.Location = new System.Drawing.Point(0, 0);
             this.pnlTitle.Name = "pnlTitle";
@@ -101,17 +101,17 @@ namespace BridaLin.BidMaker.UI
             this.pnlTitle.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pnlTitle_MouseMove);
             this.pnlTitle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pnlTitle_MouseUp);
             // 
-            // lblTiele
+            // lblTitle
             // 
-            this.lblTiele.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblTiele.Font = new System.Drawing.Font("黑体", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lblTiele.ForeColor = System.Drawing.Color.White;
-            this.lblTiele.Location = new System.Drawing.Point(5, 3);
-            this.lblTiele.Name = "lblTiele";
-            this.lblTiele.Size = new System.Drawing.Size(113, 19);
-            this.lblTiele.TabIndex = 3;
-            this.lblTiele.Text = "系统提示";
-            this.lblTiele.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblTitle.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblTitle.Font = new System.Drawing.Font("黑体", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblTitle.ForeColor = System.Drawing.Color.White;
+            this.lblTitle.Location = new System.Drawing.Point(5, 3);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.Size = new System.Drawing.Size(113, 19);
+            this.lblTitle.TabIndex = 3;
+            this.lblTitle.Text = "系统提示";
+            this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // Certain
             // 
@@ -157,7 +157,7 @@ namespace BridaLin.BidMaker.UI
         private System.Windows.Forms.Panel pnlForm;
         protected System.Windows.Forms.Panel pnlBody;
         private System.Windows.Forms.Panel pnlTitle;
-        private System.Windows.Forms.Label lblTiele;
+        private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Label textBox;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Label lblGoHomePage;

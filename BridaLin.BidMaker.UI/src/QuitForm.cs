@@ -19,7 +19,7 @@ namespace BridaLin.BidMaker.UI
         public QuitForm(string title="", string content = "", ConfirmButtonType buttonType =  ConfirmButtonType.双按钮, bool IsEvalStep = false, bool picBoxType = false,Form frm=null)
         {
             InitializeComponent();
-            this.lblTiele.Text = title;
+            this.lblTitle.Text = title;
             this.textBox.Text = content;
             switch(buttonType)
             {
