@@ -19,21 +19,21 @@ namespace BridaLin.BidMaker.UI
             InitializeComponent();
         }
 
-        public Image TitleIcpn { get; set; }
+        public Image TitleIcon { get; set; }
 
         public void HeadText(string title, bool IsShowIcon = true)
         {
             labTitle.Text = title;
-            labTitle.Image = IsShowIcon ? TitleIcpn : null;
+            labTitle.Image = IsShowIcon ? TitleIcon : null;
             labTitle.ImageAlign = ContentAlignment.MiddleLeft;
         }
 
         /// <summary>
-        /// Each element of al must be a DictionaryEntry. Key.ToString() becomes the row text and is
+        /// Each element of menuItems must be a DictionaryEntry. Key.ToString() becomes the row text and is
         /// what ChoseItem matches. Value is what ClickAction receives. Every call rebuilds the list
         /// from scratch.
         /// </summary>
-        public void Init(OperationMenuType emStep, ArrayList al, bool IsSelect = true, bool IsNeedAll = false)
+        public void Init(OperationMenuType emStep, ArrayList menuItems, bool IsSelect = true, bool IsNeedAll = false)
         {
             for (int i = pnlTopSub.Controls.Count - 1; i >= 0; i--)
             {
@@ -43,17 +43,17 @@ namespace BridaLin.BidMaker.UI
             pnlTopSub.Controls.Clear();
 
             // With the download button on, every row shifts down 30 px to clear it.
-            int temp = 0;
+            int topOffset = 0;
             if (IsNeedAll)
             {
-                temp = 30;
+                topOffset = 30;
                 InitDownbtn();
 
             }
 
             int SpaceHeight = 32;
             // 添加循环
-            for (int i = 0; i < al.Count; i++)
+            for (int i = 0; i < menuItems.Count; i++)
             {
                 PictureBox picIcon = new PictureBox();
                 picIcon.Size = new Size(16, 17);
@@ -62,14 +62,14 @@ namespace BridaLin.BidMaker.UI
                 pnlTopSub.Controls.Add(picIcon);
                 // Rows are 32 px apart. With the button, row 2's icon sits at 20 + 2*32 + 30 =
                 // 114.
-                picIcon.Location = new Point(20, 20 + i * SpaceHeight + temp);
+                picIcon.Location = new Point(20, 20 + i * SpaceHeight + topOffset);
                 // The icon carries the Key, so ChoseItem finds it by the same string as its label.
-                picIcon.Tag = ((DictionaryEntry)al[i]).Key;
+                picIcon.Tag = ((DictionaryEntry)menuItems[i]).Key;
 
                 Label lab = new Label();
                 lab.AutoSize = true;
-                lab.Text = ((DictionaryEntry)al[i]).Key.ToString();
-                lab.Tag = ((DictionaryEntry)al[i]).Value;
+                lab.Text = ((DictionaryEntry)menuItems[i]).Key.ToString();
+                lab.Tag = ((DictionaryEntry)menuItems[i]).Value;
                 lab.ForeColor = Color.Black;
                 lab.Font = new Font("宋体", 9.5F);
                 toolTip1.SetToolTip(lab, lab.Text);
@@ -104,14 +104,14 @@ namespace BridaLin.BidMaker.UI
                 };
                 lab.Cursor = Cursors.Hand;
 
-                if (i < al.Count - 1)
+                if (i < menuItems.Count - 1)
                 {
                     // A 1 px line links this icon to the next one. No line follows the last row.
-                    Panel pnlQua = new Panel();
-                    pnlQua.Size = new Size(1, 18);
-                    pnlQua.BackColor = Color.FromArgb(199, 203, 212);
-                    pnlTopSub.Controls.Add(pnlQua);
-                    pnlQua.Location = new Point(27, 35 + i * SpaceHeight + temp);
+                    Panel pnlLine = new Panel();
+                    pnlLine.Size = new Size(1, 18);
+                    pnlLine.BackColor = Color.FromArgb(199, 203, 212);
+                    pnlTopSub.Controls.Add(pnlLine);
+                    pnlLine.Location = new Point(27, 35 + i * SpaceHeight + topOffset);
                 }
 
                 // Highlights the first row without raising ClickAction.
@@ -127,7 +127,7 @@ namespace BridaLin.BidMaker.UI
             }
 
             // Three rows with the button give 20 + 3*32 + 30 = 146.
-            pnlTopSub.Height = 20 + al.Count * SpaceHeight + temp;
+            pnlTopSub.Height = 20 + menuItems.Count * SpaceHeight + topOffset;
         }
 
         private void lblDownAllFile_Click(object sender, EventArgs e)
@@ -154,21 +154,21 @@ namespace BridaLin.BidMaker.UI
             {
                 if (item is Label)
                 {
-                    Label lab1 = (Label)item;
-                    if (lab1.Text != key) continue;
-                    lab1.Enabled = false;
+                    Label label = (Label)item;
+                    if (label.Text != key) continue;
+                    label.Enabled = false;
 
-                    _lab = lab1;
-                    lab1.ForeColor = Color.FromArgb(255, 108, 38);
+                    _lab = label;
+                    label.ForeColor = Color.FromArgb(255, 108, 38);
 
-                    lab1.Enabled = true;
+                    label.Enabled = true;
                 }
                 else if (item is PictureBox)
                 {
-                    PictureBox pic1 = (PictureBox)item;
-                    if (pic1.Tag.ToString() != key) continue;
-                    _picBox = pic1;
-                    pic1.Image = BridaLin.BidMaker.UI.Properties.Resources.processing;
+                    PictureBox pic = (PictureBox)item;
+                    if (pic.Tag.ToString() != key) continue;
+                    _picBox = pic;
+                    pic.Image = BridaLin.BidMaker.UI.Properties.Resources.processing;
                 }
             }
         }

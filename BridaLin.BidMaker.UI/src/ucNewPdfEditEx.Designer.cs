@@ -79,7 +79,7 @@ namespace BridaLin.BidMaker.UI
             this.myucLeft1.Name = "myucLeft1";
             this.myucLeft1.Size = new System.Drawing.Size(230, 126);
             this.myucLeft1.TabIndex = 0;
-            this.myucLeft1.TitleIcpn = null;
+            this.myucLeft1.TitleIcon = null;
             // 
             // pnlMain
             // 
