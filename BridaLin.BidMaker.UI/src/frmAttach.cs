@@ -19,7 +19,7 @@ namespace BridaLin.BidMaker.UI
             }
         }
 
-        public List<string> lsAtt
+        public List<string> Attachments
         {
             get
             {

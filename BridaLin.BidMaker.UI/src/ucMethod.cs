@@ -333,7 +333,7 @@ namespace BridaLin.BidMaker.UI
                 // for an item with no prior response.
                 response.ItemID = ID;
                 response.StepID = StepVM.StepID;
-                response.lsAttach = frm.lsAtt;
+                response.lsAttach = frm.Attachments;
                 response.BidderID = GlobalVariableEx.CurrentUser.Companyid;
                 XMLHelp.SaveToXML(xmlPath, lstResponse);
             }
