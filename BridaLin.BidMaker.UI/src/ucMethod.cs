@@ -24,10 +24,10 @@ namespace BridaLin.BidMaker.UI
         private EvalStepVM StepVM = null;
 
 
-        public ucMethod(EvalStepVM _StepVM)
+        public ucMethod(EvalStepVM stepVM)
         {
             InitializeComponent();
-            StepVM = _StepVM;
+            StepVM = stepVM;
             LoadList();
         }
 
@@ -142,41 +142,41 @@ namespace BridaLin.BidMaker.UI
             gridView.RowHeight = 30;
             gridView.IndicatorWidth = 40;
 
-            GridBand BandFirst = CreateGridBand("评审项");
-            gridView.Bands.Add(BandFirst);
+            GridBand firstBand = CreateGridBand("评审项");
+            gridView.Bands.Add(firstBand);
 
 
-            int columIndex = 0;
+            int columnIndex = 0;
             foreach (DataColumn item in dtData.Columns)
             {
-                BandedGridColumn colFileName = new BandedGridColumn();
-                colFileName.FieldName = item.ColumnName;
-                colFileName.Caption = item.ColumnName;
-                colFileName.Visible = true;
-                colFileName.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
-                colFileName.ColumnEdit = new RepositoryItemMemoEdit();
-                colFileName.AppearanceHeader.TextOptions.WordWrap = WordWrap.Wrap;
-                colFileName.AppearanceCell.TextOptions.WordWrap = WordWrap.Wrap;
-                colFileName.OptionsColumn.AllowEdit = false;
-                gridView.Columns.Add(colFileName);
+                BandedGridColumn column = new BandedGridColumn();
+                column.FieldName = item.ColumnName;
+                column.Caption = item.ColumnName;
+                column.Visible = true;
+                column.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
+                column.ColumnEdit = new RepositoryItemMemoEdit();
+                column.AppearanceHeader.TextOptions.WordWrap = WordWrap.Wrap;
+                column.AppearanceCell.TextOptions.WordWrap = WordWrap.Wrap;
+                column.OptionsColumn.AllowEdit = false;
+                gridView.Columns.Add(column);
                 // Columns up to index merge equal adjacent values vertically, since AllowCellMerge
                 // is on. Each later column sits alone in a narrow band named after it and never
                 // merges.
-                if (columIndex <= index)
+                if (columnIndex <= index)
                 {
-                    BandFirst.Columns.Add(colFileName);
-                    colFileName.OptionsColumn.AllowMerge = DefaultBoolean.True;
+                    firstBand.Columns.Add(column);
+                    column.OptionsColumn.AllowMerge = DefaultBoolean.True;
                 }
                 else
                 {
                     //新建GridBand
                     GridBand band = CreateGridBand(item.ColumnName);
-                    band.Columns.Add(colFileName);
+                    band.Columns.Add(column);
                     gridView.Bands.Add(band);
-                    colFileName.OptionsColumn.AllowMerge = DefaultBoolean.False;
-                    colFileName.Width = 25;
+                    column.OptionsColumn.AllowMerge = DefaultBoolean.False;
+                    column.Width = 25;
                 }
-                columIndex++;
+                columnIndex++;
             }
 
             gridControl.MainView = gridView;
@@ -194,19 +194,19 @@ namespace BridaLin.BidMaker.UI
         /// </summary>
         /// <param name="gridView"></param>
         /// <param name="gridc"></param>
-        private void CreateLastBand(BandedGridView gridView, GridControl gridc)
+        private void CreateLastBand(BandedGridView gridView, GridControl gridControl)
         {
-            BandedGridColumn colFileName = new BandedGridColumn();
-            colFileName.Visible = true;
-            colFileName.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
-            colFileName.ColumnEdit = new RepositoryItemMemoEdit();
-            colFileName.AppearanceHeader.TextOptions.WordWrap = WordWrap.Wrap;
-            colFileName.AppearanceCell.TextOptions.WordWrap = WordWrap.Wrap;
-            colFileName.OptionsColumn.AllowEdit = false;
-            colFileName.Width = 30;
-            colFileName.FieldName = "Memo";
+            BandedGridColumn memoColumn = new BandedGridColumn();
+            memoColumn.Visible = true;
+            memoColumn.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
+            memoColumn.ColumnEdit = new RepositoryItemMemoEdit();
+            memoColumn.AppearanceHeader.TextOptions.WordWrap = WordWrap.Wrap;
+            memoColumn.AppearanceCell.TextOptions.WordWrap = WordWrap.Wrap;
+            memoColumn.OptionsColumn.AllowEdit = false;
+            memoColumn.Width = 30;
+            memoColumn.FieldName = "Memo";
             GridBand band = CreateGridBand("备注");
-            band.Columns.Add(colFileName);
+            band.Columns.Add(memoColumn);
             gridView.Bands.Add(band);
         }
 
@@ -214,51 +214,51 @@ namespace BridaLin.BidMaker.UI
         /// 创建操作Band
         /// </summary>
         /// <param name="gridView"></param>
-        /// <param name="gridc"></param>
-        private void CreateOprateBand(BandedGridView gridView, GridControl gridc)
+        /// <param name="gridControl"></param>
+        private void CreateOperateBand(BandedGridView gridView, GridControl gridControl)
         {
             //不回应
-            BandedGridColumn hideCSSCol = new BandedGridColumn();
-            hideCSSCol.Visible = true;
+            BandedGridColumn spacerColumn = new BandedGridColumn();
+            spacerColumn.Visible = true;
             //新建列
-            BandedGridColumn hideCSSCol1 = new BandedGridColumn();
-            hideCSSCol1.Visible = true;
+            BandedGridColumn noResponseColumn = new BandedGridColumn();
+            noResponseColumn.Visible = true;
             //创建按钮
-            RepositoryItemHyperLinkEdit HiddenCSSbutton = new RepositoryItemHyperLinkEdit();
-            HiddenCSSbutton.NullText = "不响应";
+            RepositoryItemHyperLinkEdit noResponseLink = new RepositoryItemHyperLinkEdit();
+            noResponseLink.NullText = "不响应";
             //点击处理程序
-            HiddenCSSbutton.Click += (a, b) =>
+            noResponseLink.Click += (a, b) =>
             {
                 NoResponse(gridView);
             };
-            gridc.RepositoryItems.Add(HiddenCSSbutton);
-            hideCSSCol1.ColumnEdit = HiddenCSSbutton;
-            hideCSSCol1.OptionsColumn.AllowMerge = DefaultBoolean.False;
-            hideCSSCol1.Width = 20;
-            gridView.Columns.Add(hideCSSCol1);
+            gridControl.RepositoryItems.Add(noResponseLink);
+            noResponseColumn.ColumnEdit = noResponseLink;
+            noResponseColumn.OptionsColumn.AllowMerge = DefaultBoolean.False;
+            noResponseColumn.Width = 20;
+            gridView.Columns.Add(noResponseColumn);
             //附件
-            BandedGridColumn Att1 = new BandedGridColumn();
-            Att1.Visible = true;
+            BandedGridColumn attachColumn = new BandedGridColumn();
+            attachColumn.Visible = true;
             //创建按钮
-            RepositoryItemHyperLinkEdit Att = new RepositoryItemHyperLinkEdit();
-            Att.NullText = "附件";
+            RepositoryItemHyperLinkEdit attachLink = new RepositoryItemHyperLinkEdit();
+            attachLink.NullText = "附件";
             //点击处理程序
-            Att.Click += (a, b) =>
+            attachLink.Click += (a, b) =>
             {
                 Attach(gridView);
             };
-            gridc.RepositoryItems.Add(Att);
-            Att1.ColumnEdit = Att;
-            Att1.OptionsColumn.AllowMerge = DefaultBoolean.False;
-            Att1.Width = 20;
-            gridView.Columns.Add(Att1);
+            gridControl.RepositoryItems.Add(attachLink);
+            attachColumn.ColumnEdit = attachLink;
+            attachColumn.OptionsColumn.AllowMerge = DefaultBoolean.False;
+            attachColumn.Width = 20;
+            gridView.Columns.Add(attachColumn);
             //新建GridBand
-            GridBand bandCSS = CreateGridBand("操作");
-            bandCSS.Columns.Add(hideCSSCol);
-            bandCSS.Columns.Add(hideCSSCol1);
-            bandCSS.Columns.Add(Att1);
-            bandCSS.Width = 60;
-            gridView.Bands.Add(bandCSS);
+            GridBand operateBand = CreateGridBand("操作");
+            operateBand.Columns.Add(spacerColumn);
+            operateBand.Columns.Add(noResponseColumn);
+            operateBand.Columns.Add(attachColumn);
+            operateBand.Width = 60;
+            gridView.Bands.Add(operateBand);
         }
 
         /// <summary>
@@ -344,15 +344,15 @@ namespace BridaLin.BidMaker.UI
         /// </summary>
         /// <param name="Caption"></param>
         /// <returns></returns>
-        private GridBand CreateGridBand(string Caption)
+        private GridBand CreateGridBand(string caption)
         {
-            GridBand BandFirst = new GridBand();
-            BandFirst.AppearanceHeader.ForeColor = Color.DodgerBlue;
-            BandFirst.AppearanceHeader.Options.UseForeColor = true;
-            BandFirst.AppearanceHeader.Options.UseTextOptions = true;
-            BandFirst.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
-            BandFirst.Caption = Caption;
-            return BandFirst;
+            GridBand band = new GridBand();
+            band.AppearanceHeader.ForeColor = Color.DodgerBlue;
+            band.AppearanceHeader.Options.UseForeColor = true;
+            band.AppearanceHeader.Options.UseTextOptions = true;
+            band.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
+            band.Caption = caption;
+            return band;
         }
 
         /// <summary>
@@ -362,10 +362,10 @@ namespace BridaLin.BidMaker.UI
         private void CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
             BandedGridView view = sender as BandedGridView;
-            // Red text on white marks a non-response. aHot gives black text on white for a
-            // recorded response.
-            AppearanceDefault aPolar = new AppearanceDefault(Color.Red, Color.White, Color.Empty, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
-            AppearanceDefault aHot = new AppearanceDefault(Color.Black, Color.White, Color.Empty, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
+            // Red text on white marks a non-response. responseAppearance gives black text on white
+            // for a recorded response.
+            AppearanceDefault noResponseAppearance = new AppearanceDefault(Color.Red, Color.White, Color.Empty, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
+            AppearanceDefault responseAppearance = new AppearanceDefault(Color.Black, Color.White, Color.Empty, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
             if (e.Column.FieldName == "Memo")
             {
                 // The XML file is reread on every paint of a Memo cell, so changes saved by
@@ -383,13 +383,13 @@ namespace BridaLin.BidMaker.UI
                     // and text.
                     if (lst.FirstOrDefault().bResponse)
                     {
-                        AppearanceHelper.Apply(e.Appearance, aHot);
+                        AppearanceHelper.Apply(e.Appearance, responseAppearance);
                         e.DisplayText = lst.FirstOrDefault().Book;
                     }
                     else
                     {
                         e.DisplayText = lst.FirstOrDefault().Reason;
-                        AppearanceHelper.Apply(e.Appearance, aPolar);
+                        AppearanceHelper.Apply(e.Appearance, noResponseAppearance);
                     }
                 }
             }
