@@ -67,20 +67,20 @@ namespace BridaLin.BidMaker.UI
                 {
                     lstModel = XMLHelp.LoadFromXml<List<OpenListResultVM>>(bidResultPath);
                 }
-                OpeningList ol = XMLHelp.LoadFromXml<OpeningList>(bidItemPath);
+                OpeningList openingList = XMLHelp.LoadFromXml<OpeningList>(bidItemPath);
 
 
                 // The unit falls back to 元 whenever OpenList.xml exists, before the null check, so
                 // a list without QuoteUnit does not inherit an earlier section's unit.
                 GlobalVariableEx.CurrentBidsection.Unit = "元";
                 this.lblUnit.Text = "元";
-                if (ol == null)
+                if (openingList == null)
                     return;
 
-                if (!string.IsNullOrEmpty(ol.QuoteUnit))
+                if (!string.IsNullOrEmpty(openingList.QuoteUnit))
                 {
-                    GlobalVariableEx.CurrentBidsection.Unit = ol.QuoteUnit;
-                    this.lblUnit.Text = ol.QuoteUnit;
+                    GlobalVariableEx.CurrentBidsection.Unit = openingList.QuoteUnit;
+                    this.lblUnit.Text = openingList.QuoteUnit;
                 }
                 DataTable dt = new DataTable();
                 DataColumn col = new DataColumn();
@@ -95,20 +95,20 @@ namespace BridaLin.BidMaker.UI
                 col.ColumnName = "Values";
                 col.Caption = "内容/值";
                 dt.Columns.Add(col);
-                foreach (var item in ol.BidItems)
+                foreach (var item in openingList.BidItems)
                 {
                     string strValue = string.Empty;
                     // Saved entries keep the field name in FieldID and the field id in
                     // RealFieldID, so this match is by name. An item with no saved answer shows an
                     // empty cell.
-                    OpenListResultVM kt = lstModel.Where(r => r.FieldID == item.FieldName).FirstOrDefault();
-                    if (kt == null)
+                    OpenListResultVM savedResult = lstModel.Where(r => r.FieldID == item.FieldName).FirstOrDefault();
+                    if (savedResult == null)
                     {
                         strValue = string.Empty;
                     }
                     else
                     {
-                        strValue = kt.Value;
+                        strValue = savedResult.Value;
                     }
 
                     DataRow dr = dt.NewRow();
@@ -133,7 +133,7 @@ namespace BridaLin.BidMaker.UI
             gridView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             // This clone only defines which columns are built. FieldID is removed from it so it is
             // not shown, but it stays in dt so the save handler can read it.
-            DataTable leftData = dt.Clone();
+            DataTable shownColumns = dt.Clone();
             gridView.CellValueChanged += (obj, e) =>
             {
                 List<OpenListResultVM> lstModel = new List<OpenListResultVM>();
@@ -146,11 +146,10 @@ namespace BridaLin.BidMaker.UI
                 if (!File.Exists(OpenListPath))
                     return;
 
-                OpeningList ol = XMLHelp.LoadFromXml<OpeningList>(OpenListPath);
+                OpeningList openingList = XMLHelp.LoadFromXml<OpeningList>(OpenListPath);
 
 
 
-                ArrayList arrList = new ArrayList();
                 // RowHandle is used directly as a DataTable row index. This only holds while the
                 // view shows rows in table order, with no sorting or filtering.
                 DataRow dr = dtSource.Rows[rowIndex];
@@ -165,11 +164,11 @@ namespace BridaLin.BidMaker.UI
                     OpenListResultVM model = lst.Where(item => item.RealFieldID == FieldID).FirstOrDefault();
                     if(model==null)
                     {
-                        OpenListResultVM mv = new OpenListResultVM();
-                        mv.FieldID = FieldName;
-                        mv.Value = strValue;
-                        mv.RealFieldID = FieldID;
-                        lst.Add(mv);
+                        OpenListResultVM newResult = new OpenListResultVM();
+                        newResult.FieldID = FieldName;
+                        newResult.Value = strValue;
+                        newResult.RealFieldID = FieldID;
+                        lst.Add(newResult);
                     }
                     else
                     {
@@ -187,12 +186,12 @@ namespace BridaLin.BidMaker.UI
                 else
                 {
                     // When no result file exists yet, the new file holds only the edited field.
-                    OpenListResultVM mv = new OpenListResultVM();
-                    mv.FieldID = FieldName;
-                    mv.Value = strValue;
-                    mv.RealFieldID = FieldID;
-                    mv.BidderID = GlobalVariableEx.CurrentUser.Companyid;
-                    lstModel.Add(mv);
+                    OpenListResultVM newResult = new OpenListResultVM();
+                    newResult.FieldID = FieldName;
+                    newResult.Value = strValue;
+                    newResult.RealFieldID = FieldID;
+                    newResult.BidderID = GlobalVariableEx.CurrentUser.Companyid;
+                    lstModel.Add(newResult);
                     XMLHelp.SaveToXML(OpenListResultPath, lstModel);
                 }
             };
@@ -226,10 +225,10 @@ namespace BridaLin.BidMaker.UI
             gridView.RowHeight = 30;
             gridView.IndicatorWidth = 40;
             gridView.Appearance.BandPanel.Font = new Font("微软雅黑", 10.5f);
-            if(leftData.Columns.Contains("FieldID"))
-                leftData.Columns.Remove("FieldID");
+            if(shownColumns.Columns.Contains("FieldID"))
+                shownColumns.Columns.Remove("FieldID");
             // Bound columns.
-            foreach (DataColumn column in leftData.Columns)
+            foreach (DataColumn column in shownColumns.Columns)
             {
                 DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn col = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
                 col.AppearanceCell.Font = new System.Drawing.Font("微软雅黑", 9.5F, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -278,13 +277,13 @@ namespace BridaLin.BidMaker.UI
         // Create bands.
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand CreateGridBand(string Caption)
         {
-            DevExpress.XtraGrid.Views.BandedGrid.GridBand ret_val = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            ret_val.AppearanceHeader.ForeColor = System.Drawing.Color.FromArgb(0x6b, 0x6b, 0x6b);
-            ret_val.AppearanceHeader.Options.UseForeColor = true;
-            ret_val.AppearanceHeader.Options.UseTextOptions = true;
-            ret_val.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ret_val.Caption = Caption;
-            return ret_val;
+            DevExpress.XtraGrid.Views.BandedGrid.GridBand band = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            band.AppearanceHeader.ForeColor = System.Drawing.Color.FromArgb(0x6b, 0x6b, 0x6b);
+            band.AppearanceHeader.Options.UseForeColor = true;
+            band.AppearanceHeader.Options.UseTextOptions = true;
+            band.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            band.Caption = Caption;
+            return band;
         }
 
         protected override void Dispose(bool disposing)
