@@ -16,50 +16,50 @@ namespace BridaLin.BidMaker.UI
             InitializeComponent();
         }
 
-        public ucNodePage(List<SystemNodeVM> _lstNode)
+        public ucNodePage(List<SystemNodeVM> lstNode)
         {
             InitializeComponent();
 
             this.Load += (s, e) =>
             {
-                InitSystemNode(_lstNode);
+                InitSystemNode(lstNode);
             };
         }
 
         /// <summary>
         /// 初始化节点
         /// </summary>
-        /// <param name="_lstNode"></param>
-        private void InitSystemNode(List<SystemNodeVM> _lstNode)
+        /// <param name="lstNode"></param>
+        private void InitSystemNode(List<SystemNodeVM> lstNode)
         {
             try
             {
                 int index = 1;
                 this.Width = 0;
-                foreach (var _n in _lstNode)
+                foreach (var nodeVM in lstNode)
                 {
                     // 创建节点 
                     UINode node = null;
                     if (index == 1)
                     {
-                        node = new UINode(_n.SysNodeName, false, true);
+                        node = new UINode(nodeVM.SysNodeName, false, true);
                     }
-                    else if (index == _lstNode.Count)
+                    else if (index == lstNode.Count)
                     {
-                        node = new UINode(_n.SysNodeName, true,false);
+                        node = new UINode(nodeVM.SysNodeName, true,false);
                     }
                     else
                     {
-                        node = new UINode(_n.SysNodeName, true,true );
+                        node = new UINode(nodeVM.SysNodeName, true,true );
                     }
-                    node.Tag = _n;
-                    node.UpdateNodeStage(_n.SysNodeState);
+                    node.Tag = nodeVM;
+                    node.UpdateNodeStage(nodeVM.SysNodeState);
 
                     flowLayoutPanel1.Controls.Add(node);
 
                     this.Width += node.Width;
                     node.ClientEvent += node_ClientEvent;
-                    node.AccessibleDescription = _n.ID;
+                    node.AccessibleDescription = nodeVM.ID;
                     index += 1;
                 }
             }
@@ -116,18 +116,18 @@ namespace BridaLin.BidMaker.UI
         public void ClickOneNode(SystemNodeVM nodevm)
         {
             if (nodevm == null) return;
-            UINode _uiNode = null;
+            UINode uiNode = null;
             foreach (UINode node in flowLayoutPanel1.Controls)
             {
                 if (node.AccessibleDescription == nodevm.ID)
                 {
-                    _uiNode = node;
+                    uiNode = node;
                     break;
                 }
             }
-            if (_uiNode == null) return;
+            if (uiNode == null) return;
 
-            node_ClientEvent(_uiNode, null);
+            node_ClientEvent(uiNode, null);
         }
     }
 }
