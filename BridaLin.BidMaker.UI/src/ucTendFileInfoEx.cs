@@ -118,7 +118,7 @@ namespace BridaLin.BidMaker.UI
                 LogHelper.WriteException(ex);
             }
         }
-        private void DoAction(OperationMenuType Step, object key)
+        private void DoAction(OperationMenuType menuType, object key)
         {
             try
             {
@@ -136,9 +136,9 @@ namespace BridaLin.BidMaker.UI
                     {
                         if (step.StepID == key.ToString())
                         {
-                            ucMethod firstContent = new ucMethod(step);
-                            firstContent.Dock = DockStyle.Fill;
-                            splitContainer1.Panel2.Controls.Add(firstContent);
+                            ucMethod stepContent = new ucMethod(step);
+                            stepContent.Dock = DockStyle.Fill;
+                            splitContainer1.Panel2.Controls.Add(stepContent);
                             break;
                         }
                     }
@@ -184,7 +184,7 @@ namespace BridaLin.BidMaker.UI
             try
             {
                 this.Dock = DockStyle.Fill;
-                ArrayList al = new ArrayList();
+                ArrayList steps = new ArrayList();
                 // Loads lazily when FirstLoad has not already filled the method.
                 if (method == null)
                 {
@@ -201,11 +201,11 @@ namespace BridaLin.BidMaker.UI
                         // at once.
                         if (step.StepType == (int)StepType.FirValReview || step.StepType == (int)StepType.BidLevelScore)
                         {
-                            DictionaryEntry de;
-                            de = new DictionaryEntry();
-                            de.Key = step.StepName;
-                            de.Value = step.StepID;
-                            al.Add(de);
+                            DictionaryEntry entry;
+                            entry = new DictionaryEntry();
+                            entry.Key = step.StepName;
+                            entry.Value = step.StepID;
+                            steps.Add(entry);
                             if (index == 0)
                                 DoAction(OperationMenuType.EvalContentMenu, step.StepID);
                             index++;
@@ -217,7 +217,7 @@ namespace BridaLin.BidMaker.UI
                 ucLeftMenu.ClickAction -= new Action<OperationMenuType, object>(DoAction);
                 ucLeftMenu.ClickAction += new Action<OperationMenuType, object>(DoAction);
                 ucLeftMenu.HeadText("评标步骤名称", false);
-                ucLeftMenu.Init(OperationMenuType.EvalContentMenu, al, true);
+                ucLeftMenu.Init(OperationMenuType.EvalContentMenu, steps, true);
 
             }
             catch (Exception ex)
@@ -317,8 +317,8 @@ namespace BridaLin.BidMaker.UI
                     // Controls are created through SafeInvoke on the page that will hold them.
                     tpProjectInfo.SafeInvoke(() =>
                     {
-                        var temps = GetProjectInfo(lsNode);
-                        ucNewItem ucProjectInfo = new ucNewItem(temps);
+                        var projectInfo = GetProjectInfo(lsNode);
+                        ucNewItem ucProjectInfo = new ucNewItem(projectInfo);
                         ucProjectInfo.Dock = DockStyle.Top;
                         tpProjectInfo.Controls.Add(ucProjectInfo);
                         ucProjectInfo.BringToFront();
@@ -389,11 +389,11 @@ namespace BridaLin.BidMaker.UI
             {
                 // Every child of the page is used as a ucNewItem. LoadContent clears the page
                 // first, so only the one it adds is present.
-                foreach (var con in tpProjectInfo.Controls)
+                foreach (var control in tpProjectInfo.Controls)
                 {
-                    ucNewItem tb = con as ucNewItem;//强制类型转换
+                    ucNewItem item = control as ucNewItem;//强制类型转换
                     //根据区域标示为文本框赋值
-                    tb.FillTender(lsTemp);
+                    item.FillTender(lsTemp);
 
                 }
             });
@@ -461,13 +461,13 @@ namespace BridaLin.BidMaker.UI
                 String line;
                 while ((line = sr.ReadLine()) != null)
                 {
-                    string[] ar = line.ToString().Split('=');
+                    string[] parts = line.Split('=');
 
-                    if (ar.Length == 2)
+                    if (parts.Length == 2)
                     {
-                        if (!dic.ContainsKey(ar[0].ToLower().Trim()))
+                        if (!dic.ContainsKey(parts[0].ToLower().Trim()))
                         {
-                            dic.Add(ar[0].ToLower().Trim(), ar[1].ToLower().Trim());
+                            dic.Add(parts[0].ToLower().Trim(), parts[1].ToLower().Trim());
                         }
                     }
                 }
@@ -569,8 +569,7 @@ namespace BridaLin.BidMaker.UI
                 fileDialog.FileName = Path.GetFileName(att.attPath);
                 if (fileDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
-                    string SeveFileName = fileDialog.FileName;
-                    IOHelper.CopyFileTo(att.attPath, SeveFileName);
+                    IOHelper.CopyFileTo(att.attPath, fileDialog.FileName);
                     MessageBoxWin.Show("下载成功");
                 }
             }
