@@ -227,9 +227,9 @@ namespace BridaLin.BidMaker.UI
                 // Once a non-reverted bid file is uploaded, or the status no longer contains "编制",
                 // the project is entered as it is. An updated tender file only produces a warning
                 // here and nothing is downloaded.
-                bool LstAttachmentRelationVM = CheckIsUpload();
+                bool isUploaded = CheckIsUpload();
                 //  判断是否已经上传文件,如果已经上传投标文件则直接进入项目
-                if (LstAttachmentRelationVM|| !GlobalVariableEx.CurrentProject.strBidStatus.Contains("编制"))
+                if (isUploaded|| !GlobalVariableEx.CurrentProject.strBidStatus.Contains("编制"))
                 {
                     // A null change id in the local copy never counts as an update.
                     if (bidSection!=null && bidSection.NewTenderFileChangeId != null && bidSection.NewTenderFileChangeId != GlobalVariableEx.CurrentBidsection.NewTenderFileChangeId)
@@ -242,14 +242,14 @@ namespace BridaLin.BidMaker.UI
                     return;
                 }
                 // Stays false on every path that should not raise AfterChoseProject.
-                bool LoadFile = false;
+                bool canEnter = false;
                 //如果出现文件被误删除或者文件不存在的异常情形，导致客户端无法进入项目进行重新下载
                 string bidDir = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID);
                 // A missing working folder is rebuilt from a fresh download without asking.
                 if (!Directory.Exists(bidDir))
                 {
-                    LoadFile = DownLoadTendFile(GlobalVariableEx.CurrentProject);
-                    if (!LoadFile)
+                    canEnter = DownLoadTendFile(GlobalVariableEx.CurrentProject);
+                    if (!canEnter)
                     {
                         MessageBoxWin.ShowTip("文件下载出错", ConfirmButtonType.OKOnly, this.FindForm());
                         return;
@@ -287,8 +287,8 @@ namespace BridaLin.BidMaker.UI
                             Directory.CreateDirectory(bidDir);
                         };
                         frmw.ShowDialog();
-                        LoadFile = DownLoadTendFile(GlobalVariableEx.CurrentProject);
-                        if (!LoadFile)
+                        canEnter = DownLoadTendFile(GlobalVariableEx.CurrentProject);
+                        if (!canEnter)
                         {
                             MessageBoxWin.ShowTip("文件下载出错", ConfirmButtonType.OKOnly, this.FindForm());
                             return;
@@ -307,7 +307,7 @@ namespace BridaLin.BidMaker.UI
                         DialogResult dr = im.ShowDialog(this.FindForm());
                         Result result = im.result;
                         // Result.First wipes the folder and downloads afresh. Result.Second keeps
-                        // the existing folder as it is. Any other result leaves LoadFile false, so
+                        // the existing folder as it is. Any other result leaves canEnter false, so
                         // the project is not entered.
                         if (result == Result.First)   //确认
                         {
@@ -322,8 +322,8 @@ namespace BridaLin.BidMaker.UI
                                 Directory.CreateDirectory(bidDir);
                             };
                             frmw.ShowDialog();
-                            LoadFile = DownLoadTendFile(GlobalVariableEx.CurrentProject);
-                            if (!LoadFile)
+                            canEnter = DownLoadTendFile(GlobalVariableEx.CurrentProject);
+                            if (!canEnter)
                             {
                                 MessageBoxWin.ShowTip("文件下载出错", ConfirmButtonType.OKOnly, this.FindForm());
                                 return;
@@ -340,16 +340,16 @@ namespace BridaLin.BidMaker.UI
                         }
                         else if (result == Result.Second)
                         {
-                            LoadFile = true;
+                            canEnter = true;
                         }
                         else
                         {
-                            LoadFile = false;
+                            canEnter = false;
                         }
                     }
                 }
                 
-                if (AfterChoseProject != null && LoadFile)
+                if (AfterChoseProject != null && canEnter)
                 {
                     AfterChoseProject(this, null);
                 }
@@ -488,14 +488,14 @@ namespace BridaLin.BidMaker.UI
 
         private void BindCombox()
         {
-            ArrayList AL_TemporaryCounselorInfoCode = new ArrayList
+            ArrayList searchTypes = new ArrayList
                     {
                        new DictionaryEntry("全部","0"),
                        new DictionaryEntry("未开标","1"),
                        new DictionaryEntry("今日开标","2"),
                        new DictionaryEntry("根据当前部门查询","3")
                     };
-            cmbSearch.Properties.DataSource = AL_TemporaryCounselorInfoCode;
+            cmbSearch.Properties.DataSource = searchTypes;
             cmbSearch.Properties.ShowHeader = false;
             cmbSearch.EditValue = "0";
         }
@@ -586,42 +586,42 @@ namespace BridaLin.BidMaker.UI
 
         private TenderViewModel ToTenderViewModel(BidSectionExport s)
         {
-            TenderViewModel _v = new TenderViewModel();
-            _v.BidSectionID = s.BidSectionID;
-            _v.BidSectionNum = s.BidSectionNum;
-            _v.BidSectionName = s.BidSectionName;
-            _v.OpenDate = s.OpenDate.ToString();
-            _v.ProjectName = s.ProjectName;
-            _v.ProjectNumber = s.ProjectNumber;
-            _v.TendProjectId = s.ProjectID.ToString();
-            _v.TendProjectName = s.ProjectName;
-            _v.TendProjectNo = s.ProjectNumber;
-            _v.TenderName = s.TenderName;
-            _v.Tender = s.TenderName;
-            _v.Agency = "";
-            _v.ProjectManager = "";
-            _v.OpenAddress = s.OpenAddress;
-            _v.DepositAmount = s.DepositAmount.ToString();
-            _v.BidRange = s.BidRange;
-            _v.EvalDate = s.EvalDate.ToString();
-            _v.EvalAddress = s.EvalAddress;
+            TenderViewModel vm = new TenderViewModel();
+            vm.BidSectionID = s.BidSectionID;
+            vm.BidSectionNum = s.BidSectionNum;
+            vm.BidSectionName = s.BidSectionName;
+            vm.OpenDate = s.OpenDate.ToString();
+            vm.ProjectName = s.ProjectName;
+            vm.ProjectNumber = s.ProjectNumber;
+            vm.TendProjectId = s.ProjectID.ToString();
+            vm.TendProjectName = s.ProjectName;
+            vm.TendProjectNo = s.ProjectNumber;
+            vm.TenderName = s.TenderName;
+            vm.Tender = s.TenderName;
+            vm.Agency = "";
+            vm.ProjectManager = "";
+            vm.OpenAddress = s.OpenAddress;
+            vm.DepositAmount = s.DepositAmount.ToString();
+            vm.BidRange = s.BidRange;
+            vm.EvalDate = s.EvalDate.ToString();
+            vm.EvalAddress = s.EvalAddress;
             if (s.AuditType != null)
             {
-                _v.AuditType = BindComboxEnumType<AuditType>.GetDescriptionByValue(s.AuditType.Value);
+                vm.AuditType = BindComboxEnumType<AuditType>.GetDescriptionByValue(s.AuditType.Value);
             }
 
-            _v.IsDivideNumber = "";
-            _v.ProjectType = BindComboxEnumType<ProjectType>.GetDescriptionByValue(s.ProjectType);
-            return _v;
+            vm.IsDivideNumber = "";
+            vm.ProjectType = BindComboxEnumType<ProjectType>.GetDescriptionByValue(s.ProjectType);
+            return vm;
         }
         #endregion
 
         /// <summary>
         /// 下载模板文件
         /// </summary>
-        /// <param name="_TenderProject"></param>
+        /// <param name="tenderProject"></param>
         /// <returns></returns>
-        bool DownLoadTendFile(TenderViewModel _TenderProject)
+        bool DownLoadTendFile(TenderViewModel tenderProject)
         {
             try
             {
@@ -635,11 +635,11 @@ namespace BridaLin.BidMaker.UI
                 {
                     bw.ReportProgress(1, "正在获取招标文件...");
                     AttachDto dto = new AttachDto();
-                    dto.TenderProjectID = _TenderProject.TendProjectId;
+                    dto.TenderProjectID = tenderProject.TendProjectId;
                     dto.SectionSourceID = GlobalVariableEx.CurrentBidsection.bidSectionID;
                     dto.AttFileType = (int)AttFileType.TendFile;
                     // A pre-qualification section downloads the qualification tender file instead.
-                    if (_TenderProject._ToolBidSectionDto.IsPrePart != null && _TenderProject._ToolBidSectionDto.IsPrePart == "1")
+                    if (tenderProject._ToolBidSectionDto.IsPrePart != null && tenderProject._ToolBidSectionDto.IsPrePart == "1")
                     {
                         dto.AttFileType = (int)AttFileType.QualificationTenFile;
                     }
@@ -664,10 +664,10 @@ namespace BridaLin.BidMaker.UI
                 }
                 // Only the first attachment is downloaded. It is kept as
                 // DownLoadFilePath\BidSectionID\AttViewName, overwriting an earlier copy.
-                string dir = Path.Combine(GlobalVariableEx.DownLoadFilePath, _TenderProject.BidSectionID);
+                string dir = Path.Combine(GlobalVariableEx.DownLoadFilePath, tenderProject.BidSectionID);
                 if(!Directory.Exists(dir)) Directory.CreateDirectory(dir);
                 //加密附件路径
-                string encryptPath = Path.Combine(GlobalVariableEx.DownLoadFilePath, _TenderProject.BidSectionID, lsAtt[0].AttViewName);
+                string encryptPath = Path.Combine(GlobalVariableEx.DownLoadFilePath, tenderProject.BidSectionID, lsAtt[0].AttViewName);
                 if (lsAtt != null && lsAtt.Count > 0)
                 {
                     ////下载文件
@@ -707,15 +707,15 @@ namespace BridaLin.BidMaker.UI
                             // title contains the temp file's GUID name are killed and the delete
                             // is retried. A second failure reaches the outer catch and the method
                             // returns false.
-                            System.Diagnostics.Process[] pArr = System.Diagnostics.Process.GetProcessesByName("WINWORD");
-                            for (int i = 0; i < pArr.Length; i++)
+                            System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName("WINWORD");
+                            for (int i = 0; i < processes.Length; i++)
                             {
-                                if (pArr[i].MainWindowTitle.Contains(Path.GetFileNameWithoutExtension(downLocalPath))) pArr[i].Kill();
+                                if (processes[i].MainWindowTitle.Contains(Path.GetFileNameWithoutExtension(downLocalPath))) processes[i].Kill();
                             }
-                            pArr = System.Diagnostics.Process.GetProcessesByName("wps.exe");
-                            for (int i = 0; i < pArr.Length; i++)
+                            processes = System.Diagnostics.Process.GetProcessesByName("wps.exe");
+                            for (int i = 0; i < processes.Length; i++)
                             {
-                                if (pArr[i].MainWindowTitle.Contains(Path.GetFileNameWithoutExtension(downLocalPath))) pArr[i].Kill();
+                                if (processes[i].MainWindowTitle.Contains(Path.GetFileNameWithoutExtension(downLocalPath))) processes[i].Kill();
                             }
                             File.Delete(downLocalPath);
                         }
@@ -946,14 +946,14 @@ namespace BridaLin.BidMaker.UI
 
             //复制ProjectInfo.xml文件到下载目录
             string[] xmlFiles = Directory.GetFiles(DocTempDir, "*.xml");
-            foreach (var filexml in xmlFiles)
+            foreach (var xmlFile in xmlFiles)
             {
-                IOHelper.DeleteFile(Path.Combine(docPath, Path.GetFileName(filexml)));
-                IOHelper.CopyFileTo(filexml, Path.Combine(docPath, Path.GetFileName(filexml)));
+                IOHelper.DeleteFile(Path.Combine(docPath, Path.GetFileName(xmlFile)));
+                IOHelper.CopyFileTo(xmlFile, Path.Combine(docPath, Path.GetFileName(xmlFile)));
             }
 
             //获得扩展文件
-            List<string> filePath = new List<string>();
+            List<string> docFiles = new List<string>();
             if (Directory.Exists(DocTempDir))
             {
                 DirectoryInfo theFolder = new DirectoryInfo(DocTempDir);
@@ -970,24 +970,24 @@ namespace BridaLin.BidMaker.UI
                         Directory.CreateDirectory(BidderTempChapterPath);
                     }
                     //遍历章节文件夹下的所有文件
-                    foreach (FileInfo theFiles in folder.GetFiles())
+                    foreach (FileInfo file in folder.GetFiles())
                     {
-                        IOHelper.CopyFileTo(theFiles.FullName, Path.Combine(BidderTempChapterPath, Path.GetFileName(theFiles.FullName)));
+                        IOHelper.CopyFileTo(file.FullName, Path.Combine(BidderTempChapterPath, Path.GetFileName(file.FullName)));
                     }
                     //遍历章节文件夹下的所有文件夹
-                    foreach (DirectoryInfo folder1 in folder.GetDirectories())
+                    foreach (DirectoryInfo subFolder in folder.GetDirectories())
                     {
-                        string extChapterPath = Path.Combine(docPath, Path.GetFileName(folder.FullName), Path.GetFileName(folder1.FullName));
+                        string extChapterPath = Path.Combine(docPath, Path.GetFileName(folder.FullName), Path.GetFileName(subFolder.FullName));
                         if (!Directory.Exists(extChapterPath))
                         {
                             Directory.CreateDirectory(extChapterPath);
                         }
                         //遍历章节扩展文件
-                        foreach (FileInfo theFiles in folder1.GetFiles())
+                        foreach (FileInfo file in subFolder.GetFiles())
                         {
-                            string filetargetPath = Path.Combine(extChapterPath, Path.GetFileName(theFiles.FullName));
-                            IOHelper.CopyFileTo(theFiles.FullName, filetargetPath);
-                            if (Path.GetExtension(filetargetPath).Contains(".doc")) filePath.Add(filetargetPath);
+                            string filetargetPath = Path.Combine(extChapterPath, Path.GetFileName(file.FullName));
+                            IOHelper.CopyFileTo(file.FullName, filetargetPath);
+                            if (Path.GetExtension(filetargetPath).Contains(".doc")) docFiles.Add(filetargetPath);
                         }
                     }
                 }
@@ -1043,42 +1043,41 @@ namespace BridaLin.BidMaker.UI
             if (e.Column == colOpenDate)
             {
                 string val = gridView2.GetRowCellValue(e.RowHandle, e.Column) as string;
-                DateTime r = DateTime.MinValue;
-                DateTime.TryParse(val, out r);
+                DateTime deadline = DateTime.MinValue;
+                DateTime.TryParse(val, out deadline);
                 // Values that do not parse fall back to the grid's default drawing.
-                if (r == DateTime.MinValue)//如果不为是datetime值  退出处理
+                if (deadline == DateTime.MinValue)//如果不为是datetime值  退出处理
                 {
                     return;
                 }
                 // Measured against currentDate from the last list load, so the text does not tick
                 // while the list stays open.
-                var times = r - currentDate;
-                string time = "已截止";
-                if (times.TotalSeconds > 0)//未截止
+                var remaining = deadline - currentDate;
+                string countdown = "已截止";
+                if (remaining.TotalSeconds > 0)//未截止
                 {
                     // For example, 1 day, 2 h, 3 min and 4 s left gives "还剩1天02时03分04秒". Exactly
                     // zero or less shows "已截止".
-                    time = "还剩" + times.ToString(@"d\天hh\时mm\分ss\秒");
+                    countdown = "还剩" + remaining.ToString(@"d\天hh\时mm\分ss\秒");
                 }
-                Rectangle r1 = e.Bounds;
-                string v = val + "\r\n" + time;
+                Rectangle dateBounds = e.Bounds;
                 // The label is created only to get the line height for the date text.
                 Label lbl = new Label() { Font = new System.Drawing.Font("微软雅黑", 13F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134))) };
-                lbl.Text = time;
-                r1.Height = lbl.Height;
+                lbl.Text = countdown;
+                dateBounds.Height = lbl.Height;
                 lbl.Font.Dispose();
                 lbl.Dispose();
 
-                Rectangle r2 = e.Bounds;
+                Rectangle countdownBounds = e.Bounds;
                 // The countdown is drawn 8 pixels below the top of the cell, under the date.
-                r2.Location = new Point(e.Bounds.X, r1.Y + 8);
+                countdownBounds.Location = new Point(e.Bounds.X, dateBounds.Y + 8);
 
-                e.Appearance.DrawString(e.Cache, val, r1, Brushes.Black);
-                if (time == "已截止")
+                e.Appearance.DrawString(e.Cache, val, dateBounds, Brushes.Black);
+                if (countdown == "已截止")
                 {
                     using (SolidBrush brush = new SolidBrush(Color.FromArgb(148, 147, 152)))
                     {
-                        e.Appearance.DrawString(e.Cache, time, r2, brush);
+                        e.Appearance.DrawString(e.Cache, countdown, countdownBounds, brush);
                     }
 
                 }
@@ -1086,7 +1085,7 @@ namespace BridaLin.BidMaker.UI
                 {
                     using (SolidBrush brush = new SolidBrush(Color.FromArgb(254, 102, 58)))
                     {
-                        e.Appearance.DrawString(e.Cache, time, r2, brush);
+                        e.Appearance.DrawString(e.Cache, countdown, countdownBounds, brush);
                     }
 
                 }
