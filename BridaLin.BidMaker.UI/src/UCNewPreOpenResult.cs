@@ -330,8 +330,7 @@ namespace BridaLin.BidMaker.UI
                     switch (cell.GetType().Name)
                     {
                         case "DateTime":
-                            DateTime dateValue = (DateTime)cell;//因为object类型在进行强制类型转换不能直接转换成datetime类型，所以先声明一个datetime变量
-                            builder.Write(dateValue.ToString("yyyy-MM-dd HH:mm:ss"));
+                            builder.Write(((DateTime)cell).ToString("yyyy-MM-dd HH:mm:ss"));
                             break;
                         default:
                             builder.Write(cell.ToString());
@@ -346,7 +345,7 @@ namespace BridaLin.BidMaker.UI
             return table;
         }
 
-        private void edit()
+        private void SetColumnWidths()
         {
             this.BidderName.Width = 296;
             this.UploadDescription.Width = 207;
