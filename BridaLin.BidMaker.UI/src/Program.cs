@@ -35,9 +35,9 @@ namespace BridaLin.BidMaker.UI
         [STAThread]
         static void Main(string[] args)
         {
-            bool _ret;
-            System.Threading.Mutex _mutex = new System.Threading.Mutex(true, Application.ProductName, out _ret);
-            if (!_ret)
+            bool createdNew;
+            System.Threading.Mutex mutex = new System.Threading.Mutex(true, Application.ProductName, out createdNew);
+            if (!createdNew)
             {
                 MessageBox.Show(null, "软件已运行，不能重复开启", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Application.Exit();
@@ -80,8 +80,8 @@ namespace BridaLin.BidMaker.UI
                     {
                         if (System.IO.File.Exists(filePath.Replace("_New.exe", ".exe")))
                         {
-                            System.Diagnostics.Process[] p = System.Diagnostics.Process.GetProcessesByName("AutoUpdate");
-                            foreach (var item in p)
+                            System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName("AutoUpdate");
+                            foreach (var item in processes)
                             {
                                 item.Kill();
                             }
@@ -94,8 +94,8 @@ namespace BridaLin.BidMaker.UI
                     {
                         if (System.IO.File.Exists(filePath.Replace("_New.exe", ".exe")))
                         {
-                            System.Diagnostics.Process[] p = System.Diagnostics.Process.GetProcessesByName("valberix");
-                            foreach (var item in p)
+                            System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName("valberix");
+                            foreach (var item in processes)
                             {
                                 item.Kill();
                             }
@@ -144,11 +144,11 @@ namespace BridaLin.BidMaker.UI
                 }
                 else
                 {
-                    ProcessStartInfo _proc = new ProcessStartInfo();
-                    _proc.FileName = Application.ExecutablePath;
-                    _proc.Arguments = string.Join(" ", args);
-                    _proc.Verb = "runas";
-                    Process.Start(_proc);
+                    ProcessStartInfo startInfo = new ProcessStartInfo();
+                    startInfo.FileName = Application.ExecutablePath;
+                    startInfo.Arguments = string.Join(" ", args);
+                    startInfo.Verb = "runas";
+                    Process.Start(startInfo);
                     Application.Exit();
                 }
             }
@@ -156,7 +156,7 @@ namespace BridaLin.BidMaker.UI
             {
                 CSharp.Common.LogManager.Instance.Log(ex);
             }
-            GC.KeepAlive(_mutex);
+            GC.KeepAlive(mutex);
         }
 
         public static bool CheckUpdate()
@@ -164,22 +164,22 @@ namespace BridaLin.BidMaker.UI
             XmlFiles xmlFile;
             string xmlName = System.IO.Path.Combine(Application.StartupPath, "UpdateList.xml");
 
-            string XVersion = string.Empty;
-            string XUpdateAddress = string.Empty;
+            string localVersion = string.Empty;
+            string updateAddress = string.Empty;
 
             try
             {
                 xmlFile = new XmlFiles(xmlName);
 
-                XVersion = xmlFile.GetNodeValue("//Application//Version");
-                XUpdateAddress = xmlFile.GetNodeValue("//Updater//Url");
+                localVersion = xmlFile.GetNodeValue("//Application//Version");
+                updateAddress = xmlFile.GetNodeValue("//Updater//Url");
             }
             catch
             {
                 MessageBox.Show("自动更新配置文件出错!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            return IsLastVersionApplication(XVersion, XUpdateAddress);
+            return IsLastVersionApplication(localVersion, updateAddress);
         }
 
         /// <summary>
@@ -190,20 +190,20 @@ namespace BridaLin.BidMaker.UI
         /// <returns></returns>
         public static bool IsLastVersionApplication(string currentVersion, string UrlAddr)
         {
-            bool flag;
+            bool isLatest;
             try
             {
-                string sTemp = string.Empty;
+                string serverListXml = string.Empty;
                 using (System.Net.WebClient wc = new System.Net.WebClient())
                 {
                     wc.Encoding = System.Text.Encoding.GetEncoding("gb2312");
                     string url = UrlAddr + "/UpdateList.xml";
-                    sTemp = wc.DownloadString(url);
+                    serverListXml = wc.DownloadString(url);
                 }
 
-                XmlFiles _files = new XmlFiles();
-                _files.LoadXMLString(sTemp);
-                string serverName = _files.GetNodeValue("//Application//EntryPoint");
+                XmlFiles serverList = new XmlFiles();
+                serverList.LoadXMLString(serverListXml);
+                string serverName = serverList.GetNodeValue("//Application//EntryPoint");
                 if (!serverName.Contains("投标工具"))
                 {
                     return false;
@@ -211,11 +211,11 @@ namespace BridaLin.BidMaker.UI
                 else
                 {
                     List<string> lstVersion = new List<string>();
-                    var xNodes = _files.GetNodeList("AutoUpdater/Versions");
-                    string maxVersion = _files.GetNodeValue("AutoUpdater/Application/Version");
-                    for (int ini = 0; ini < xNodes.Count; ini++)
+                    var xNodes = serverList.GetNodeList("AutoUpdater/Versions");
+                    string maxVersion = serverList.GetNodeValue("AutoUpdater/Application/Version");
+                    for (int i = 0; i < xNodes.Count; i++)
                     {
-                        string nodeVersion = xNodes.Item(ini).Attributes["Ver"].Value.Trim();
+                        string nodeVersion = xNodes.Item(i).Attributes["Ver"].Value.Trim();
                         if (string.IsNullOrEmpty(maxVersion) || new Version(nodeVersion).CompareTo(new Version(maxVersion)) > 0)
                         {
                             lstVersion.Add(nodeVersion);
@@ -224,20 +224,20 @@ namespace BridaLin.BidMaker.UI
                     string version = lstVersion.OrderByDescending(l => new Version(l)).FirstOrDefault();
                     if (currentVersion == version)
                     {
-                        flag = true;
+                        isLatest = true;
                     }
                     else
                     {
-                        flag = false;
+                        isLatest = false;
                     }
                 }
             }
             catch(Exception ex)
             {
                 LogHelper.WriteException(ex);
-                flag = false;
+                isLatest = false;
             }
-            return flag;
+            return isLatest;
         }
 
         /// <summary>
