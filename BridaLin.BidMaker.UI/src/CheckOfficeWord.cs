@@ -18,7 +18,7 @@ namespace BridaLin.BidMaker.UI
                 using (RegistryKey doc97 = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\FileExts\\.doc\\OpenWithList")) //doc2003及以下版本
                 using (RegistryKey doc2007 = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\FileExts\\.docx\\OpenWithList")) //doc2007及以上版本
                 {
-                    string AppName = string.Empty;
+                    string mruList = string.Empty;
                     // Both the .doc and .docx keys must exist and hold values; otherwise the result is
                     // false.
                     if (doc97 != null  &&  doc2007 != null)
@@ -40,11 +40,10 @@ namespace BridaLin.BidMaker.UI
                             // the value named "b" is read.
                             if (ValueName.ToLower().Equals("mrulist"))
                             {
-                                AppName = doc97.GetValue(ValueName).ToString();
-                                if (!string.IsNullOrWhiteSpace(AppName))
+                                mruList = doc97.GetValue(ValueName).ToString();
+                                if (!string.IsNullOrWhiteSpace(mruList))
                                 {
-                                    char[] cAppName = AppName.ToCharArray();
-                                    strDocMostUse = doc97.GetValue(cAppName[0].ToString()).ToString();
+                                    strDocMostUse = doc97.GetValue(mruList[0].ToString()).ToString();
                                 }
                                 break;
                             }
@@ -56,11 +55,10 @@ namespace BridaLin.BidMaker.UI
                         {
                             if (ValueName.ToLower().Equals("mrulist"))
                             {
-                                AppName = doc2007.GetValue(ValueName).ToString();
-                                if (!string.IsNullOrWhiteSpace(AppName))
+                                mruList = doc2007.GetValue(ValueName).ToString();
+                                if (!string.IsNullOrWhiteSpace(mruList))
                                 {
-                                    char[] cAppName = AppName.ToCharArray();
-                                    strDocxMostUse = doc2007.GetValue(cAppName[0].ToString()).ToString();
+                                    strDocxMostUse = doc2007.GetValue(mruList[0].ToString()).ToString();
                                 }
                                 break;
                             }

@@ -11,16 +11,16 @@ namespace BridaLin.BidMaker.UI
         /// </summary>
         bool ILifeSpanHandler.OnBeforePopup(IWebBrowser browser, string sourceUrl, string targetUrl, ref int x, ref int y, ref int width, ref int height)
         {
-            bool bFind = false;
-            foreach (string Url in GlobalVariableEx.ListURL)
+            bool found = false;
+            foreach (string url in GlobalVariableEx.ListURL)
             {
-                if (targetUrl.Equals(Url))
+                if (targetUrl.Equals(url))
                 {
-                    bFind = true;
+                    found = true;
                     break;
                 }
             }
-            if (bFind)
+            if (found)
             {
                 Process.Start(targetUrl);
                 return true;//Cancels popup creation.
