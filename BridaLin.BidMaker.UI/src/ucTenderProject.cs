@@ -1062,7 +1062,7 @@ namespace BridaLin.BidMaker.UI
                 }
                 Rectangle dateBounds = e.Bounds;
                 // The label is created only to get the line height for the date text.
-                Label lbl = new Label() { Font = new System.Drawing.Font("微软雅黑", 13F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134))) };
+                Label lbl = new Label() { Font = new System.Drawing.Font("微软雅黑", 13F, FontStyle.Regular, GraphicsUnit.Pixel, (byte)134) };
                 lbl.Text = countdown;
                 dateBounds.Height = lbl.Height;
                 lbl.Font.Dispose();
