@@ -26,12 +26,12 @@ namespace BridaLin.BidMaker.UI
             InitializeComponent();
         }
 
-        private void UCPreOpenResult_Load(object sender, EventArgs e)
+        private void UCNewPreOpenResult_Load(object sender, EventArgs e)
         {
             this.BindData();
         }
 
-        private void btnConfirm_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             try
             {
@@ -66,14 +66,14 @@ namespace BridaLin.BidMaker.UI
                 IBidFileKeysBLL client = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.Remote);
                 BridaLin.QueryDTO.AttachDto selBidderDto = new AttachDto();
                 selBidderDto.SectionSourceID = GlobalVariableEx.CurrentBidsection.bidSectionID;
-                selBidderDto.AttFileType = 3;
+                selBidderDto.AttFileType = (int)AttFileType.投标文件;
                 selBidderDto.AuditType = 2;
                 // Pre-qualification asks for file type 4 with audit type 1; other stages use 3 and
                 // 2.
                 if (GlobalVariableEx.CurrentBidsection.IsPrePart == "1")
                 {
-                    selBidderDto.AttFileType = 4;
-                    selBidderDto.AuditType = 1;
+                    selBidderDto.AttFileType = (int)AttFileType.预审投标文件;
+                    selBidderDto.AuditType = (int)AuditType.资格预审;
                 }
                 lstBidder = client.PublishBidderListBySectinID(selBidderDto);
 
@@ -330,8 +330,7 @@ namespace BridaLin.BidMaker.UI
                     switch (cell.GetType().Name)
                     {
                         case "DateTime":
-                            DateTime dateValue = (DateTime)cell;//因为object类型在进行强制类型转换不能直接转换成datetime类型，所以先声明一个datetime变量
-                            builder.Write(dateValue.ToString("yyyy-MM-dd HH:mm:ss"));
+                            builder.Write(((DateTime)cell).ToString("yyyy-MM-dd HH:mm:ss"));
                             break;
                         default:
                             builder.Write(cell.ToString());
@@ -346,7 +345,7 @@ namespace BridaLin.BidMaker.UI
             return table;
         }
 
-        private void edit()
+        private void SetColumnWidths()
         {
             this.BidderName.Width = 296;
             this.UploadDescription.Width = 207;

@@ -563,7 +563,7 @@ namespace BridaLin.BidMaker.UI
             this.pager1.Location = new System.Drawing.Point(357, 4);
             this.pager1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.pager1.Name = "pager1";
-            this.pager1.NMax = 0;
+            this.pager1.RecordCount = 0;
             this.pager1.PageCount = 0;
             this.pager1.PageCurrent = 0;
             this.pager1.PageSize = 15;
@@ -601,7 +601,7 @@ namespace BridaLin.BidMaker.UI
             this.Controls.Add(this.panel3);
             this.Name = "ucTenderProject";
             this.Size = new System.Drawing.Size(1056, 607);
-            this.Load += new System.EventHandler(this.frmTenderProject_Load);
+            this.Load += new System.EventHandler(this.ucTenderProject_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMemoEdit1)).EndInit();
