@@ -137,9 +137,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 			this.lstnavBarGroup = new List<NavBarGroup>();
 			this.navBarControl1 = new NavBarControl();
 			this.LoadHWPostil();
-			int? isSecondBid = GlobalVariableEx.CurrentBidsection.IsSecondBid;
-			int num = 1;
-			if ((isSecondBid.GetValueOrDefault() == num && isSecondBid.HasValue) ? true : false)
+			if (GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)
 			{
 				this.rdTech.Checked = true;
 				this.rdBus.Checked = false;
@@ -223,7 +221,6 @@ namespace BridaLin.BidMaker.UI.Ctls
 				{
 					return;
 				}
-				int num = this.axHWPostil1.CurrPage;
 				this.axHWPostil1.GotoPosition(4, "", pageIndex - 1, 0, 0);
 			}
 		}
@@ -249,7 +246,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 					ItemID = item.ID,
 					ItemName = item.ItemName,
 					PageCount = this.PageNumCnt,
-					IsShow = (((int?)item.Level == (int?)maxLevel) ? true : false)
+					IsShow = item.Level == maxLevel
 				};
 				List<BindPagePointVM> lstPage = new List<BindPagePointVM>();
 				if (item.lstBindPageNum != null)
@@ -269,7 +266,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 				};
 				if (!item.SortNumber.HasValue)
 				{
-					item.SortNumber = new int?(num++);
+					item.SortNumber = num++;
 				}
 				bindModel.SortNumber = item.SortNumber.Value;
 				bindModel.EvalItemPages = evalItemPages;
@@ -296,7 +293,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 					ItemID = item.ID,
 					ItemName = item.ItemName,
 					PageCount = this.PageNumCnt,
-					IsShow = (((int?)item.Level == (int?)maxLevel) ? true : false)
+					IsShow = item.Level == maxLevel
 				};
 				List<BindPagePointVM> lstPage = new List<BindPagePointVM>();
 				if (item.lstBindPageNum != null)
@@ -316,7 +313,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 				};
 				if (!item.SortNumber.HasValue)
 				{
-					item.SortNumber = new int?(num++);
+					item.SortNumber = num++;
 				}
 				bindModel.SortNumber = item.SortNumber.Value;
 				bindModel.EvalItemPages = evalItemPages;
@@ -337,7 +334,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 			string xmlPath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID, "EvalMethod.xml");
 			if (!File.Exists(xmlPath))
 			{
-				return new Tuple<bool, string>(false, string.Format("还有评审项未增加索引", new object[0]));
+				return new Tuple<bool, string>(false, "还有评审项未增加索引");
 			}
 			EvalMethodVM _EvalMethod = XMLHelp.LoadFromXml<EvalMethodVM>(xmlPath);
 			if (_EvalMethod.EvalStepList.Count == 0)
@@ -347,7 +344,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 			string bindXmlPath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID, "EvalItemBind.xml");
 			if (!File.Exists(bindXmlPath))
 			{
-				return new Tuple<bool, string>(false, string.Format("还有评审项未增加索引", new object[0]));
+				return new Tuple<bool, string>(false, "还有评审项未增加索引");
 			}
 			this.lstEvalItemBind = XMLHelp.LoadFromXml<List<EvalItemBindPageVM>>(bindXmlPath);
 			Tuple<bool, string> checkMsg = new Tuple<bool, string>(true, string.Empty);
@@ -362,9 +359,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 				{
 					break;
 				}
-				int? stepType = eval.StepType;
-				int num = 1;
-				if ((stepType.GetValueOrDefault() == num && stepType.HasValue) ? true : false)
+				if (eval.StepType == 1)
 				{
 					List<EvalConformItemVM> ltsItems = (from item in eval.ConformItemList
 					where item.IsCatalog == 0
@@ -378,7 +373,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 						select item).FirstOrDefault<EvalItemBindPageVM>();
 						if (bindModel == null || bindModel.lstBindPages == null || bindModel.lstBindPages.Count<BindPagePointVM>() == 0)
 						{
-							checkMsg = new Tuple<bool, string>(false, string.Format("还有评审项未增加索引", new object[0]));
+							checkMsg = new Tuple<bool, string>(false, "还有评审项未增加索引");
 							flagQuit = true;
 							break;
 						}
@@ -386,9 +381,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 				}
 				else
 				{
-					stepType = eval.StepType;
-					num = 2;
-					if ((stepType.GetValueOrDefault() == num && stepType.HasValue) ? true : false)
+					if (eval.StepType == 2)
 					{
 						List<TechnologyItemVM> ltsItems2 = (from item in eval.TechnologyItemList
 						where item.IsCatalog == 0
@@ -400,7 +393,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 							select item).FirstOrDefault<EvalItemBindPageVM>();
 							if (bindModel2 == null || bindModel2.lstBindPages == null || bindModel2.lstBindPages.Count<BindPagePointVM>() == 0)
 							{
-								checkMsg = new Tuple<bool, string>(false, string.Format("还有评审项未增加索引", new object[0]));
+								checkMsg = new Tuple<bool, string>(false, "还有评审项未增加索引");
 								flagQuit = true;
 								break;
 							}
@@ -483,9 +476,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 				BidderID = GlobalVariableEx.CurrentUser.Companyid,
 				StepID = stepModel.StepID
 			};
-			int? stepType = stepModel.StepType;
-			int num = 1;
-			if (stepType.GetValueOrDefault() == num && stepType.HasValue)
+			if (stepModel.StepType == 1)
 			{
 				EvalStepVM evalStepData = (from item in this.lstEvalStepVM
 				where item.StepID == stepModel.StepID
@@ -521,9 +512,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 			}
 			else
 			{
-				stepType = stepModel.StepType;
-				num = 2;
-				if (stepType.GetValueOrDefault() == num && stepType.HasValue)
+				if (stepModel.StepType == 2)
 				{
 					EvalStepVM evalStepData2 = (from item in this.lstEvalStepVM
 					where item.StepID == stepModel.StepID
@@ -586,9 +575,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 		private void CustomRepositoryItem2_BindPageNumChanged(object sender, EventArgs e)
 		{
 			BindPagePointVM pages = sender as BindPagePointVM;
-			int? isSecondBid = GlobalVariableEx.CurrentBidsection.IsSecondBid;
-			int num = 1;
-			if (isSecondBid.GetValueOrDefault() == num && isSecondBid.HasValue)
+			if (GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)
 			{
 				EvalItemBindPageVM bindModel = (from item in this.lstEvalItemBind
 				where item.ItemID == pages.ItemID
@@ -681,9 +668,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 		{
 			string currBidFilePath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID);
 			string pdfPath = string.Empty;
-			int? isSecondBid = GlobalVariableEx.CurrentBidsection.IsSecondBid;
-			int num = 1;
-			if (isSecondBid.GetValueOrDefault() == num && isSecondBid.HasValue)
+			if (GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)
 			{
 				this.rdTech.CheckedChanged -= new EventHandler(this.rdTech_CheckedChanged);
 				this.rdBus.CheckedChanged -= new EventHandler(this.rdBus_CheckedChanged);
@@ -845,9 +830,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 			this.lstStepModel.Clear();
 			this.lstEvalStepVM.ForEach(delegate(EvalStepVM step)
 			{
-				int? stepType = step.StepType;
-				int num = 1;
-				if (stepType.GetValueOrDefault() == num && stepType.HasValue)
+				if (step.StepType == 1)
 				{
 					step.ConformItemList.ForEach(delegate(EvalConformItemVM c)
 					{
@@ -873,9 +856,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 				}
 				else
 				{
-					stepType = step.StepType;
-					num = 2;
-					if (stepType.GetValueOrDefault() == num && stepType.HasValue)
+					if (step.StepType == 2)
 					{
 						step.TechnologyItemList.ForEach(delegate(TechnologyItemVM c)
 						{
@@ -1106,8 +1087,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 			this.axHWPostil1.NotifyChangePage += new EventHandler(this.axHWPostil1_NotifyChangePage);
 			this.plView.Controls.Add(this.axHWPostil1);
 			this.axHWPostil1.EndInit();
-			this.axHWPostil1.ShowToolBar = (short)0;
-			this.axHWPostil1.ShowDefMenu = (short)0;
+			this.axHWPostil1.ShowToolBar = 0;
+			this.axHWPostil1.ShowDefMenu = 0;
 		}
 
 		private AxHWPOSTILLib.AxHWPostil getHWPostilCtrl()
