@@ -379,24 +379,21 @@ namespace BridaLin.BidMaker.UI.Ctls
 						}
 					}
 				}
-				else
+				else if (eval.StepType == 2)
 				{
-					if (eval.StepType == 2)
+					List<TechnologyItemVM> ltsItems2 = (from item in eval.TechnologyItemList
+					where item.IsCatalog == 0
+					select item).OrderBy((TechnologyItemVM item) => item.SortNumber).ToList<TechnologyItemVM>();
+					foreach (TechnologyItemVM vm2 in ltsItems2)
 					{
-						List<TechnologyItemVM> ltsItems2 = (from item in eval.TechnologyItemList
-						where item.IsCatalog == 0
-						select item).OrderBy((TechnologyItemVM item) => item.SortNumber).ToList<TechnologyItemVM>();
-						foreach (TechnologyItemVM vm2 in ltsItems2)
+						EvalItemBindPageVM bindModel2 = (from item in this.lstEvalItemBind
+						where item.StepID == eval.StepID && item.ItemID == vm2.ID
+						select item).FirstOrDefault<EvalItemBindPageVM>();
+						if (bindModel2 == null || bindModel2.lstBindPages == null || bindModel2.lstBindPages.Count<BindPagePointVM>() == 0)
 						{
-							EvalItemBindPageVM bindModel2 = (from item in this.lstEvalItemBind
-							where item.StepID == eval.StepID && item.ItemID == vm2.ID
-							select item).FirstOrDefault<EvalItemBindPageVM>();
-							if (bindModel2 == null || bindModel2.lstBindPages == null || bindModel2.lstBindPages.Count<BindPagePointVM>() == 0)
-							{
-								checkMsg = new Tuple<bool, string>(false, "还有评审项未增加索引");
-								flagQuit = true;
-								break;
-							}
+							checkMsg = new Tuple<bool, string>(false, "还有评审项未增加索引");
+							flagQuit = true;
+							break;
 						}
 					}
 				}
@@ -510,39 +507,36 @@ namespace BridaLin.BidMaker.UI.Ctls
 				int maxLevel = evalStepData.ConformItemList.Max((EvalConformItemVM l) => l.Level);
 				this.TreeList(maxLevel, "0", ref lstBindModel, lstConformModel);
 			}
-			else
+			else if (stepModel.StepType == 2)
 			{
-				if (stepModel.StepType == 2)
+				EvalStepVM evalStepData2 = (from item in this.lstEvalStepVM
+				where item.StepID == stepModel.StepID
+				select item).FirstOrDefault<EvalStepVM>();
+				List<TechnologyItemModel> lstTechModel = new List<TechnologyItemModel>();
+				evalStepData2.TechnologyItemList.ForEach(delegate(TechnologyItemVM item)
 				{
-					EvalStepVM evalStepData2 = (from item in this.lstEvalStepVM
-					where item.StepID == stepModel.StepID
-					select item).FirstOrDefault<EvalStepVM>();
-					List<TechnologyItemModel> lstTechModel = new List<TechnologyItemModel>();
-					evalStepData2.TechnologyItemList.ForEach(delegate(TechnologyItemVM item)
+					if (string.IsNullOrEmpty(item.ItemParentID))
 					{
-						if (string.IsNullOrEmpty(item.ItemParentID))
+						item.ItemParentID = "0";
+					}
+					TechnologyItemModel model = item.ToModel<TechnologyItemVM, TechnologyItemModel>();
+					EvalItemBindPageVM _bindModel = (from bind in this.lstEvalItemBind
+					where bind.StepID == stepModel.StepID && bind.ItemID == item.ID
+					select bind).FirstOrDefault<EvalItemBindPageVM>();
+					model.BidderID = bindModel.BidderID;
+					model.BindFileName = bindModel.BindFileName;
+					if (_bindModel != null)
+					{
+						if (_bindModel.lstBindPages != null)
 						{
-							item.ItemParentID = "0";
+							List<BindPagePointModel> lstPage = _bindModel.lstBindPages.ConvertAll<BindPagePointModel>((BindPagePointVM s) => s.ToModel<BindPagePointVM, BindPagePointModel>());
+							model.lstBindPageNum = lstPage;
 						}
-						TechnologyItemModel model = item.ToModel<TechnologyItemVM, TechnologyItemModel>();
-						EvalItemBindPageVM _bindModel = (from bind in this.lstEvalItemBind
-						where bind.StepID == stepModel.StepID && bind.ItemID == item.ID
-						select bind).FirstOrDefault<EvalItemBindPageVM>();
-						model.BidderID = bindModel.BidderID;
-						model.BindFileName = bindModel.BindFileName;
-						if (_bindModel != null)
-						{
-							if (_bindModel.lstBindPages != null)
-							{
-								List<BindPagePointModel> lstPage = _bindModel.lstBindPages.ConvertAll<BindPagePointModel>((BindPagePointVM s) => s.ToModel<BindPagePointVM, BindPagePointModel>());
-								model.lstBindPageNum = lstPage;
-							}
-						}
-						lstTechModel.Add(model);
-					});
-					int maxLevel2 = evalStepData2.TechnologyItemList.Max((TechnologyItemVM l) => l.Level);
-					this.TreeList(maxLevel2, "0", ref lstBindModel, lstTechModel);
-				}
+					}
+					lstTechModel.Add(model);
+				});
+				int maxLevel2 = evalStepData2.TechnologyItemList.Max((TechnologyItemVM l) => l.Level);
+				this.TreeList(maxLevel2, "0", ref lstBindModel, lstTechModel);
 			}
 			// The tree creates nodes in list order, so siblings appear in SortNumber order.
 			lstBindModel = (from l in lstBindModel
@@ -854,32 +848,29 @@ namespace BridaLin.BidMaker.UI.Ctls
 						}
 					});
 				}
-				else
+				else if (step.StepType == 2)
 				{
-					if (step.StepType == 2)
+					step.TechnologyItemList.ForEach(delegate(TechnologyItemVM c)
 					{
-						step.TechnologyItemList.ForEach(delegate(TechnologyItemVM c)
+						EvalItemBindPageVM bindModel2 = (from item in this.lstEvalItemBind
+						where item.ItemID == c.ID
+						select item).FirstOrDefault<EvalItemBindPageVM>();
+						if (bindModel2 == null)
 						{
-							EvalItemBindPageVM bindModel2 = (from item in this.lstEvalItemBind
-							where item.ItemID == c.ID
-							select item).FirstOrDefault<EvalItemBindPageVM>();
-							if (bindModel2 == null)
+							EvalItemBindPageVM _bindModel2 = new EvalItemBindPageVM
 							{
-								EvalItemBindPageVM _bindModel2 = new EvalItemBindPageVM
-								{
-									StepID = step.StepID,
-									ItemID = c.ID,
-									ItemName = c.ItemName,
-									IsCatalog = c.IsCatalog,
-									BidderID = string.Empty,
-									BindFileName = string.Empty,
-									OperType = 0,
-									StepType = 0
-								};
-								this.lstEvalItemBind.Add(_bindModel2);
-							}
-						});
-					}
+								StepID = step.StepID,
+								ItemID = c.ID,
+								ItemName = c.ItemName,
+								IsCatalog = c.IsCatalog,
+								BidderID = string.Empty,
+								BindFileName = string.Empty,
+								OperType = 0,
+								StepType = 0
+							};
+							this.lstEvalItemBind.Add(_bindModel2);
+						}
+					});
 				}
 				EvalStepModel stepModel = step.ToModel<EvalStepVM, EvalStepModel>();
 				this.lstStepModel.Add(stepModel);
