@@ -173,7 +173,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 		/// to 页码 3. The handler is removed before it is added, so repeated loads keep exactly one
 		/// subscription. The final SelectedIndex = 0 raises SelectedValueChanged.
 		/// </summary>
-		private void LoadDrapDownList(AxHWPOSTILLib.AxHWPostil axPostil)
+		private void LoadPageList(AxHWPOSTILLib.AxHWPostil axPostil)
 		{
 			this.cmbCurrPage.Properties.Items.Clear();
 			this.cmbCurrPage.Properties.AutoComplete = true;
@@ -183,13 +183,13 @@ namespace BridaLin.BidMaker.UI.Ctls
 			this.cmbCurrPage.Properties.ShowDropDown = ShowDropDown.DoubleClick;
 			this.cmbCurrPage.Properties.DropDownRows = 12;
 			this.cmbCurrPage.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-			this.cmbCurrPage.SelectedValueChanged -= new EventHandler(this.comboBoxEdit_SelectedValueChanged);
-			this.cmbCurrPage.SelectedValueChanged += new EventHandler(this.comboBoxEdit_SelectedValueChanged);
+			this.cmbCurrPage.SelectedValueChanged -= new EventHandler(this.cmbCurrPage_SelectedValueChanged);
+			this.cmbCurrPage.SelectedValueChanged += new EventHandler(this.cmbCurrPage_SelectedValueChanged);
 			ComboBoxItemCollection items = this.cmbCurrPage.Properties.Items;
 			items.BeginUpdate();
 			try
 			{
-				for (int pageNum = axPostil.PageCount, pageIndex = 1; pageIndex <= pageNum; pageIndex++)
+				for (int pageCount = axPostil.PageCount, pageIndex = 1; pageIndex <= pageCount; pageIndex++)
 				{
 					string itemString = string.Format("页码 {0} ", pageIndex.ToString());
 					items.Add(itemString);
@@ -206,22 +206,22 @@ namespace BridaLin.BidMaker.UI.Ctls
 		/// Strips every non-digit from the label, so "页码 12 " becomes 12. The viewer takes
 		/// zero-based indexes, so 11 is passed.
 		/// </summary>
-		private void comboBoxEdit_SelectedValueChanged(object sender, EventArgs e)
+		private void cmbCurrPage_SelectedValueChanged(object sender, EventArgs e)
 		{
 			string itemText = this.cmbCurrPage.SelectedItem as string;
 			if (string.IsNullOrEmpty(itemText))
 			{
 				return;
 			}
-			string replace = Regex.Replace(itemText, "[^\\d]*", "");
-			int pageIndex = 0;
-			if (int.TryParse(replace, out pageIndex))
+			string digits = Regex.Replace(itemText, "[^\\d]*", "");
+			int pageNumber = 0;
+			if (int.TryParse(digits, out pageNumber))
 			{
 				if (this.axHWPostil1 == null)
 				{
 					return;
 				}
-				this.axHWPostil1.GotoPosition(4, "", pageIndex - 1, 0, 0);
+				this.axHWPostil1.GotoPosition(4, "", pageNumber - 1, 0, 0);
 			}
 		}
 
@@ -232,13 +232,13 @@ namespace BridaLin.BidMaker.UI.Ctls
 		/// written back onto the item. IsCatalog must be set, since .Value throws on null. Parent
 		/// links must form a tree, because a cycle would recurse without end.
 		/// </summary>
-		private void TreeList(int maxLevel, string parentId, ref List<BindPagesTableModel> listData, List<EvalConformItemModel> modelList)
+		private void FlattenItems(int maxLevel, string parentId, ref List<BindPagesTableModel> listData, List<EvalConformItemModel> modelList)
 		{
-			List<EvalConformItemModel> list = (from model in modelList
+			List<EvalConformItemModel> children = (from model in modelList
 			where model.ItemParentID == parentId
 			select model).ToList<EvalConformItemModel>();
-			int num = 0;
-			foreach (EvalConformItemModel item in list)
+			int nextSortNumber = 0;
+			foreach (EvalConformItemModel item in children)
 			{
 				EvalItemBindPages evalItemPages = new EvalItemBindPages
 				{
@@ -254,8 +254,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 					lstPage = (from s in item.lstBindPageNum
 					select s.ToModel<BindPagePointModel, BindPagePointVM>()).ToList<BindPagePointVM>();
 				}
-				BindingList<BindPagePointVM> _lstBindPages = new BindingList<BindPagePointVM>(lstPage);
-				evalItemPages.PageList = _lstBindPages;
+				BindingList<BindPagePointVM> bindPages = new BindingList<BindPagePointVM>(lstPage);
+				evalItemPages.PageList = bindPages;
 				BindPagesTableModel bindModel = new BindPagesTableModel
 				{
 					ID = item.ID,
@@ -266,12 +266,12 @@ namespace BridaLin.BidMaker.UI.Ctls
 				};
 				if (!item.SortNumber.HasValue)
 				{
-					item.SortNumber = num++;
+					item.SortNumber = nextSortNumber++;
 				}
 				bindModel.SortNumber = item.SortNumber.Value;
 				bindModel.EvalItemPages = evalItemPages;
 				listData.Add(bindModel);
-				this.TreeList(maxLevel, item.ID, ref listData, modelList);
+				this.FlattenItems(maxLevel, item.ID, ref listData, modelList);
 			}
 		}
 
@@ -279,13 +279,13 @@ namespace BridaLin.BidMaker.UI.Ctls
 		/// Same flattening for technology items. Here PageList is a second BindingList built over
 		/// the first.
 		/// </summary>
-		private void TreeList(int maxLevel, string parentId, ref List<BindPagesTableModel> listData, List<TechnologyItemModel> modelList)
+		private void FlattenItems(int maxLevel, string parentId, ref List<BindPagesTableModel> listData, List<TechnologyItemModel> modelList)
 		{
-			List<TechnologyItemModel> list = (from model in modelList
+			List<TechnologyItemModel> children = (from model in modelList
 			where model.ItemParentID == parentId
 			select model).ToList<TechnologyItemModel>();
-			int num = 0;
-			foreach (TechnologyItemModel item in list)
+			int nextSortNumber = 0;
+			foreach (TechnologyItemModel item in children)
 			{
 				EvalItemBindPages evalItemPages = new EvalItemBindPages
 				{
@@ -301,8 +301,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 					lstPage = (from s in item.lstBindPageNum
 					select s.ToModel<BindPagePointModel, BindPagePointVM>()).ToList<BindPagePointVM>();
 				}
-				BindingList<BindPagePointVM> _lstBindPages = new BindingList<BindPagePointVM>(lstPage);
-				evalItemPages.PageList = new BindingList<BindPagePointVM>(_lstBindPages);
+				BindingList<BindPagePointVM> bindPages = new BindingList<BindPagePointVM>(lstPage);
+				evalItemPages.PageList = new BindingList<BindPagePointVM>(bindPages);
 				BindPagesTableModel bindModel = new BindPagesTableModel
 				{
 					ID = item.ID,
@@ -313,12 +313,12 @@ namespace BridaLin.BidMaker.UI.Ctls
 				};
 				if (!item.SortNumber.HasValue)
 				{
-					item.SortNumber = num++;
+					item.SortNumber = nextSortNumber++;
 				}
 				bindModel.SortNumber = item.SortNumber.Value;
 				bindModel.EvalItemPages = evalItemPages;
 				listData.Add(bindModel);
-				this.TreeList(maxLevel, item.ID, ref listData, modelList);
+				this.FlattenItems(maxLevel, item.ID, ref listData, modelList);
 			}
 		}
 
@@ -336,8 +336,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 			{
 				return new Tuple<bool, string>(false, "还有评审项未增加索引");
 			}
-			EvalMethodVM _EvalMethod = XMLHelp.LoadFromXml<EvalMethodVM>(xmlPath);
-			if (_EvalMethod.EvalStepList.Count == 0)
+			EvalMethodVM evalMethod = XMLHelp.LoadFromXml<EvalMethodVM>(xmlPath);
+			if (evalMethod.EvalStepList.Count == 0)
 			{
 				return new Tuple<bool, string>(true, "没有设置评标办法");
 			}
@@ -348,7 +348,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 			}
 			this.lstEvalItemBind = XMLHelp.LoadFromXml<List<EvalItemBindPageVM>>(bindXmlPath);
 			Tuple<bool, string> checkMsg = new Tuple<bool, string>(true, string.Empty);
-			this.lstEvalStepVM = (from item in _EvalMethod.EvalStepList.OrderBy((EvalStepVM item) => item.SortNumber)
+			this.lstEvalStepVM = (from item in evalMethod.EvalStepList.OrderBy((EvalStepVM item) => item.SortNumber)
 			where item.StepType != 3
 			select item).ToList<EvalStepVM>();
 			// Needed because the inner break leaves only the item loop.
@@ -361,15 +361,15 @@ namespace BridaLin.BidMaker.UI.Ctls
 				}
 				if (eval.StepType == 1)
 				{
-					List<EvalConformItemVM> ltsItems = (from item in eval.ConformItemList
+					List<EvalConformItemVM> conformItems = (from item in eval.ConformItemList
 					where item.IsCatalog == 0
 					select item).OrderBy<EvalConformItemVM, int?>((EvalConformItemVM item) => item.SortNumber).ToList<EvalConformItemVM>();
-					foreach (EvalConformItemVM vm in ltsItems)
+					foreach (EvalConformItemVM conformItem in conformItems)
 					{
 						// A binding counts only when both StepID and ItemID match, so the same
 						// item ID bound under another step does not satisfy this one.
 						EvalItemBindPageVM bindModel = (from item in this.lstEvalItemBind
-						where item.StepID == eval.StepID && item.ItemID == vm.ID
+						where item.StepID == eval.StepID && item.ItemID == conformItem.ID
 						select item).FirstOrDefault<EvalItemBindPageVM>();
 						if (bindModel == null || bindModel.lstBindPages == null || bindModel.lstBindPages.Count<BindPagePointVM>() == 0)
 						{
@@ -381,15 +381,15 @@ namespace BridaLin.BidMaker.UI.Ctls
 				}
 				else if (eval.StepType == 2)
 				{
-					List<TechnologyItemVM> ltsItems2 = (from item in eval.TechnologyItemList
+					List<TechnologyItemVM> techItems = (from item in eval.TechnologyItemList
 					where item.IsCatalog == 0
 					select item).OrderBy((TechnologyItemVM item) => item.SortNumber).ToList<TechnologyItemVM>();
-					foreach (TechnologyItemVM vm2 in ltsItems2)
+					foreach (TechnologyItemVM techItem in techItems)
 					{
-						EvalItemBindPageVM bindModel2 = (from item in this.lstEvalItemBind
-						where item.StepID == eval.StepID && item.ItemID == vm2.ID
+						EvalItemBindPageVM bindModel = (from item in this.lstEvalItemBind
+						where item.StepID == eval.StepID && item.ItemID == techItem.ID
 						select item).FirstOrDefault<EvalItemBindPageVM>();
-						if (bindModel2 == null || bindModel2.lstBindPages == null || bindModel2.lstBindPages.Count<BindPagePointVM>() == 0)
+						if (bindModel == null || bindModel.lstBindPages == null || bindModel.lstBindPages.Count<BindPagePointVM>() == 0)
 						{
 							checkMsg = new Tuple<bool, string>(false, "还有评审项未增加索引");
 							flagQuit = true;
@@ -464,7 +464,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 			this.repositoryItemMemoEdit = new RepositoryItemMemoEdit();
 			this._Helper = new ucBindEvalMethod.CustomNodeHeightHelper(this.repositoryItemMemoEdit);
 			treeListColumn1.ColumnEdit = this.repositoryItemMemoEdit;
-			// Lets the tree rebuild parent/child nodes from the flat list produced by TreeList.
+			// Lets the tree rebuild parent/child nodes from the flat list produced by FlattenItems.
 			evalItemTreeList.KeyFieldName = "ID";
 			evalItemTreeList.ParentFieldName = "ParentID";
 			List<BindPagesTableModel> lstBindModel = new List<BindPagesTableModel>();
@@ -482,61 +482,61 @@ namespace BridaLin.BidMaker.UI.Ctls
 				evalStepData.ConformItemList.ForEach(delegate(EvalConformItemVM item)
 				{
 					// Empty parent IDs become "0" so top-level items match the root key passed to
-					// TreeList. This changes the shared view model too.
+					// FlattenItems. This changes the shared view model too.
 					if (string.IsNullOrEmpty(item.ItemParentID))
 					{
 						item.ItemParentID = "0";
 					}
 					EvalConformItemModel model = item.ToModel<EvalConformItemVM, EvalConformItemModel>();
-					EvalItemBindPageVM _bindModel = (from bind in this.lstEvalItemBind
+					EvalItemBindPageVM storedBind = (from bind in this.lstEvalItemBind
 					where bind.StepID == stepModel.StepID && bind.ItemID == item.ID
 					select bind).FirstOrDefault<EvalItemBindPageVM>();
 					model.BidderID = bindModel.BidderID;
 					model.BindFileName = bindModel.BindFileName;
 					model.ItemParentID = item.ItemParentID;
-					if (_bindModel != null)
+					if (storedBind != null)
 					{
-						if (_bindModel.lstBindPages != null)
+						if (storedBind.lstBindPages != null)
 						{
-							List<BindPagePointModel> lstPage = _bindModel.lstBindPages.ConvertAll<BindPagePointModel>((BindPagePointVM s) => s.ToModel<BindPagePointVM, BindPagePointModel>());
+							List<BindPagePointModel> lstPage = storedBind.lstBindPages.ConvertAll<BindPagePointModel>((BindPagePointVM s) => s.ToModel<BindPagePointVM, BindPagePointModel>());
 							model.lstBindPageNum = lstPage;
 						}
 					}
 					lstConformModel.Add(model);
 				});
 				int maxLevel = evalStepData.ConformItemList.Max((EvalConformItemVM l) => l.Level);
-				this.TreeList(maxLevel, "0", ref lstBindModel, lstConformModel);
+				this.FlattenItems(maxLevel, "0", ref lstBindModel, lstConformModel);
 			}
 			else if (stepModel.StepType == 2)
 			{
-				EvalStepVM evalStepData2 = (from item in this.lstEvalStepVM
+				EvalStepVM evalStepData = (from item in this.lstEvalStepVM
 				where item.StepID == stepModel.StepID
 				select item).FirstOrDefault<EvalStepVM>();
 				List<TechnologyItemModel> lstTechModel = new List<TechnologyItemModel>();
-				evalStepData2.TechnologyItemList.ForEach(delegate(TechnologyItemVM item)
+				evalStepData.TechnologyItemList.ForEach(delegate(TechnologyItemVM item)
 				{
 					if (string.IsNullOrEmpty(item.ItemParentID))
 					{
 						item.ItemParentID = "0";
 					}
 					TechnologyItemModel model = item.ToModel<TechnologyItemVM, TechnologyItemModel>();
-					EvalItemBindPageVM _bindModel = (from bind in this.lstEvalItemBind
+					EvalItemBindPageVM storedBind = (from bind in this.lstEvalItemBind
 					where bind.StepID == stepModel.StepID && bind.ItemID == item.ID
 					select bind).FirstOrDefault<EvalItemBindPageVM>();
 					model.BidderID = bindModel.BidderID;
 					model.BindFileName = bindModel.BindFileName;
-					if (_bindModel != null)
+					if (storedBind != null)
 					{
-						if (_bindModel.lstBindPages != null)
+						if (storedBind.lstBindPages != null)
 						{
-							List<BindPagePointModel> lstPage = _bindModel.lstBindPages.ConvertAll<BindPagePointModel>((BindPagePointVM s) => s.ToModel<BindPagePointVM, BindPagePointModel>());
+							List<BindPagePointModel> lstPage = storedBind.lstBindPages.ConvertAll<BindPagePointModel>((BindPagePointVM s) => s.ToModel<BindPagePointVM, BindPagePointModel>());
 							model.lstBindPageNum = lstPage;
 						}
 					}
 					lstTechModel.Add(model);
 				});
-				int maxLevel2 = evalStepData2.TechnologyItemList.Max((TechnologyItemVM l) => l.Level);
-				this.TreeList(maxLevel2, "0", ref lstBindModel, lstTechModel);
+				int maxLevel = evalStepData.TechnologyItemList.Max((TechnologyItemVM l) => l.Level);
+				this.FlattenItems(maxLevel, "0", ref lstBindModel, lstTechModel);
 			}
 			// The tree creates nodes in list order, so siblings appear in SortNumber order.
 			lstBindModel = (from l in lstBindModel
@@ -544,10 +544,10 @@ namespace BridaLin.BidMaker.UI.Ctls
 			select l).ToList<BindPagesTableModel>();
 			CustomRepositoryItem customRepositoryItem = new CustomRepositoryItem();
 			customRepositoryItem.ControlType = typeof(EvalItemBindPagesControl);
-			customRepositoryItem.EditValueChanged -= new EventHandler(this.customRepositoryItem2_EditValueChanged);
-			customRepositoryItem.EditValueChanged += new EventHandler(this.customRepositoryItem2_EditValueChanged);
-			customRepositoryItem.BindPageNumChanged -= new EventHandler(this.CustomRepositoryItem2_BindPageNumChanged);
-			customRepositoryItem.BindPageNumChanged += new EventHandler(this.CustomRepositoryItem2_BindPageNumChanged);
+			customRepositoryItem.EditValueChanged -= new EventHandler(this.customRepositoryItem_EditValueChanged);
+			customRepositoryItem.EditValueChanged += new EventHandler(this.customRepositoryItem_EditValueChanged);
+			customRepositoryItem.BindPageNumChanged -= new EventHandler(this.customRepositoryItem_BindPageNumChanged);
+			customRepositoryItem.BindPageNumChanged += new EventHandler(this.customRepositoryItem_BindPageNumChanged);
 			treeListColumn2.ColumnEdit = customRepositoryItem;
 			evalItemTreeList.Columns.Clear();
 			evalItemTreeList.Columns.AddRange(new TreeListColumn[]
@@ -555,8 +555,8 @@ namespace BridaLin.BidMaker.UI.Ctls
 				treeListColumn1,
 				treeListColumn2
 			});
-			BindingList<BindPagesTableModel> _lstBindModel = new BindingList<BindPagesTableModel>(lstBindModel);
-			evalItemTreeList.DataSource = _lstBindModel;
+			BindingList<BindPagesTableModel> rows = new BindingList<BindPagesTableModel>(lstBindModel);
+			evalItemTreeList.DataSource = rows;
 			evalItemTreeList.EndUnboundLoad();
 		}
 
@@ -566,7 +566,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 		/// lands in the right document. PageFrom is 1-based and the viewer index 0-based: PageFrom
 		/// 5 goes to index 4. The lookup here matches on ItemID only.
 		/// </summary>
-		private void CustomRepositoryItem2_BindPageNumChanged(object sender, EventArgs e)
+		private void customRepositoryItem_BindPageNumChanged(object sender, EventArgs e)
 		{
 			BindPagePointVM pages = sender as BindPagePointVM;
 			if (GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)
@@ -577,42 +577,42 @@ namespace BridaLin.BidMaker.UI.Ctls
 				if (bindModel != null && bindModel.BindFileName != this.currBidFileType)
 				{
 					this.LoadBidFile(this.NameToBidFileType(bindModel.BindFileName));
-					this.btnGotoPosition(pages.PageFrom - 1);
+					this.GotoPage(pages.PageFrom - 1);
 					return;
 				}
 			}
-			this.btnGotoPosition(pages.PageFrom - 1);
+			this.GotoPage(pages.PageFrom - 1);
 		}
 
 		/// <summary>
 		/// Persists an edited page list. A non-empty list is merged into the stored entry through
-		/// RefeshBindNode, which also records the open PDF. The editor is then posted, hidden,
+		/// RefreshBindNode, which also records the open PDF. The editor is then posted, hidden,
 		/// refreshed and reopened on the same column, so the cell shows the saved state and keeps
 		/// focus. An empty list is written straight into the entry and saved, and BindFileName is
 		/// left as it was.
 		/// </summary>
-		private void customRepositoryItem2_EditValueChanged(object sender, EventArgs e)
+		private void customRepositoryItem_EditValueChanged(object sender, EventArgs e)
 		{
 			CustomControl ctrl = sender as CustomControl;
-			EvalItemBindPages lstBindPages = ctrl.EditValue as EvalItemBindPages;
-			if (lstBindPages.PageList == null || lstBindPages.PageList.Count<BindPagePointVM>() == 0)
+			EvalItemBindPages itemPages = ctrl.EditValue as EvalItemBindPages;
+			if (itemPages.PageList == null || itemPages.PageList.Count<BindPagePointVM>() == 0)
 			{
-				EvalItemBindPageVM model = (from item in this.lstEvalItemBind
-				where item.StepID == lstBindPages.StepID && item.ItemID == lstBindPages.ItemID
+				EvalItemBindPageVM storedBind = (from item in this.lstEvalItemBind
+				where item.StepID == itemPages.StepID && item.ItemID == itemPages.ItemID
 				select item).FirstOrDefault<EvalItemBindPageVM>();
-				model.lstBindPages = lstBindPages.PageList.ToList<BindPagePointVM>();
+				storedBind.lstBindPages = itemPages.PageList.ToList<BindPagePointVM>();
 				XMLHelp.SaveToXML(this.BindEvalItemXmlPath, this.lstEvalItemBind);
 				return;
 			}
-			EvalItemBindPageVM model2 = new EvalItemBindPageVM
+			EvalItemBindPageVM newBind = new EvalItemBindPageVM
 			{
 				BidderID = GlobalVariableEx.CurrentUser.Companyid,
-				ItemID = lstBindPages.ItemID,
-				StepID = lstBindPages.StepID,
+				ItemID = itemPages.ItemID,
+				StepID = itemPages.StepID,
 				BindFileName = string.Empty,
-				lstBindPages = lstBindPages.PageList.ToList<BindPagePointVM>()
+				lstBindPages = itemPages.PageList.ToList<BindPagePointVM>()
 			};
-			this.RefeshBindNode(model2);
+			this.RefreshBindNode(newBind);
 			TreeListColumn focusedColumn = this.activeTreeList.FocusedColumn;
 			this.activeTreeList.PostEditor();
 			this.activeTreeList.HideEditor();
@@ -621,7 +621,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 			this.activeTreeList.ShowEditor();
 		}
 
-		private void CustomRepositoryItem2_AcceptButtonClick(object sender, EventArgs e)
+		private void customRepositoryItem_AcceptButtonClick(object sender, EventArgs e)
 		{
 			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 			BindPagePointVM bindPages = sender as BindPagePointVM;
@@ -632,27 +632,27 @@ namespace BridaLin.BidMaker.UI.Ctls
 		/// Maps a stored PDF name back to its folder key. Any other name, including 投标文件, maps to
 		/// BasicBid.
 		/// </summary>
-		public string NameToBidFileType(string currBidFileType)
+		public string NameToBidFileType(string bidFileName)
 		{
-			string strType = string.Empty;
-			if (currBidFileType == "投标文件（技术标）")
+			string bidFileType = string.Empty;
+			if (bidFileName == "投标文件（技术标）")
 			{
-				strType = "TechBid";
+				bidFileType = "TechBid";
 			}
-			else if (currBidFileType == "投标文件（商务标）")
+			else if (bidFileName == "投标文件（商务标）")
 			{
-				strType = "BusBid";
+				bidFileType = "BusBid";
 			}
 			else
 			{
-				strType = "BasicBid";
+				bidFileType = "BasicBid";
 			}
-			return strType;
+			return bidFileType;
 		}
 
 		/// <summary>
 		/// Opens the bid PDF for the current section. When IsSecondBid is 1, an empty strType means
-		/// TechBid. currBidFileType becomes the PDF name without extension; RefeshBindNode stores
+		/// TechBid. currBidFileType becomes the PDF name without extension; RefreshBindNode stores
 		/// it as BindFileName, and NameToBidFileType maps it back. rdTech/rdBus.Checked are set
 		/// here with their handlers detached, so the PDF loads once and the tree is not rebuilt.
 		/// Otherwise the radio buttons are hidden and BasicBid/投标文件.pdf is always opened, whatever
@@ -660,7 +660,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 		/// </summary>
 		public void LoadBidFile(string strType = "")
 		{
-			string currBidFilePath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID);
+			string sectionDir = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID);
 			string pdfPath = string.Empty;
 			if (GlobalVariableEx.CurrentBidsection.IsSecondBid == 1)
 			{
@@ -674,15 +674,15 @@ namespace BridaLin.BidMaker.UI.Ctls
 				}
 				if (strType == "TechBid")
 				{
-					string currFilePath = Path.Combine(currBidFilePath, "BidFilesCreate", "TechBid");
-					pdfPath = Path.Combine(currFilePath, "投标文件（技术标）.pdf");
+					string techDir = Path.Combine(sectionDir, "BidFilesCreate", "TechBid");
+					pdfPath = Path.Combine(techDir, "投标文件（技术标）.pdf");
 					this.rdTech.Checked = true;
 					this.rdBus.Checked = false;
 				}
 				else if (strType == "BusBid")
 				{
-					string currFilePath2 = Path.Combine(currBidFilePath, "BidFilesCreate", "BusBid");
-					pdfPath = Path.Combine(currFilePath2, "投标文件（商务标）.pdf");
+					string busDir = Path.Combine(sectionDir, "BidFilesCreate", "BusBid");
+					pdfPath = Path.Combine(busDir, "投标文件（商务标）.pdf");
 					this.rdTech.Checked = false;
 					this.rdBus.Checked = true;
 				}
@@ -694,14 +694,14 @@ namespace BridaLin.BidMaker.UI.Ctls
 			}
 			this.rdTech.Visible = false;
 			this.rdBus.Visible = false;
-			string currFilePath3 = Path.Combine(currBidFilePath, "BidFilesCreate", "BasicBid");
-			pdfPath = Path.Combine(currFilePath3, "投标文件.pdf");
+			string basicDir = Path.Combine(sectionDir, "BidFilesCreate", "BasicBid");
+			pdfPath = Path.Combine(basicDir, "投标文件.pdf");
 			this.currBidFileType = Path.GetFileNameWithoutExtension(pdfPath);
 			this.OpenPDFfile(pdfPath);
 		}
 
 		/// <summary>
-		/// PageNumCnt must be set here before any tree is built, because TreeList copies it into
+		/// PageNumCnt must be set here before any tree is built, because FlattenItems copies it into
 		/// each item. getHWPostilCtrl returns the viewer that LoadHWPostil placed in plView, which
 		/// is axHWPostil1.
 		/// </summary>
@@ -721,7 +721,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 						ctlPostil.LoadFile(pdfPath);
 						this.PageNumCnt = ctlPostil.PageCount;
 					}
-					this.LoadDrapDownList(this.axHWPostil1);
+					this.LoadPageList(this.axHWPostil1);
 				});
 			}
 		}
@@ -746,7 +746,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 		{
 			int nodeHeight = 24;
 			TreeList tl = sender as TreeList;
-			using (System.Drawing.Font areFont = new System.Drawing.Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 0))
+			using (System.Drawing.Font itemFont = new System.Drawing.Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 0))
 			using (RepositoryItemMemoEdit ri = new RepositoryItemMemoEdit())
 			{
 				using (MemoEditViewInfo vi = ri.CreateViewInfo() as MemoEditViewInfo)
@@ -833,7 +833,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 						select item).FirstOrDefault<EvalItemBindPageVM>();
 						if (bindModel == null)
 						{
-							EvalItemBindPageVM _bindModel = new EvalItemBindPageVM
+							EvalItemBindPageVM placeholder = new EvalItemBindPageVM
 							{
 								StepID = step.StepID,
 								ItemID = c.ID,
@@ -844,7 +844,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 								OperType = 0,
 								StepType = 0
 							};
-							this.lstEvalItemBind.Add(_bindModel);
+							this.lstEvalItemBind.Add(placeholder);
 						}
 					});
 				}
@@ -852,12 +852,12 @@ namespace BridaLin.BidMaker.UI.Ctls
 				{
 					step.TechnologyItemList.ForEach(delegate(TechnologyItemVM c)
 					{
-						EvalItemBindPageVM bindModel2 = (from item in this.lstEvalItemBind
+						EvalItemBindPageVM bindModel = (from item in this.lstEvalItemBind
 						where item.ItemID == c.ID
 						select item).FirstOrDefault<EvalItemBindPageVM>();
-						if (bindModel2 == null)
+						if (bindModel == null)
 						{
-							EvalItemBindPageVM _bindModel2 = new EvalItemBindPageVM
+							EvalItemBindPageVM placeholder = new EvalItemBindPageVM
 							{
 								StepID = step.StepID,
 								ItemID = c.ID,
@@ -868,7 +868,7 @@ namespace BridaLin.BidMaker.UI.Ctls
 								OperType = 0,
 								StepType = 0
 							};
-							this.lstEvalItemBind.Add(_bindModel2);
+							this.lstEvalItemBind.Add(placeholder);
 						}
 					});
 				}
@@ -902,15 +902,15 @@ namespace BridaLin.BidMaker.UI.Ctls
 					group.Tag = item;
 					return;
 				}
-				NavBarGroup _group = new NavBarGroup
+				NavBarGroup newGroup = new NavBarGroup
 				{
 					Name = item.StepName,
 					Caption = item.StepName,
 					Expanded = false,
 					Tag = item
 				};
-				this.lstnavBarGroup.Add(_group);
-				this.navBarControl1.Groups.Add(_group);
+				this.lstnavBarGroup.Add(newGroup);
+				this.navBarControl1.Groups.Add(newGroup);
 			});
 			this.navBarControl1.GroupExpanded -= new NavBarGroupEventHandler(this.NavBarControl1_GroupExpanded);
 			this.navBarControl1.GroupExpanded += new NavBarGroupEventHandler(this.NavBarControl1_GroupExpanded);
@@ -1034,14 +1034,13 @@ namespace BridaLin.BidMaker.UI.Ctls
 		/// (an item new in the tender file). Stamps currBidFileType so navigation can reopen the
 		/// right PDF, and rewrites the whole list to XML on every call.
 		/// </summary>
-		private void RefeshBindNode(EvalItemBindPageVM model)
+		private void RefreshBindNode(EvalItemBindPageVM model)
 		{
 			if (this.activeTreeList.GetNodeList().Count == 0)
 			{
 				return;
 			}
-			object _obj = this.activeTreeList.FocusedNode.GetValue("EvalItemPages");
-			EvalItemBindPages lstPage = (EvalItemBindPages)_obj;
+			EvalItemBindPages focusedPages = (EvalItemBindPages)this.activeTreeList.FocusedNode.GetValue("EvalItemPages");
 			EvalItemBindPageVM updateModel = (from item in this.lstEvalItemBind
 			where item.StepID == model.StepID && item.ItemID == model.ItemID
 			select item).FirstOrDefault<EvalItemBindPageVM>();
@@ -1084,11 +1083,11 @@ namespace BridaLin.BidMaker.UI.Ctls
 
 		private AxHWPOSTILLib.AxHWPostil getHWPostilCtrl()
 		{
-			foreach (object obj in this.plView.Controls)
+			foreach (object control in this.plView.Controls)
 			{
-				if (obj is AxHWPOSTILLib.AxHWPostil)
+				if (control is AxHWPOSTILLib.AxHWPostil)
 				{
-					return (AxHWPOSTILLib.AxHWPostil)obj;
+					return (AxHWPOSTILLib.AxHWPostil)control;
 				}
 			}
 			return null;
@@ -1113,9 +1112,9 @@ namespace BridaLin.BidMaker.UI.Ctls
 				TreeListHitInfo info = tree.CalcHitInfo(e.ControlMousePosition);
 				if (info.HitInfoType == HitInfoType.Cell)
 				{
-					object o = new TreeListCellToolTipInfo(info.Node, info.Column, null);
+					object cellInfo = new TreeListCellToolTipInfo(info.Node, info.Column, null);
 					string text = string.Format("{0} (Colomn: {1}, Node ID: {2})", info.Node[info.Column], info.Column.VisibleIndex, info.Node.Id);
-					e.Info = new ToolTipControlInfo(o, text);
+					e.Info = new ToolTipControlInfo(cellInfo, text);
 				}
 			}
 		}
@@ -1166,15 +1165,14 @@ namespace BridaLin.BidMaker.UI.Ctls
 		}
 
 		/// <summary>
-		/// PageNum is zero-based.
+		/// pageIndex is zero-based.
 		/// </summary>
-		public void btnGotoPosition(int PageNum)
+		public void GotoPage(int pageIndex)
 		{
 			AxHWPOSTILLib.AxHWPostil ctlPostil = this.getHWPostilCtrl();
 			if (ctlPostil != null)
 			{
-				int currPage = PageNum;
-				ctlPostil.GotoPosition(4, "", currPage, 0, 0);
+				ctlPostil.GotoPosition(4, "", pageIndex, 0, 0);
 			}
 		}
 
