@@ -486,7 +486,7 @@ namespace BridaLin.BidMaker.UI
             try
             {
                 var proxy = ContractMrg.CreateProxy<ICommonBLL>(EnumConnectMode.Server);
-                DateTime dt = DateTime.Parse(proxy.GetServerDate((CommonDto)null));
+                DateTime dt = DateTime.Parse(proxy.GetServerDate(null));
                 if (dt == DateTime.MinValue)
                 {
                     dt = DateTime.Now;
@@ -697,7 +697,7 @@ namespace BridaLin.BidMaker.UI
             bool IsUseCA = true;
             if (model != null)
             {
-                IsUseCA = model.Parameter == "false" ? false : true;
+                IsUseCA = model.Parameter != "false";
             }
             return IsUseCA;
         }
@@ -712,7 +712,7 @@ namespace BridaLin.BidMaker.UI
             var model = sysBll.GetSystemEncryptKey(searchDto);
             if (model != null)
             {
-                return model.Parameter == "true" ? true : false;
+                return model.Parameter == "true";
             }
             else
             {
@@ -804,7 +804,7 @@ namespace BridaLin.BidMaker.UI
                 DateTime timeOut = DateTime.Now;
                 DateTime timeSys = DateTime.Now;
                 ICommonBLL proxy = ContractMrg.CreateProxy<ICommonBLL>(EnumConnectMode.Server);
-                DateTime.TryParse(proxy.GetServerDate((CommonDto)null), out timeSys);
+                DateTime.TryParse(proxy.GetServerDate(null), out timeSys);
                 DateTime.TryParse(certInfo.CertTimeOut, out timeOut);
                 if (timeOut < timeSys)
                 {
@@ -866,7 +866,7 @@ namespace BridaLin.BidMaker.UI
                 DateTime timeOut = DateTime.Now;
                 DateTime timeSys = DateTime.Now;
                 ICommonBLL proxy = ContractMrg.CreateProxy<ICommonBLL>(EnumConnectMode.Server);
-                DateTime.TryParse(proxy.GetServerDate((CommonDto)null), out timeSys);
+                DateTime.TryParse(proxy.GetServerDate(null), out timeSys);
                 DateTime.TryParse(certInfo.CertTimeOut, out timeOut);
                 if (timeOut < timeSys)
                 {
