@@ -312,19 +312,19 @@ namespace BridaLin.BidMaker.UI
                     XMLHelp.SaveToXML(xmlFile, GlobalVariableEx.lstFileChapters);
 
                     DirectoryInfo dir = new DirectoryInfo(GlobalVariableEx.DocumentTemp);
-                    List<string> lstPath1 = new List<string>();
+                    List<string> tempDirFiles = new List<string>();
                     foreach (FileInfo info in dir.GetFiles())
                     {
-                        lstPath1.Add(info.FullName);
+                        tempDirFiles.Add(info.FullName);
                     }
                     bgw.ReportProgress(1, "正在压缩文件...");
                     if (IsSetPwd)
                     {
-                        success = FileHelp.CreateZipFile(filePath, Path.GetFileNameWithoutExtension(filePath), lstPath1.ToArray(), pwd);
+                        success = FileHelp.CreateZipFile(filePath, Path.GetFileNameWithoutExtension(filePath), tempDirFiles.ToArray(), pwd);
                     }
                     else
                     {
-                        success = FileHelp.CreateZipFile(filePath, Path.GetFileNameWithoutExtension(filePath), lstPath1.ToArray(), null);
+                        success = FileHelp.CreateZipFile(filePath, Path.GetFileNameWithoutExtension(filePath), tempDirFiles.ToArray(), null);
                     }
                 };
                 if (frm != null)
@@ -391,13 +391,13 @@ namespace BridaLin.BidMaker.UI
                 CreateBidInfo();
 
                 DirectoryInfo dir = new DirectoryInfo(Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID));
-                List<string> lstPath1 = new List<string>();
+                List<string> rootFiles = new List<string>();
                 #region 1. 压缩为文件
                 foreach (FileInfo info in dir.GetFiles())
                 {
                     if (Path.GetExtension(info.Name) == ".xml" || info.Name.IndexOf("投标文件") > 0 || info.Name.IndexOf("Temp_000.pdf") >= 0)
                     {
-                        lstPath1.Add(info.FullName);
+                        rootFiles.Add(info.FullName);
                     }
                 }
                 #endregion 1. 压缩为文件结束
@@ -461,11 +461,11 @@ namespace BridaLin.BidMaker.UI
 
                 if (IsSetPwd)
                 {
-                    isSuccess = FileHelp.CreateZipFileByDir(savePath, Path.GetFileNameWithoutExtension(savePath), lstPath1.ToArray(), lstDir, pwd);
+                    isSuccess = FileHelp.CreateZipFileByDir(savePath, Path.GetFileNameWithoutExtension(savePath), rootFiles.ToArray(), lstDir, pwd);
                 }
                 else
                 {
-                    isSuccess = FileHelp.CreateZipFileByDir(savePath, Path.GetFileNameWithoutExtension(savePath), lstPath1.ToArray(), lstDir, null);
+                    isSuccess = FileHelp.CreateZipFileByDir(savePath, Path.GetFileNameWithoutExtension(savePath), rootFiles.ToArray(), lstDir, null);
                 }
             }
             catch (Exception ex)
@@ -723,32 +723,32 @@ namespace BridaLin.BidMaker.UI
         public static T getInstance<T, K>(K panel, DockStyle style = DockStyle.Fill, bool IsShow = true) where T : UserControl, new() where K : System.Windows.Forms.Control
         {
             panel.Visible = true;
-            T cltrl = null;
+            T control = null;
             foreach (Control c in panel.Controls)
             {
                 if (c is T)
                 {
-                    cltrl = (T)c;
+                    control = (T)c;
                     if (IsShow)
                     {
-                        cltrl.BringToFront();
+                        control.BringToFront();
                     }
-                    return cltrl;
+                    return control;
                 }
             }
 
-            if (cltrl == null)
+            if (control == null)
             {
-                cltrl = new T();
-                cltrl.Dock = style;
-                panel.Controls.Add(cltrl);
+                control = new T();
+                control.Dock = style;
+                panel.Controls.Add(control);
             }
 
             if (IsShow)
             {
-                cltrl.BringToFront();
+                control.BringToFront();
             }
-            return cltrl;
+            return control;
         }
         /// <summary>
         /// 根据控件类型获取对应控件对象
@@ -759,16 +759,16 @@ namespace BridaLin.BidMaker.UI
         /// <returns></returns>
         public static T getExistControls<T, K>(K panel) where T : UserControl, new() where K : System.Windows.Forms.Control
         {
-            T cltrl = null;
+            T control = null;
             foreach (Control c in panel.Controls)
             {
                 if (c is T)
                 {
-                    cltrl = (T)c;
-                    return cltrl;
+                    control = (T)c;
+                    return control;
                 }
             }
-            return cltrl;
+            return control;
         }
 
         /// <summary>
@@ -787,10 +787,9 @@ namespace BridaLin.BidMaker.UI
             string CertificateSN = string.Empty;
             string Unique = string.Empty;
             string strPlatform = "CFCA FOR UKEY CSP v1.1.0";
-            bool result = false;
             try
             {
-                result = ca.SelectEncryptCertificate(ContainerName, CertificateSN, Unique, strPlatform);
+                ca.SelectEncryptCertificate(ContainerName, CertificateSN, Unique, strPlatform);
 
                 //公司组织机构信息
                 System.Type type = certInfo.GetType();
@@ -812,9 +811,9 @@ namespace BridaLin.BidMaker.UI
                     return false;
                 }
                 SourceKey = ca.DecryptMsgCMSEnvelope(BidderEncrypKey, strPlatform);
-                string tempa = ca.EncryptMsgCMSEnvelope(SourceKey, "3DES");
+                string roundTrip = ca.EncryptMsgCMSEnvelope(SourceKey, "3DES");
 
-                if (BidderEncrypKey != tempa)
+                if (BidderEncrypKey != roundTrip)
                 {
                     isSuccess = false;
                 }
@@ -824,8 +823,7 @@ namespace BridaLin.BidMaker.UI
             }
             catch (Exception ex)
             {
-                string ss = ca.GetLastErrorDesc();
-                msg = ss;
+                msg = ca.GetLastErrorDesc();
                 isSuccess = false;
             }
             return isSuccess;
@@ -848,10 +846,9 @@ namespace BridaLin.BidMaker.UI
             string CertificateSN = string.Empty;
             string Unique = string.Empty;
             string strPlatform = "CFCA FOR UKEY CSP v1.1.0";
-            bool result = false;
             try
             {
-                result = ca.SelectEncryptCertificate(ContainerName, CertificateSN, Unique, strPlatform);
+                ca.SelectEncryptCertificate(ContainerName, CertificateSN, Unique, strPlatform);
 
                 //公司组织机构信息
 
@@ -874,9 +871,9 @@ namespace BridaLin.BidMaker.UI
                     return false;
                 }
                 EncryptKey = ca.EncryptMsgCMSEnvelope(SourceData, "3DES");
-                string tempa = ca.DecryptMsgCMSEnvelope(EncryptKey, strPlatform);
+                string roundTrip = ca.DecryptMsgCMSEnvelope(EncryptKey, strPlatform);
 
-                if (SourceData != tempa)
+                if (SourceData != roundTrip)
                 {
                     isSuccess = false;
                 }
@@ -889,8 +886,7 @@ namespace BridaLin.BidMaker.UI
             }
             catch (Exception ex)
             {
-                string ss = ca.GetLastErrorDesc();
-                msg = ss;
+                msg = ca.GetLastErrorDesc();
                 isSuccess = false;
             }
             return isSuccess;
@@ -901,7 +897,7 @@ namespace BridaLin.BidMaker.UI
         /// </summary>
         /// <param name="lsTemplate"></param>
         /// <param name="lsBookmark"></param>
-        public static void RepalceBookMark(List<string> lstPath, List<TemplateNodeVM> lsTemplate)
+        public static void ReplaceBookMark(List<string> lstPath, List<TemplateNodeVM> lsTemplate)
         {
             try
             {
@@ -922,14 +918,14 @@ namespace BridaLin.BidMaker.UI
                         
                         if (lsTemplate != null)
                         {
-                            lsTemplate.ForEach(T =>
+                            lsTemplate.ForEach(template =>
                             {
 
-                                if (!T.Value.IsNullOrWhiteSpace())
+                                if (!template.Value.IsNullOrWhiteSpace())
                                 {
-                                    List<string> lstBookmark = GetBookMarkList(doc, T.ID);
+                                    List<string> lstBookmark = GetBookMarkList(doc, template.ID);
                                     lstBookmark.ForEach(l => {
-                                        doc.Range.Bookmarks[l].Text = T.Value;
+                                        doc.Range.Bookmarks[l].Text = template.Value;
                                     });
                                 }
                             });
@@ -965,7 +961,7 @@ namespace BridaLin.BidMaker.UI
             {
                 if (doc != null)
                 {
-                    DocumentBuilder b = new DocumentBuilder(doc);
+                    DocumentBuilder builder = new DocumentBuilder(doc);
                     foreach (Bookmark bmk in doc.Range.Bookmarks)
                     {
                         if (bmk.Name.ToLower() == name.ToLower())
@@ -984,8 +980,8 @@ namespace BridaLin.BidMaker.UI
                             }
                         }
 
-                        b.MoveToBookmark(bmk.Name, true, true);
-                        b.Font.Color = System.Drawing.Color.Black;
+                        builder.MoveToBookmark(bmk.Name, true, true);
+                        builder.Font.Color = System.Drawing.Color.Black;
                     }
                 }
             }
@@ -1040,11 +1036,11 @@ namespace BridaLin.BidMaker.UI
             try
             {
                 ISystemConfigBLL proxy = ContractMrg.CreateProxy<ISystemConfigBLL>();
-                SystemConfigVM sv = proxy.GetVMByName("FTP账号");
+                SystemConfigVM ftpConfig = proxy.GetVMByName("FTP账号");
 
-                dynamic text = JsonConvert.DeserializeObject<dynamic>(sv.Parameter);
-                BridaLin.Common.Utility.FtpFileUpDownload.FtpUserID = text.FtpAcc;
-                BridaLin.Common.Utility.FtpFileUpDownload.FtpPassword = text.FtpPwd;
+                dynamic ftpAccount = JsonConvert.DeserializeObject<dynamic>(ftpConfig.Parameter);
+                BridaLin.Common.Utility.FtpFileUpDownload.FtpUserID = ftpAccount.FtpAcc;
+                BridaLin.Common.Utility.FtpFileUpDownload.FtpPassword = ftpAccount.FtpPwd;
             }
             catch (Exception ex)
             {
