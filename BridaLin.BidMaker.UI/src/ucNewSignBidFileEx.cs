@@ -131,7 +131,7 @@ namespace BridaLin.BidMaker.UI
                 // happens only when at least one note exists, so an unstamped document is not
                 // rewritten.
                 string path = Path.Combine(Path.GetDirectoryName(axHWPostil1.PathName), Path.GetFileNameWithoutExtension(axHWPostil1.PathName) + ".pdf");
-                int res = axHWPostil1.SaveTo(path, "pdf", 1);
+                axHWPostil1.SaveTo(path, "pdf", 1);
             }
         }
         /// <summary>
@@ -145,7 +145,7 @@ namespace BridaLin.BidMaker.UI
                 {
                     // Saving before CloseDoc keeps any stamps placed since the last save.
                     string path = Path.Combine(Path.GetDirectoryName(axHWPostil1.PathName), Path.GetFileNameWithoutExtension(axHWPostil1.PathName) + ".pdf");
-                    int res = axHWPostil1.SaveTo(path, "pdf", 1);
+                    axHWPostil1.SaveTo(path, "pdf", 1);
                     axHWPostil1.CloseDoc(1);//(Document)
                     axHWPostil1.Dispose();
                     // From here the field is null, and the other public members dereference it.
@@ -594,7 +594,7 @@ namespace BridaLin.BidMaker.UI
         public void GotoSealBusinessBid()
         {
             var node =
-                GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == 28).FirstOrDefault();  //投标文件
+                GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == (int)EvalNodeType.Node_SignPage).FirstOrDefault();  //投标文件
             // This needs a level-1 node of type 28 to exist; otherwise node is null and this line
             // throws.
             var lstNode = GlobalVariableEx.lstSystemNode.Where(a => a.ParentID == node.ID).ToList(); //投标文件子节点
@@ -700,7 +700,7 @@ namespace BridaLin.BidMaker.UI
         {
             try
             {
-                var node = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == 28).FirstOrDefault();
+                var node = GlobalVariableEx.lstSystemNode.Where(a => a.Level == 1 && a.NodeType == (int)EvalNodeType.Node_SignPage).FirstOrDefault();
                 var lstNode = GlobalVariableEx.lstSystemNode.Where(a => a.ParentID == node.ID).ToList();
                 if (GlobalVariableEx.CurrentBidsection?.IsSecondBid != 1)
                 {
@@ -751,7 +751,7 @@ namespace BridaLin.BidMaker.UI
                         lab.Location = new Point(picBox.Location.X + 20, picBox.Location.Y);
                         lab.Click += (sender, e) =>
                         {
-                            bool reback = Cangonext((lab.Tag as string));
+                            bool reback = Cangonext(lab.Tag as string);
                             if (!reback)
                             {
                                 MessageBoxWin.ShowTip("此步骤尚未开始！", ConfirmButtonType.Cancel, this.FindForm());
@@ -993,7 +993,7 @@ namespace BridaLin.BidMaker.UI
                         return;
                     }
                     // The return value is not used. Success is judged by checking IsLogin again.
-                    int issucces = axHWPostil1.Login("", 1, 65535, pwdFrm.PassWord, "");
+                    axHWPostil1.Login("", 1, 65535, pwdFrm.PassWord, "");
                     if (axHWPostil1.IsLogin() == 0)
                     {
                         MessageBoxWin.ShowTip("请先插入CA!", ConfirmButtonType.Cancel, this.FindForm());
@@ -1191,7 +1191,7 @@ namespace BridaLin.BidMaker.UI
                         int iXBase = Int32.Parse(items[1]);
                         int iYBase = Int32.Parse(items[2]);
 
-                        int res = this.axHWPostil1.GotoPosition(4, "", iPos, iXBase, iYBase);
+                        this.axHWPostil1.GotoPosition(4, "", iPos, iXBase, iYBase);
                     }
                 }
             }
