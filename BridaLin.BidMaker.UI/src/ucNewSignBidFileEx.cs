@@ -322,14 +322,14 @@ namespace BridaLin.BidMaker.UI
                         String OpenListDocPath_Bos = string.Empty;
                         String OpenList_OutPutDocPath_Bos = string.Empty;
                         //商务标文件输出目录
-                        String BusinessOutFile_Tech = Path.Combine(CreateFilesPath, "BusBid", "投标文件（商务标）.pdf");
+                        String BusinessOutFile = Path.Combine(CreateFilesPath, "BusBid", "投标文件（商务标）.pdf");
                         if (isUseCA)
                         {
                             // The business letter is written into BusBid, the directory of
-                            // BusinessOutFile_Tech.
-                            res = CreateOpenListDoc(AnnounceType.Business, BusinessOutFile_Tech, ref OpenList_OutPutDocPath_Bos);
+                            // BusinessOutFile.
+                            res = CreateOpenListDoc(AnnounceType.Business, BusinessOutFile, ref OpenList_OutPutDocPath_Bos);
                         }
-                        MergeBidFile(businessDirPath, OpenList_OutPutDocPath_Bos, BusinessOutFile_Tech);
+                        MergeBidFile(businessDirPath, OpenList_OutPutDocPath_Bos, BusinessOutFile);
                         if (isUseCA && !res)
                         {
                             waiting.SafeInvoke(() =>
@@ -436,8 +436,8 @@ namespace BridaLin.BidMaker.UI
             // The print copy is named after the output file. For example, ".../BasicBid/投标文件.pdf"
             // gives "投标文件_打印版.pdf", while any output path containing 商务标 gives "二阶段投标文件_打印版.pdf".
             // Both land in MergeBidFileDir. RunPrint looks for exactly these names.
-            String mergeFilePath = Path.Combine(MergeBidFileDir, Path.GetFileNameWithoutExtension(outMergeFilePath) + "_打印版" + ".pdf");
-            File.Copy(MergeFilePath, mergeFilePath, true);
+            String printFilePath = Path.Combine(MergeBidFileDir, Path.GetFileNameWithoutExtension(outMergeFilePath) + "_打印版" + ".pdf");
+            File.Copy(MergeFilePath, printFilePath, true);
             // 删除暂生成的临时文件 
             try
             {
@@ -601,9 +601,9 @@ namespace BridaLin.BidMaker.UI
             lstNode = lstNode.OrderBy(a => a.SortNum).ToList();
             // The first child by SortNum is marked finished.
             CommonHelperEx.FinishSysNode(lstNode[0]); //完成制作 投标文件
-            Label _lab = new Label();
-            PictureBox _picBox = new PictureBox();
-            // Every label is reset to black. The loop leaves _lab and _picBox on the last Label
+            Label lastLabel = new Label();
+            PictureBox lastPicBox = new PictureBox();
+            // Every label is reset to black. The loop leaves lastLabel and lastPicBox on the last Label
             // and PictureBox in pnlNode, which is the second step InitUI adds (Tag "BusinessBid").
             foreach (var item in pnlNode.Controls)
             {
@@ -611,21 +611,21 @@ namespace BridaLin.BidMaker.UI
                 {
                     var lab = item as Label;
                     lab.ForeColor = Color.Black;
-                    _lab = lab;
+                    lastLabel = lab;
                 }
                 if (item is PictureBox)
                 {
                     var pictureBox = item as PictureBox;
                     var currentNode = GlobalVariableEx.lstSystemNode.Where(a => a.ID == pictureBox.AccessibleDescription).FirstOrDefault();
-                    _picBox = pictureBox;
+                    lastPicBox = pictureBox;
                     UpdatePictureBox(currentNode, pictureBox);
                 }
             }
-            this._lab = _lab;
-            this._picBox = _picBox;
-            _lab.ForeColor = Color.FromArgb(255, 108, 38);
+            this._lab = lastLabel;
+            this._picBox = lastPicBox;
+            lastLabel.ForeColor = Color.FromArgb(255, 108, 38);
             // The last step's Tag is "BusinessBid", so this loads the business PDF.
-            ClickAction(_lab, _lab.Tag.ToString());
+            ClickAction(lastLabel, lastLabel.Tag.ToString());
         }
 
         /// <summary>
@@ -658,17 +658,17 @@ namespace BridaLin.BidMaker.UI
         /// <summary>
         /// 判断是否可以下一步
         /// </summary>
-        /// <param name="str"></param>
+        /// <param name="step"></param>
         /// <returns></returns>
-        private bool Cangonext(string str)
+        private bool CanGoNext(string step)
         {
             SystemNodeVM node = null;
             // SealBid nodes are ordered by SortNum: the first stands for the technology step and
             // the last for the business step. Any state other than Ready makes the step clickable.
-            // An unknown str returns false.
+            // An unknown step returns false.
             var lstNode = GlobalVariableEx.lstSystemNode.Where(a => a.NodeType == ExtensionMethod.ToInt32(EvalNodeType.SealBid)).ToList();
             if (lstNode == null || !(lstNode.Count > 0)) return false;
-            if (str == "TechnologyBid")
+            if (step == "TechnologyBid")
             {
                 lstNode = lstNode.OrderBy(a => a.SortNum).ToList();
                 node = lstNode.FirstOrDefault();
@@ -679,7 +679,7 @@ namespace BridaLin.BidMaker.UI
                 else
                     return true;
             }
-            else if (str == "BusinessBid")
+            else if (step == "BusinessBid")
             {
                 lstNode = lstNode.OrderBy(a => a.SortNum).ToList();
                 node = lstNode.LastOrDefault();
@@ -724,10 +724,10 @@ namespace BridaLin.BidMaker.UI
                     // connector runs from y = 35 + index * 37, bridging the gap between the two
                     // icons.
                     int index = 0; //下标  具体内容以这个为准 按钮文字
-                    DictionaryEntry b = new DictionaryEntry() { Key = "一阶段投标文件签章", Value = "TechnologyBid" };
-                    DictionaryEntry b1 = new DictionaryEntry() { Key = "二阶段投标文件签章", Value = "BusinessBid" };
-                    ArrayList list = new ArrayList() { b, b1 };
-                    foreach (DictionaryEntry item in list)
+                    DictionaryEntry techStep = new DictionaryEntry() { Key = "一阶段投标文件签章", Value = "TechnologyBid" };
+                    DictionaryEntry busStep = new DictionaryEntry() { Key = "二阶段投标文件签章", Value = "BusinessBid" };
+                    ArrayList steps = new ArrayList() { techStep, busStep };
+                    foreach (DictionaryEntry item in steps)
                     {
                         #region 图标
                         PictureBox picBox = new PictureBox();
@@ -751,8 +751,8 @@ namespace BridaLin.BidMaker.UI
                         lab.Location = new Point(picBox.Location.X + 20, picBox.Location.Y);
                         lab.Click += (sender, e) =>
                         {
-                            bool reback = Cangonext(lab.Tag as string);
-                            if (!reback)
+                            bool canGo = CanGoNext(lab.Tag as string);
+                            if (!canGo)
                             {
                                 MessageBoxWin.ShowTip("此步骤尚未开始！", ConfirmButtonType.Cancel, this.FindForm());
                                 return;
@@ -774,7 +774,7 @@ namespace BridaLin.BidMaker.UI
                         #endregion
 
                         #region 箭头图标
-                        if (index < list.Count - 1)
+                        if (index < steps.Count - 1)
                         {
                             Panel pnlLine = new Panel();
                             pnlLine.Size = new Size(1, 18);
@@ -802,7 +802,7 @@ namespace BridaLin.BidMaker.UI
                         var currentNode = GlobalVariableEx.lstSystemNode.Where(a => a.ID == pic.AccessibleDescription).FirstOrDefault();
                         UpdatePictureBox(currentNode, pic);
                     }
-                    ClickAction(null, ((DictionaryEntry)list[0]).Value.ToString());
+                    ClickAction(null, ((DictionaryEntry)steps[0]).Value.ToString());
                 }
             }
             catch (Exception ex)
@@ -813,14 +813,14 @@ namespace BridaLin.BidMaker.UI
         /// <summary>
         /// 点击事件
         /// </summary>
-        /// <param name="s"></param>
-        /// <param name="e"></param>
-        private void ClickAction(object s, object e)
+        /// <param name="sender"></param>
+        /// <param name="stepTag"></param>
+        private void ClickAction(object sender, object stepTag)
         {
             // This is computed before the task starts, so the lambda captures a fixed path.
             string DocumentPath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID);
-            String test = e.ToString();
-            if (test == "TechnologyBid")
+            String step = stepTag.ToString();
+            if (step == "TechnologyBid")
             {
                 //一阶段双栏自动签章工具预览
                 Task.Factory.StartNew(() =>
@@ -857,7 +857,7 @@ namespace BridaLin.BidMaker.UI
             }
             // This is raised without waiting for the queued load. Its second argument is the step
             // tag "TechnologyBid" or "BusinessBid".
-            subPageChanged?.Invoke(null, test);
+            subPageChanged?.Invoke(null, step);
         }
         /// <summary>
         /// 赋值Aspose Word书签
@@ -1078,9 +1078,9 @@ namespace BridaLin.BidMaker.UI
             searchDlg = null;
         }
 
-        private void SearchDlg_SearchTextEvt(string obj)
+        private void SearchDlg_SearchTextEvt(string text)
         {
-            this.axHWPostil1.SearchText(obj, 1, 1);
+            this.axHWPostil1.SearchText(text, 1, 1);
         }
         /// <summary>
         /// 打印
