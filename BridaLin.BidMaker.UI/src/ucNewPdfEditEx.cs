@@ -202,7 +202,7 @@ namespace BridaLin.BidMaker.UI
                         ChapterChanged(file);
                     }
                     //开标一览表
-                    if (file.FileChapterType == (int)FileChapterType.开标一览表.ToInt32())
+                    if (file.FileChapterType == FileChapterType.开标一览表.ToInt32())
                     {
 
                         // The opening-list chapter is shown in pnlMain instead of the viewer. The
@@ -738,7 +738,7 @@ namespace BridaLin.BidMaker.UI
                     string path = Path.Combine(GlobalVariableEx.DocumentTemp, "EvalMethod.xml");
                     // The parse reads the .doc derived from the chapter path, which can differ
                     // from wordTempPath when only a .docx exists.
-                    bool w = OfficeWordHelper.AsposeAnalysisEvalMethod(_file.FilePath.Replace(".pdf", ".doc"), path, ref model, ref line);
+                    OfficeWordHelper.AsposeAnalysisEvalMethod(_file.FilePath.Replace(".pdf", ".doc"), path, ref model, ref line);
                 }
                 else if (_file.FileChapterType == (int)FileChapterType.资料清单)
                 {
@@ -754,7 +754,7 @@ namespace BridaLin.BidMaker.UI
                         m.BidderName = GlobalVariable.User.UserName;
                         m.BidsectionID = GlobalVariableEx.CurrentProject.BidSectionID;
                     });
-                    bool b = ContractMrg.CreateProxy<IMaterialListBLL>(EnumConnectMode.ModelBLL).InsertMaterialList(lst);
+                    ContractMrg.CreateProxy<IMaterialListBLL>(EnumConnectMode.ModelBLL).InsertMaterialList(lst);
                 }
                 // The viewer is closed and the file waited on again before the PDF is regenerated
                 // and reloaded.
@@ -806,7 +806,7 @@ namespace BridaLin.BidMaker.UI
 
                 if (!hasOpenList)
                 {
-                    var any = lstFile.Where(item => item.FileChapterType == (int)FileChapterType.开标一览表.ToInt32() || item.FileChapterType == (int)FileChapterType.投标文件格式.ToInt32());
+                    var any = lstFile.Where(item => item.FileChapterType == FileChapterType.开标一览表.ToInt32() || item.FileChapterType == FileChapterType.投标文件格式.ToInt32());
                     if (any.Count() == 0)
                     {
                         FileChapterVM chapterVM = new FileChapterVM();
@@ -814,7 +814,7 @@ namespace BridaLin.BidMaker.UI
                         chapterVM.ChapterName = "开标一览表";
                         chapterVM.FilePath = Path.Combine(oneStage, "OpenListGraph.doc");
                         chapterVM.FileDir = oneStage;
-                        chapterVM.FileChapterType = (int)FileChapterType.开标一览表.ToInt32();
+                        chapterVM.FileChapterType = FileChapterType.开标一览表.ToInt32();
                         chapterVM.IsCreate = "未生成";
                         chapterVM.IsSign = "未签章";
                         chapterVM.IsMust = 0;
@@ -892,7 +892,7 @@ namespace BridaLin.BidMaker.UI
                 bool hasOpenList = CommonHelperEx.IsExistOpenListBookmark(ref lstFile2, "PO_BidOpeningList");
                 if (!hasOpenList)
                 {
-                    var any = lstFile2.Where(item => item.FileChapterType == (int)FileChapterType.开标一览表.ToInt32() || item.FileChapterType == (int)FileChapterType.投标文件格式.ToInt32());
+                    var any = lstFile2.Where(item => item.FileChapterType == FileChapterType.开标一览表.ToInt32() || item.FileChapterType == FileChapterType.投标文件格式.ToInt32());
                     if (any.Count() == 0)
                     {
                         FileChapterVM chapterVM = new FileChapterVM();
@@ -900,7 +900,7 @@ namespace BridaLin.BidMaker.UI
                         chapterVM.ChapterName = "开标一览表";
                         chapterVM.FilePath = Path.Combine(busSection, "OpenListGraph.doc");
                         chapterVM.FileDir = busSection;
-                        chapterVM.FileChapterType = (int)FileChapterType.开标一览表.ToInt32();
+                        chapterVM.FileChapterType = FileChapterType.开标一览表.ToInt32();
                         chapterVM.IsCreate = "未生成";
                         chapterVM.IsSign = "未签章";
                         chapterVM.IsMust = 0;
