@@ -38,11 +38,11 @@ namespace BridaLin.BidMaker.UI
         string pdfTempPath = "";
         string wordTempPath = "";
         Microsoft.Office.Interop.Word.Application m_word;
-        frmTips frm = null;
+        frmTips tipsForm = null;
         /// <summary>
-        /// p is the editor process that the tips form waits on before it may close.
+        /// editorProcess is the editor process that the tips form waits on before it may close.
         /// </summary>
-        Process p = null;
+        Process editorProcess = null;
         /// <summary>
         /// _file is the chapter shown as a PDF. Opening-list chapters never set it.
         /// </summary>
@@ -63,13 +63,13 @@ namespace BridaLin.BidMaker.UI
                 axHWPostil1.ShowDefMenu = 0;
                 axHWPostil1.ShowToolBar = 0;
                 // A wheel turn also moves panel1 one step its way, within the scroll range.
-                panel1.MouseWheel += (a, b) =>
+                panel1.MouseWheel += (sender, e) =>
                 {
-                    if (b.Delta < 0 && panel1.VerticalScroll.Value < panel1.VerticalScroll.Maximum)
+                    if (e.Delta < 0 && panel1.VerticalScroll.Value < panel1.VerticalScroll.Maximum)
                     {
                         panel1.VerticalScroll.Value += 1;
                     }
-                    else if (b.Delta > 0 && panel1.VerticalScroll.Value > panel1.VerticalScroll.Minimum)
+                    else if (e.Delta > 0 && panel1.VerticalScroll.Value > panel1.VerticalScroll.Minimum)
                     {
                         panel1.VerticalScroll.Value -= 1;
                     }
@@ -152,8 +152,8 @@ namespace BridaLin.BidMaker.UI
                 // non-blank text.
                 if (model.FieldType == FieldType.报价)
                 {
-                    decimal i = 0;
-                    if (!decimal.TryParse(vm.Value, out i))
+                    decimal number = 0;
+                    if (!decimal.TryParse(vm.Value, out number))
                     {
                         MessageBoxWin.ShowTip(string.Format("报价开标项[{0}]必须为数字!", model.FieldName), ConfirmButtonType.CancelButton, this.FindForm());
                         return false;
@@ -161,8 +161,8 @@ namespace BridaLin.BidMaker.UI
                 }
                 else if (model.FieldType == FieldType.下浮率)
                 {
-                    decimal i = 0;
-                    if (!decimal.TryParse(vm.Value, out i))
+                    decimal number = 0;
+                    if (!decimal.TryParse(vm.Value, out number))
                     {
                         MessageBoxWin.ShowTip(string.Format("下浮率开标项[{0}]必须为数字!", model.FieldName), ConfirmButtonType.CancelButton, this.FindForm());
                         return false;
@@ -171,8 +171,8 @@ namespace BridaLin.BidMaker.UI
                 }
                 else if (model.FieldType == FieldType.费率)
                 {
-                    decimal i = 0;
-                    if (!decimal.TryParse(vm.Value, out i))
+                    decimal number = 0;
+                    if (!decimal.TryParse(vm.Value, out number))
                     {
                         MessageBoxWin.ShowTip(string.Format("费率开标项[{0}]必须为数字!", model.FieldName), ConfirmButtonType.CancelButton, this.FindForm());
                         return false;
@@ -275,7 +275,7 @@ namespace BridaLin.BidMaker.UI
                 // only when it reports a local file to show.
                 if (GlobalVariableEx.CurrentProject == null || string.IsNullOrEmpty(GlobalVariableEx.CurrentProject.TendProjectName))
                 {
-                    MessageBoxWin.ShowTip("请先选择项目！", ConfirmButtonType.CancelButton, frm);
+                    MessageBoxWin.ShowTip("请先选择项目！", ConfirmButtonType.CancelButton, tipsForm);
                     return;
                 }
                 frmTendFileView tendFileView = new frmTendFileView();
@@ -289,7 +289,7 @@ namespace BridaLin.BidMaker.UI
                 }
                 else
                 {
-                    MessageBoxWin.ShowTip("本地暂无招标文件！", ConfirmButtonType.CancelButton, frm);
+                    MessageBoxWin.ShowTip("本地暂无招标文件！", ConfirmButtonType.CancelButton, tipsForm);
                 }
             }
             catch (Exception e) { LogHelper.WriteException(e); }
@@ -326,15 +326,15 @@ namespace BridaLin.BidMaker.UI
 
             Process[] currentProcesses = Process.GetProcesses();
 
-            foreach (Process p in currentProcesses)
+            foreach (Process process in currentProcesses)
             {
                 // A null list means every matching window counts as new.
                 if (previousOfficeInstances == null ||
-                    !previousOfficeInstances.Contains(p.MainWindowHandle))
+                    !previousOfficeInstances.Contains(process.MainWindowHandle))
                 {
-                    if (CheckClassName(p.MainWindowHandle, "OpusApp"))
+                    if (CheckClassName(process.MainWindowHandle, "OpusApp"))
                     {
-                        newInstances.Add(p.MainWindowHandle);
+                        newInstances.Add(process.MainWindowHandle);
                     }
                 }
             }
@@ -378,12 +378,12 @@ namespace BridaLin.BidMaker.UI
             for (int i = 0; i < processes.Length; i++)
             {
                 // A document counts as already open when any process's window title contains the
-                // file name without its extension. That process is kept in p so the tips form
+                // file name without its extension. That process is kept in editorProcess so the tips form
                 // waits for it.
                 if (processes[i].MainWindowTitle.Contains(Path.GetFileNameWithoutExtension(wordTempPath)))
                 {
                     opened = true;
-                    p = processes[i];
+                    editorProcess = processes[i];
                     MessageBox.Show("请勿重复打开该文档");
                     if (m_word != null)
                     {
@@ -408,7 +408,7 @@ namespace BridaLin.BidMaker.UI
                 {
                     if (processes[i].MainWindowTitle.Contains(System.IO.Path.GetFileNameWithoutExtension(wordTempPath)))
                     {
-                        p = processes[i];
+                        editorProcess = processes[i];
                         MessageBox.Show("请勿重复打开该文档");
                         if (m_word != null)
                         {
@@ -441,24 +441,24 @@ namespace BridaLin.BidMaker.UI
             catch (Exception)
             {
                 MessageBox.Show("打开Word文档出错");
-                if (p != null && !p.HasExited)
+                if (editorProcess != null && !editorProcess.HasExited)
                 {
-                    p.Kill();
+                    editorProcess.Kill();
                 }
             }
         }
 
 
-        private void frm_FormClosing(object sender, FormClosingEventArgs e)
+        private void tipsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             Form owner = this.FindForm();
             try
             {
-                // The close is refused for as long as the editor process stored in p is still
+                // The close is refused for as long as the editor process stored in editorProcess is still
                 // running. Any exception below lets the close go ahead.
-                if (p != null)
+                if (editorProcess != null)
                 {
-                    if (!p.HasExited)
+                    if (!editorProcess.HasExited)
                     {
                         e.Cancel = true;
                         return;
@@ -473,8 +473,8 @@ namespace BridaLin.BidMaker.UI
                     e.Cancel = false;
                 }
 
-                frmTips frm = sender as frmTips;
-                frm.Hide();
+                frmTips tips = sender as frmTips;
+                tips.Hide();
                 // The opening-list entries are read from the Word file into OpenListResult.xml
                 // next to the chapter file. This runs before the editor process is killed.
                 if (_file != null && _file.FileChapterType == (int)FileChapterType.投标文件格式)
@@ -487,9 +487,9 @@ namespace BridaLin.BidMaker.UI
                         MessageBoxWin.ShowTip(checkResult, ConfirmButtonType.CancelButton,owner);
                     }
                 }
-                if (p != null && !p.HasExited)
+                if (editorProcess != null && !editorProcess.HasExited)
                 {
-                    p.Kill();
+                    editorProcess.Kill();
                 }
 
                 // The viewer's document is closed before the PDF is deleted. The PDF is then
@@ -556,7 +556,7 @@ namespace BridaLin.BidMaker.UI
                         {
                             _waiting.SafeInvoke(() =>
                             {
-                                MessageBoxWin.ShowTip("文件被进程占用，请稍候...", ConfirmButtonType.CancelButton, frm);
+                                MessageBoxWin.ShowTip("文件被进程占用，请稍候...", ConfirmButtonType.CancelButton, tipsForm);
                             });
                         }
                         else
@@ -720,7 +720,7 @@ namespace BridaLin.BidMaker.UI
                 }
 
 
-                p = Process.Start(wordTempPath);
+                editorProcess = Process.Start(wordTempPath);
                 // These two loops block the calling thread. The first waits until the editor opens
                 // and locks the file, the second until it releases it. They only end when the
                 // file's in-use state changes.
@@ -938,22 +938,22 @@ namespace BridaLin.BidMaker.UI
 
 
         #region 临时打开关闭方法
-        private void jj(object sender1, EventArgs e1)
+        private void CloseTipsForm(object sender, EventArgs e)
         {
-            if (frm != null)
+            if (tipsForm != null)
             {
-                frm.Hide();
-                frm.Close();
-                frm = null;
+                tipsForm.Hide();
+                tipsForm.Close();
+                tipsForm = null;
             }
         }
 
-        private void jk()
+        private void ReloadPdf()
         {
             axHWPostil1.CloseDoc(0);
             GC.Collect();
             // There is a 100 ms pause between closing and reloading the same PDF, as in the save
-            // path of frm_FormClosing.
+            // path of tipsForm_FormClosing.
             Thread.Sleep(100);
             axHWPostil1.LoadFile(pdfTempPath);
         }
