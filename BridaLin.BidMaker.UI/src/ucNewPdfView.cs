@@ -91,33 +91,33 @@ namespace BridaLin.BidMaker.UI
             {
             // This is the row pitch in pixels. Icons sit at y = 20 and 57, and the separator runs
             // from y = 35 to 53, filling the gap between the two icons.
-            int cel = 37;
-            int i = 0;
+            int rowPitch = 37;
+            int index = 0;
             //技术标
-            DictionaryEntry entryN1 = new DictionaryEntry()
+            DictionaryEntry techEntry = new DictionaryEntry()
             {
                 Key = "技术标投标文件",
                 Value = "tehBid",
             };
 
             //商务标
-            DictionaryEntry entryN2 = new DictionaryEntry()
+            DictionaryEntry busEntry = new DictionaryEntry()
             {
                 Key = "商务标投标文件",
                 Value = "BusinessBid",
             };
-            ArrayList aList = new ArrayList
+            ArrayList entries = new ArrayList
             {
-                entryN1,
-                entryN2,
+                techEntry,
+                busEntry,
             };
-            foreach (DictionaryEntry item in aList)
+            foreach (DictionaryEntry item in entries)
             {
                 PictureBox picIcon = new PictureBox();
                 picIcon.Size = new Size(16, 17);
                 picIcon.Image = Properties.Resources.NotStart;
                 this.pnlNode.Controls.Add(picIcon);
-                picIcon.Location = new Point(35, 20 + i * cel);
+                picIcon.Location = new Point(35, 20 + index * rowPitch);
                 picIcon.Tag = item.Value;
 
                  Label lab = new Label();
@@ -156,40 +156,40 @@ namespace BridaLin.BidMaker.UI
                 };
                 lab.Cursor = Cursors.Hand;
                 // A separator is drawn between rows, never after the last one.
-                if (i < aList.Count - 1)
+                if (index < entries.Count - 1)
                 {
                     Panel pnlLine = new Panel();
                     pnlLine.Size = new Size(1, 18);
                     pnlLine.BackColor = Color.FromArgb(199, 203, 212);
                     this.pnlNode.Controls.Add(pnlLine);
-                    pnlLine.Location = new Point(42, 35 + i * cel);
+                    pnlLine.Location = new Point(42, 35 + index * rowPitch);
                 }
                 // The first row starts highlighted to match the automatic ClickAction for the
                 // technical bid after the loop.
-                if (i == 0)
+                if (index == 0)
                 {
                     picIcon.Image = Properties.Resources.processing;
                     lab.ForeColor = Color.FromArgb(255, 108, 38);
                     _picBox = picIcon; _lab = lab;
                 }
-                i++;
+                index++;
 
             }
             //自动触发第一个节点的单击事件
-            ClickAction(null, entryN1.Value.ToString());
+            ClickAction(null, techEntry.Value.ToString());
             }
 
         }
 
 
         /// <summary>
-        /// e carries a row tag. Any value other than the two cases opens nothing.
+        /// rowTag is a row's tag. Any value other than the two cases opens nothing.
         /// </summary>
-        void ClickAction(object s, object e)
+        void ClickAction(object sender, object rowTag)
         {
             string recoveryPath = Path.Combine(GlobalVariableEx.DocumentTemp, GlobalVariableEx.CurrentBidsection.bidSectionID);
             //获取显示文件的路径
-            switch (e.ToString())
+            switch (rowTag.ToString())
             {
                 //技术标
                 case "tehBid":
