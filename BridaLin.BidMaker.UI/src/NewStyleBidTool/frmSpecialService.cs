@@ -10,8 +10,6 @@ using BridaLin.ViewModel;
 
 namespace BridaLin.BidMaker.UI.NewStyleBidTool
 {
-    using Control = System.Windows.Forms.Control;
-
     /// <summary>
     /// 专人服务申请
     /// </summary>
@@ -88,7 +86,7 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
                 {
                     if (isVip)
                     {
-                        ((Control)this).SafeInvoke((ExtensionMethod.InvokeHandler)(() =>
+                        this.SafeInvoke(() =>
                         {
                             ucSpecialService1.panelGoldLevel.Visible = true;
                             // A null name or phone leaves the label's designer text in place.
@@ -96,11 +94,11 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
                             if (recommenderDto.Phone != null) { ucSpecialService1.lblHotline.Text = string.Format("   咨询热线：{0}", recommenderDto.Phone); }
                             ucSpecialService1.panelNormalLevel.Visible = false;
                             ucSpecialService1.panelTotalCompanyCount.Visible = false;
-                        }));
+                        });
                     }
                     else
                     {
-                        ((Control)this).SafeInvoke((ExtensionMethod.InvokeHandler)(() =>
+                        this.SafeInvoke(() =>
                         {
                             ucSpecialService1.panelGoldLevel.Visible = false;
                             ucSpecialService1.panelTotalCompanyCount.Visible = true;
@@ -125,7 +123,7 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
                             }
                             // The count comes from a service call inside the UI-thread delegate.
                             ucSpecialService1.labelCompanyNum.Text = bll.GetPlusAccountsNum().ToString();
-                        }));
+                        });
                     }
                 }).ContinueWith(t => LogHelper.WriteException(t.Exception), System.Threading.Tasks.TaskContinuationOptions.OnlyOnFaulted);
             }
