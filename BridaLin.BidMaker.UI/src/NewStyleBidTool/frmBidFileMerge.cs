@@ -31,17 +31,17 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
         /// </summary>
         private void frmBidFileMerge_Load(object sender, EventArgs e)
         {
-            ucImportFile commBidFile = new ucImportFile();
-            commBidFile.SetImportFileType(EmBidFileType.BusBidFile);
-            plMain.Controls.Add(commBidFile);
+            ucImportFile busBidFile = new ucImportFile();
+            busBidFile.SetImportFileType(EmBidFileType.BusBidFile);
+            plMain.Controls.Add(busBidFile);
             // Both panels dock Top inside plMain next to plTop and plGrid. Their stacking
             // therefore follows their order in plMain.Controls.
-            commBidFile.Dock = DockStyle.Top;
+            busBidFile.Dock = DockStyle.Top;
 
-            ucImportFile otherBidFile = new ucImportFile();
-            otherBidFile.SetImportFileType(EmBidFileType.TechBidFile);
-            plMain.Controls.Add(otherBidFile);
-            otherBidFile.Dock = DockStyle.Top;
+            ucImportFile techBidFile = new ucImportFile();
+            techBidFile.SetImportFileType(EmBidFileType.TechBidFile);
+            plMain.Controls.Add(techBidFile);
+            techBidFile.Dock = DockStyle.Top;
         }
     }
 }

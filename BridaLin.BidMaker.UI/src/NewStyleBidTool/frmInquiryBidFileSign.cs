@@ -120,9 +120,9 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
             if (isUseCA)
             {
                 // Sending is refused until at least one seal is counted.
-                int intNum = axHWPostil1.GetNoteNum(3);
+                int sealCount = axHWPostil1.GetNoteNum(3);
 
-                if (intNum < 1)
+                if (sealCount < 1)
                 {
                     MessageBoxWin.ShowTip("询标函回复文件未签章，请签章！", this);
                     return;
@@ -134,8 +134,8 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
                 //保存签章文件转换为pdf格式
                 string strPdf = Path.Combine(Path.GetDirectoryName(axHWPostil1.PathName), Path.GetFileNameWithoutExtension(axHWPostil1.PathName) + ".pdf");
 
-                int aa = axHWPostil1.SaveTo(strPdf, "pdf", 1);
-                if (aa == 0)
+                int saveResult = axHWPostil1.SaveTo(strPdf, "pdf", 1);
+                if (saveResult == 0)
                 {
                     MessageBoxWin.ShowTip("回复文件保存失败，请重试！", this);
                     return;

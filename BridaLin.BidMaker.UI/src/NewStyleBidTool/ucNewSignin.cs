@@ -25,11 +25,11 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
 
         private void btnSignin_Click(object sender, EventArgs e)
         {
-            IBidFileKeysBLL bidfilekeys = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.BLL);
+            IBidFileKeysBLL bidFileKeysBll = ContractMrg.CreateProxy<IBidFileKeysBLL>(EnumConnectMode.BLL);
             BidFileKeysDto dto = new BidFileKeysDto();
             dto.BidderID = GlobalVariableEx.CurrentUser.Companyid;
             dto.SectionSourceID = GlobalVariableEx.CurrentBidsection.bidSectionID;
-            if (!bidfilekeys.BidderSignin(dto))
+            if (!bidFileKeysBll.BidderSignin(dto))
             {
                 MessageBoxWin.ShowTip("签到失败，未递交投标文件！", ConfirmButtonType.OK, this.FindForm());
                 return;
