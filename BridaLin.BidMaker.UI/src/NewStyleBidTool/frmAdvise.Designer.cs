@@ -31,9 +31,9 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
             this.btnSubmit = new BridaLin.Base.Utility.RoundBorderButton();
             this.txtOpinion = new System.Windows.Forms.TextBox();
             this.btnClose = new BridaLin.Base.Utility.RoundBorderButton();
-            this.chkT = new System.Windows.Forms.RadioButton();
-            this.chkQ = new System.Windows.Forms.RadioButton();
-            this.chkY = new System.Windows.Forms.RadioButton();
+            this.rdBidTool = new System.Windows.Forms.RadioButton();
+            this.rdOther = new System.Windows.Forms.RadioButton();
+            this.rdPlatform = new System.Windows.Forms.RadioButton();
             this.SuspendLayout();
             // 
             // btnSubmit
@@ -68,53 +68,53 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
-            // chkT
+            // rdBidTool
             // 
-            this.chkT.AutoSize = true;
-            this.chkT.BackColor = System.Drawing.Color.Transparent;
-            this.chkT.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.chkT.Location = new System.Drawing.Point(34, 18);
-            this.chkT.Name = "chkT";
-            this.chkT.Size = new System.Drawing.Size(74, 21);
-            this.chkT.TabIndex = 3;
-            this.chkT.TabStop = true;
-            this.chkT.Text = "投标工具";
-            this.chkT.UseVisualStyleBackColor = false;
+            this.rdBidTool.AutoSize = true;
+            this.rdBidTool.BackColor = System.Drawing.Color.Transparent;
+            this.rdBidTool.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.rdBidTool.Location = new System.Drawing.Point(34, 18);
+            this.rdBidTool.Name = "rdBidTool";
+            this.rdBidTool.Size = new System.Drawing.Size(74, 21);
+            this.rdBidTool.TabIndex = 3;
+            this.rdBidTool.TabStop = true;
+            this.rdBidTool.Text = "投标工具";
+            this.rdBidTool.UseVisualStyleBackColor = false;
             // 
-            // chkQ
+            // rdOther
             // 
-            this.chkQ.AutoSize = true;
-            this.chkQ.BackColor = System.Drawing.Color.Transparent;
-            this.chkQ.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.chkQ.Location = new System.Drawing.Point(293, 18);
-            this.chkQ.Name = "chkQ";
-            this.chkQ.Size = new System.Drawing.Size(50, 21);
-            this.chkQ.TabIndex = 3;
-            this.chkQ.TabStop = true;
-            this.chkQ.Text = "其他";
-            this.chkQ.UseVisualStyleBackColor = false;
+            this.rdOther.AutoSize = true;
+            this.rdOther.BackColor = System.Drawing.Color.Transparent;
+            this.rdOther.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.rdOther.Location = new System.Drawing.Point(293, 18);
+            this.rdOther.Name = "rdOther";
+            this.rdOther.Size = new System.Drawing.Size(50, 21);
+            this.rdOther.TabIndex = 3;
+            this.rdOther.TabStop = true;
+            this.rdOther.Text = "其他";
+            this.rdOther.UseVisualStyleBackColor = false;
             // 
-            // chkY
+            // rdPlatform
             // 
-            this.chkY.AutoSize = true;
-            this.chkY.BackColor = System.Drawing.Color.Transparent;
-            this.chkY.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.chkY.Location = new System.Drawing.Point(159, 18);
-            this.chkY.Name = "chkY";
-            this.chkY.Size = new System.Drawing.Size(86, 21);
-            this.chkY.TabIndex = 3;
-            this.chkY.TabStop = true;
-            this.chkY.Text = "优质采平台";
-            this.chkY.UseVisualStyleBackColor = false;
+            this.rdPlatform.AutoSize = true;
+            this.rdPlatform.BackColor = System.Drawing.Color.Transparent;
+            this.rdPlatform.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.rdPlatform.Location = new System.Drawing.Point(159, 18);
+            this.rdPlatform.Name = "rdPlatform";
+            this.rdPlatform.Size = new System.Drawing.Size(86, 21);
+            this.rdPlatform.TabIndex = 3;
+            this.rdPlatform.TabStop = true;
+            this.rdPlatform.Text = "优质采平台";
+            this.rdPlatform.UseVisualStyleBackColor = false;
             // 
             // frmAdvise
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(479, 362);
-            this.Controls.Add(this.chkY);
-            this.Controls.Add(this.chkQ);
-            this.Controls.Add(this.chkT);
+            this.Controls.Add(this.rdPlatform);
+            this.Controls.Add(this.rdOther);
+            this.Controls.Add(this.rdBidTool);
             this.Controls.Add(this.txtOpinion);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnSubmit);
@@ -129,8 +129,8 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
         private BridaLin.Base.Utility.RoundBorderButton btnSubmit;
         private System.Windows.Forms.TextBox txtOpinion;
         private BridaLin.Base.Utility.RoundBorderButton btnClose;
-        private System.Windows.Forms.RadioButton chkT;
-        private System.Windows.Forms.RadioButton chkQ;
-        private System.Windows.Forms.RadioButton chkY;
+        private System.Windows.Forms.RadioButton rdBidTool;
+        private System.Windows.Forms.RadioButton rdOther;
+        private System.Windows.Forms.RadioButton rdPlatform;
     }
 }

@@ -16,7 +16,7 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
         {
             InitializeComponent();
             // The feedback source defaults to the bidding tool option.
-            chkT.Checked = true;
+            rdBidTool.Checked = true;
         }
 
         private void btnSubmit_Click(object sender, EventArgs e)
@@ -40,15 +40,15 @@ namespace BridaLin.BidMaker.UI.NewStyleBidTool
             ocDto.MethodCode = "P019";//方法号 有则传值
             ocDto.MethodName = "意见反馈接口";//有则传值
             //反馈来源
-            if (chkQ.Checked)
+            if (rdOther.Checked)
             {
                 ocDto.sType = "4";
             }
-            else if (chkT.Checked)
+            else if (rdBidTool.Checked)
             {
                 ocDto.sType = "5";
             }
-            else if (chkY.Checked)
+            else if (rdPlatform.Checked)
             {
                 ocDto.sType = "1";
             }
