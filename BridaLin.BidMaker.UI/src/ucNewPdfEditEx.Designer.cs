@@ -107,7 +107,7 @@ namespace BridaLin.BidMaker.UI
             this.Controls.Add(this.splitContainer1);
             this.Name = "ucNewPdfEditEx";
             this.Size = new System.Drawing.Size(879, 492);
-            this.Load += new System.EventHandler(this.ucPdfEditEx_Load);
+            this.Load += new System.EventHandler(this.ucNewPdfEditEx_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();

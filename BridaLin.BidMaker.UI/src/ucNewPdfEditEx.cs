@@ -248,7 +248,7 @@ namespace BridaLin.BidMaker.UI
             }
         }
 
-        private void ucPdfEditEx_Load(object sender, EventArgs e)
+        private void ucNewPdfEditEx_Load(object sender, EventArgs e)
         {
 
         }

@@ -37,7 +37,7 @@ namespace BridaLin.BidMaker.UI
             }
         }
 
-        private void ucPdfView_Load(object sender, EventArgs e)
+        private void ucNewPdfView_Load(object sender, EventArgs e)
         {
             try
             {
